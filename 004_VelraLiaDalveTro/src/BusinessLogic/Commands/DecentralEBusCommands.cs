@@ -1,0 +1,99 @@
+namespace VelraLia.DalveTro.BusinessLogic.Commands
+{
+    public static class DecentralEBusCommands
+    {
+        public static CommandEBus CmdReadActualSoftwareVersion = new CommandEBus("40220100", 0, 15);
+        public static CommandEBus CmdReadActualVentilationMode = new CommandEBus("40220101", 0, 4);
+        public static CommandEBus CmdReadActualFanSpeed = new CommandEBus("40220102", 0, 4);
+        public static CommandEBus CmdReadActualDipSwitchValue = new CommandEBus("40220104", 0, 4);
+        public static CommandEBus CmdReadActualFlowSwitchPosition = new CommandEBus("40220106", 0, 4);
+        public static CommandEBus CmdReadActualTemperatureInside = new CommandEBus("40220107", 0, 4);
+        public static CommandEBus CmdReadActualTemperatureOutside = new CommandEBus("40220108", 0, 4);
+        public static CommandEBus CmdReadActualFlowSetpoint = new CommandEBus("40220109", 0, 4);
+        public static CommandEBus CmdReadActualFlowValue = new CommandEBus("4022010B", 0, 4);
+        public static CommandEBus CmdReadActualBypassStatus = new CommandEBus("4022010E", 0, 4);
+        public static CommandEBus CmdReadActualPreheaterStatus = new CommandEBus("4022010F", 0, 4);
+        public static CommandEBus CmdReadActualPreheaterPower = new CommandEBus("40220110", 0, 4);
+        public static CommandEBus CmdReadActualFrostStatus = new CommandEBus("40220116", 0, 4);
+        public static CommandEBus CmdReadActualEBusPowerStatus = new CommandEBus("40220117", 0, 4);
+        public static CommandEBus CmdReadActualFilterStatus = new CommandEBus("40220118", 0, 4);
+        public static CommandEBus CmdReadActualUIFButtons = new CommandEBus("40220119", 0, 4);
+        public static CommandEBus CmdReadActualExternalContact1 = new CommandEBus("4022011B", 0, 4);
+        public static CommandEBus CmdReadActualRHSensorValue = new CommandEBus("40220120", 0, 4);
+        public static CommandEBus CmdReadActualHumidityControlStatus = new CommandEBus("40220121", 0, 4);
+        public static CommandEBus CmdReadActualPWMFan = new CommandEBus("40220124", 0, 4);
+        public static CommandEBus CmdReadActualCO2SensorStatus = new CommandEBus("40220138", 0, 4);
+        public static CommandEBus CmdReadActualCO2SensorValue = new CommandEBus("40220139", 0, 4);
+        public static CommandEBus CmdReadActualFanStatus = new CommandEBus("4022013A", 0, 4);
+        public static CommandEBus CmdReadActualFiltersUsedInDays = new CommandEBus("4022013C", 0, 4);
+        public static CommandEBus CmdReadActualFiltersUsedIn1000M3 = new CommandEBus("4022013D", 0, 4);
+        public static CommandEBus CmdReadActualTotalFlowIn1000M3 = new CommandEBus("4022013E", 0, 4);
+        public static CommandEBus CmdReadActualDeviceType = new CommandEBus("40220140", 0, 4);
+        public static CommandEBus CmdReadActualSystemStatus = new CommandEBus("40220141", 0, 4);
+        public static CommandEBus CmdReadActualCapDetection = new CommandEBus("40220142", 0, 4);
+        public static CommandEBus CmdReadActualBypassStepPosition = new CommandEBus("40220143", 0, 6);
+        public static CommandEBus CmdReadActualEBusAddressing = new CommandEBus("40220150", 0, 6);
+        public static CommandEBus CmdReadActualSerialNumber = new CommandEBus("40220151", 0, 14);
+        public static CommandEBus CmdReadActualEBusSyncGenErrors = new CommandEBus("40220164", 0, 4);
+        public static CommandEBus CmdReadActualTotalOperatingHours = new CommandEBus("40220183", 0, 6);
+        public static CommandEBus CmdReadActualTotalFlowInM3 = new CommandEBus("40220184", 0, 6);
+        public static CommandEBus CmdReadActualFiltersUsedInM3 = new CommandEBus("40220185", 0, 6);
+        public static CommandEBus CmdReadActualFiltersUsedInHours = new CommandEBus("40220186", 0, 4);
+        public static CommandEBus CmdReadActualPlusSoftwareVersion = new CommandEBus("402201F0", 0, 15);
+        //Command Class 5: Control Parameters (Read Only)
+        public static CommandEBus CmdReadParameterLastFlowPresetValue = new CommandEBus("40500150", 0, 12);
+        public static CommandEBus CmdReadParameterFlowPreset01 = new CommandEBus("40500151", 0, 12);
+        public static CommandEBus CmdReadParameterFlowPreset02 = new CommandEBus("40500152", 0, 12);
+        public static CommandEBus CmdReadParameterFlowPreset03 = new CommandEBus("40500153", 0, 12);
+        public static CommandEBus CmdReadParameterFlowPreset04 = new CommandEBus("40500154", 0, 12);
+        public static CommandEBus CmdReadParameterFlowPreset05 = new CommandEBus("40500155", 0, 12);
+        public static CommandEBus CmdReadParameterBypassTemperature = new CommandEBus("40500104", 0, 12);
+        public static CommandEBus CmdReadParameterSlaveId = new CommandEBus("40500106", 0, 12);
+        public static CommandEBus CmdReadParameterBypassMode = new CommandEBus("4050011B", 0, 12);
+        public static CommandEBus CmdReadParameterFilterMaxFlow = new CommandEBus("4050011C", 0, 12);
+        public static CommandEBus CmdReadParameterLedIntensity = new CommandEBus("4050011D", 0, 12);
+        public static CommandEBus CmdReadParameterBypassTempHyst = new CommandEBus("40500130", 0, 12);
+        public static CommandEBus CmdReadParameterRHSensorSensitivity = new CommandEBus("40500133", 0, 12);
+        public static CommandEBus CmdReadParameterCO2SensorLevelLow = new CommandEBus("40500148", 0, 12);
+        public static CommandEBus CmdReadParameterCO2SensorLevelHigh = new CommandEBus("40500149", 0, 12);
+        public static CommandEBus CmdReadParameterFlowTuning = new CommandEBus("4050013D", 0, 12);
+        public static CommandEBus CmdReadParameterFlowCorrection = new CommandEBus("4050013F", 0, 12);
+        public static CommandEBus CmdReadParameterLightIntensity = new CommandEBus("40500156", 0, 12);
+        public static CommandEBus CmdReadParameterModbusSlaveAddress = new CommandEBus("40500144", 0, 12);
+        public static CommandEBus CmdReadParameterModbusBaudrate = new CommandEBus("40500145", 0, 12);
+        public static CommandEBus CmdReadParameterModbusParity = new CommandEBus("40500146", 0, 12);
+        public static CommandEBus CmdReadParameterModbusInterfaceType = new CommandEBus("40500147", 0, 12);
+        //Command Class 8: Control Parameters (Write Only)
+        public static CommandEBus CmdWriteParameterLastFlowPresetValue = new CommandEBus("40800350FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterFlowPreset01 = new CommandEBus("40800351FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterFlowPreset02 = new CommandEBus("40800352FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterFlowPreset03 = new CommandEBus("40800353FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterFlowPreset04 = new CommandEBus("40800354FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterFlowPreset05 = new CommandEBus("40800355FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterBypassTemperature = new CommandEBus("40800304FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterSlaveId = new CommandEBus("40800306FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterBypassMode = new CommandEBus("4080031BFFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterFilterMaxFlow = new CommandEBus("4080031CFFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterLedIntensity = new CommandEBus("4080031DFFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterBypassTempHyst = new CommandEBus("40800330FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterRHSensorSensitivity = new CommandEBus("40800333FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterCO2SensorLevelLow = new CommandEBus("40800348FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterCO2SensorLevelHigh = new CommandEBus("40800349FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterFlowTuning = new CommandEBus("4080033DFFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterFlowCorrection = new CommandEBus("4080033FFFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterLightIntensity = new CommandEBus("40800356FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterModbusSlaveAddress = new CommandEBus("40800344FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterModbusBaudrate = new CommandEBus("40800345FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterModbusParity = new CommandEBus("40800346FFFF", 2, 4);
+        public static CommandEBus CmdWriteParameterModbusInterfaceType = new CommandEBus("40800347FFFF", 2, 4);
+        //Command Class 12: Command (Write only) Lengte = (4-1) = 03
+        public static CommandEBus CmdCommandSoftReset = new CommandEBus("40C20100", 0, 3);
+        public static CommandEBus CmdCommandTestMode = new CommandEBus("40C20201FF", 1, 3);
+        public static CommandEBus CmdTestCommandStopAllTests = new CommandEBus("40C40100", 0, 3);
+        public static CommandEBus CmdTestCommandFan = new CommandEBus("40C40501FFFFFFFF", 4, 3);
+        public static CommandEBus CmdTestCommandBypass = new CommandEBus("40C40402FFFFFF", 3, 3);
+        public static CommandEBus CmdTestCommandPreheater = new CommandEBus("40C40403FFFFFF", 3, 3);
+        public static CommandEBus CmdTestCommandSetLedColor = new CommandEBus("40C40704FFFFFFFFFFFF", 6, 3);
+        public static CommandEBus CmdTestCommandSetLedIntensity = new CommandEBus("40C40305FFFF", 2, 3);
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Data;
+
+namespace VelraLia.DalveTro.Converters
+{
+    public class ConverterUInt16ToHumidityBoostState : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            FrameworkElement fe = new FrameworkElement();
+
+            switch ((UInt16)value)
+            {
+                case 0: return fe.FindResource("CommonConvert_Error").ToString();
+                case 1: return fe.FindResource("CommonConvert_NotInitialized").ToString();
+                case 2: return fe.FindResource("HumiBoostState_SensorNotActive").ToString();
+                case 3: return fe.FindResource("HumiBoostState_PowerUpDelay").ToString();
+                case 4: return fe.FindResource("HumiBoostState_NormalRH").ToString();
+                case 5: return fe.FindResource("HumiBoostState_BoostRising").ToString();
+                case 6: return fe.FindResource("HumiBoostState_BoostStable").ToString();
+                case 7: return fe.FindResource("HumiBoostState_BoostDecending").ToString();
+                case 8: return fe.FindResource("HumiBoostState_BoostRHLowLevelStable").ToString();
+
+                default: return fe.FindResource("CommonConvert_Unknown").ToString();
+            }
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return (UInt16)65535;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Data;
+
+namespace VelraLia.DalveTro.Converters
+{
+    public class ConverterUInt16ToMRCStatus : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            FrameworkElement fe = new FrameworkElement();
+
+            switch ((UInt16)value)
+            {
+                case 0: return fe.FindResource("CommonConvert_Error").ToString();
+                case 1: return fe.FindResource("CommonConvert_NotInitialized").ToString();
+                case 2: return fe.FindResource("CommonConvert_Idle").ToString();
+                case 3: return fe.FindResource("CommonConvert_PowerUp").ToString();
+                case 4: return fe.FindResource("CommonConvert_Running").ToString();
+
+                default: return fe.FindResource("CommonConvert_Unknown").ToString();
+            }
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return (UInt16)65535;
+        }
+    }
+}

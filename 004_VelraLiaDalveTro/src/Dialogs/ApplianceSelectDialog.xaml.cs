@@ -1,0 +1,16 @@
+using VelraLia.DalveTro.Classes;
+using System.Windows;
+
+namespace VelraLia.DalveTro.Dialogs
+{
+    /// <summary>
+    /// Interaktionslogik für ApplianceSelectDialog.xaml
+    /// </summary>
+    public partial class ApplianceSelectDialog : Window
+    {
+        public ApplianceSelectDialog()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,424 @@
+using System;
+using VelraLia.DalveTro.Common;
+using VelraLia.DalveTro.Model.ParameterSet;
+
+namespace VelraLia.DalveTro.Model.Devices.Excellent180
+{
+    public class Excellent180ParameterSet_05 : WTWParameterFileHeader
+    {
+        #region Constructors and Destructors
+
+        public Excellent180ParameterSet_05(ApplianceCommon.ExtensionType argExtension, bool argFactoryDefaults)
+        {
+            DateTimeStamp = DateTime.Now;
+
+			ControllerCode = CONTROLLER_CODE;
+
+			if (argExtension == ApplianceCommon.ExtensionType.Basic)
+			{
+				ControllerType = CONTROLLER_TYPE_BASIC;
+				ParameterCount = PARAMETER_COUNT_BASIC;
+				DefaultDescription = "CWL-180 Excellent";
+			}
+			else
+			{
+				ControllerType = CONTROLLER_TYPE_PLUS;
+				ParameterCount = PARAMETER_COUNT_PLUS;
+				DefaultDescription = "CWL-180 Excellent mit Zusatzfunktionen";
+			}
+
+			Description = DefaultDescription;
+
+			var p33 = new WTWParameterDefinition(33, P33_FLOW_MODE_0, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+			if (argFactoryDefaults)
+			{
+				p33.SetApplianceData(50, 0, 50, 50, 50);
+			}
+			Parameters.Add(p33);
+
+			var p01 = new WTWParameterDefinition(1, P01_FLOW_MODE_1, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+			if (argFactoryDefaults)
+			{
+				p01.SetApplianceData(75, 50, 180, 5, 75);
+			}
+			Parameters.Add(p01);
+
+			var p02 = new WTWParameterDefinition(2, P02_FLOW_MODE_2, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+			if (argFactoryDefaults)
+			{
+				p02.SetApplianceData(100, 50, 180, 5, 100);
+			}
+			Parameters.Add(p02);
+
+			var p03 = new WTWParameterDefinition(3, P03_FLOW_MODE_3, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+			if (argFactoryDefaults)
+			{
+				p03.SetApplianceData(150, 50, 180, 5, 150);
+			}
+			Parameters.Add(p03);
+
+			var p04 = new WTWParameterDefinition(4, P04_BYPASS_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+			if (argFactoryDefaults)
+			{
+				p04.SetApplianceData(240, 150, 350, 5, 240);
+			}
+			Parameters.Add(p04);
+
+			var p48 = new WTWParameterDefinition(48, P48_BYPASS_TEMP_HYST, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+			if (argFactoryDefaults)
+			{
+				p48.SetApplianceData(20, 0, 50, 5, 20);
+			}
+			Parameters.Add(p48);
+
+			var p27 = new WTWParameterDefinition(27, P27_BYPASS_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+			if (argFactoryDefaults)
+			{
+				p27.SetApplianceData(0, 0, 2, 1, 0);
+			}
+			Parameters.Add(p27);
+
+			var p07 = new WTWParameterDefinition(7, P07_CV_WTW, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+			if (argFactoryDefaults)
+			{
+				p07.SetApplianceData(0, 0, 1, 1, 0);
+			}
+			Parameters.Add(p07);
+
+			var p08 = new WTWParameterDefinition(8, P08_UNBALANCE_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+			if (argFactoryDefaults)
+			{
+				p08.SetApplianceData(1, 0, 1, 1, 1);
+			}
+			Parameters.Add(p08);
+
+			var p09 = new WTWParameterDefinition(9, P09_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+			if (argFactoryDefaults)
+			{
+				p09.SetApplianceData(0, -50, 50, 1, 0);
+			}
+			Parameters.Add(p09);
+
+			var p49 = new WTWParameterDefinition(49, P49_PREHEATER_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+			if (argFactoryDefaults)
+			{
+				p49.SetApplianceData(0, 0, 1, 1, 0);
+			}
+			Parameters.Add(p49);
+
+			if (argExtension != ApplianceCommon.ExtensionType.Basic)
+			{
+				var p10 = new WTWParameterDefinition(10, P10_EXTRA_HEATER_TYPE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+				if (argFactoryDefaults)
+				{
+					p10.SetApplianceData(0, 0, 2, 1, 0);
+				}
+				Parameters.Add(p10);
+
+				var p11 = new WTWParameterDefinition(11, P11_POSTHEATER_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+				if (argFactoryDefaults)
+				{
+					p11.SetApplianceData(210, 150, 300, 5, 210);
+				}
+				Parameters.Add(p11);
+
+				var p12 = new WTWParameterDefinition(12, P12_INPUT1_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+				if (argFactoryDefaults)
+				{
+					p12.SetApplianceData(0, 0, 4, 1, 0);
+				}
+				Parameters.Add(p12);
+
+				var p13 = new WTWParameterDefinition(13, P13_INPUT1_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+				if (argFactoryDefaults)
+				{
+					p13.SetApplianceData(0, 0, 100, 5, 0);
+				}
+				Parameters.Add(p13);
+
+				var p14 = new WTWParameterDefinition(14, P14_INPUT1_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+				if (argFactoryDefaults)
+				{
+					p14.SetApplianceData(100, 0, 100, 5, 100);
+				}
+				Parameters.Add(p14);
+
+				var p15 = new WTWParameterDefinition(15, P15_CN1_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+				if (argFactoryDefaults)
+				{
+					p15.SetApplianceData(0, 0, 4, 1, 0);
+				}
+				Parameters.Add(p15);
+
+				var p16 = new WTWParameterDefinition(16, P16_CN1_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+				if (argFactoryDefaults)
+				{
+					p16.SetApplianceData(5, 0, 7, 1, 5);
+				}
+				Parameters.Add(p16);
+
+				var p17 = new WTWParameterDefinition(17, P17_CN1_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+				if (argFactoryDefaults)
+				{
+					p17.SetApplianceData(5, 0, 7, 1, 5);
+				}
+				Parameters.Add(p17);
+
+				var p18 = new WTWParameterDefinition(18, P18_INPUT2_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+				if (argFactoryDefaults)
+				{
+					p18.SetApplianceData(1, 0, 4, 1, 1);
+				}
+				Parameters.Add(p18);
+
+				var p19 = new WTWParameterDefinition(19, P19_INPUT2_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+				if (argFactoryDefaults)
+				{
+					p19.SetApplianceData(0, 0, 100, 5, 0);
+				}
+				Parameters.Add(p19);
+
+				var p20 = new WTWParameterDefinition(20, P20_INPUT2_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+				if (argFactoryDefaults)
+				{
+					p20.SetApplianceData(100, 0, 100, 5, 100);
+				}
+				Parameters.Add(p20);
+
+				var p21 = new WTWParameterDefinition(21, P21_CN2_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+				if (argFactoryDefaults)
+				{
+					p21.SetApplianceData(0, 0, 4, 1, 0);
+				}
+				Parameters.Add(p21);
+
+				var p22 = new WTWParameterDefinition(22, P22_CN2_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+				if (argFactoryDefaults)
+				{
+					p22.SetApplianceData(5, 0, 7, 1, 5);
+				}
+				Parameters.Add(p22);
+
+				var p23 = new WTWParameterDefinition(23, P23_CN2_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+				if (argFactoryDefaults)
+				{
+					p23.SetApplianceData(5, 0, 7, 1, 5);
+				}
+				Parameters.Add(p23);
+
+				var p24 = new WTWParameterDefinition(24, P24_EWT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+				if (argFactoryDefaults)
+				{
+					p24.SetApplianceData(0, 0, 1, 1, 0);
+				}
+				Parameters.Add(p24);
+
+				var p25 = new WTWParameterDefinition(25, P25_EWT_TEMP_MIN, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+				if (argFactoryDefaults)
+				{
+					p25.SetApplianceData(50, 0, 100, 5, 50);
+				}
+				Parameters.Add(p25);
+
+				var p26 = new WTWParameterDefinition(26, P26_EWT_TEMP_MAX, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+				if (argFactoryDefaults)
+				{
+					p26.SetApplianceData(250, 150, 400, 5, 250);
+				}
+				Parameters.Add(p26);
+			}
+
+			var p50 = new WTWParameterDefinition(50, P50_RHTSENSOR_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+			if (argFactoryDefaults)
+			{
+				p50.SetApplianceData(0, 0, 1, 1, 0);
+			}
+			Parameters.Add(p50);
+
+			var p51 = new WTWParameterDefinition(51, P51_RHTSENSOR_SENSITIVITY, false, WTWParameterDefinition.UnitType.NoUnit, 1, true);
+			if (argFactoryDefaults)
+			{
+				p51.SetApplianceData(0, -2, 2, 1, 0);
+			}
+			Parameters.Add(p51);
+
+			var p29 = new WTWParameterDefinition(29, P29_BACKLIGHT_LEVEL, false, WTWParameterDefinition.UnitType.Percentage, 1.0, false);
+			if (argFactoryDefaults)
+			{
+				p29.SetApplianceData(10, 0, 100, 5, 10);
+			}
+			Parameters.Add(p29);
+
+			if (argExtension != ApplianceCommon.ExtensionType.Basic)
+			{
+				var p52 = new WTWParameterDefinition(52, P52_CO2_SENSOR_1_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+				if (argFactoryDefaults)
+				{
+					p52.SetApplianceData(400, 400, 2000, 25, 400);
+				}
+				Parameters.Add(p52);
+
+				var p53 = new WTWParameterDefinition(53, P53_CO2_SENSOR_1_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+				if (argFactoryDefaults)
+				{
+					p53.SetApplianceData(1200, 400, 2000, 25, 1200);
+				}
+				Parameters.Add(p53);
+
+				var p54 = new WTWParameterDefinition(54, P54_CO2_SENSOR_2_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+				if (argFactoryDefaults)
+				{
+					p54.SetApplianceData(400, 400, 2000, 25, 400);
+				}
+				Parameters.Add(p54);
+
+				var p55 = new WTWParameterDefinition(55, P55_CO2_SENSOR_2_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+				if (argFactoryDefaults)
+				{
+					p55.SetApplianceData(1200, 400, 2000, 25, 1200);
+				}
+				Parameters.Add(p55);
+
+				var p56 = new WTWParameterDefinition(56, P56_CO2_SENSOR_3_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+				if (argFactoryDefaults)
+				{
+					p56.SetApplianceData(400, 400, 2000, 25, 400);
+				}
+				Parameters.Add(p56);
+
+				var p57 = new WTWParameterDefinition(57, P57_CO2_SENSOR_3_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+				if (argFactoryDefaults)
+				{
+					p57.SetApplianceData(1200, 400, 2000, 25, 1200);
+				}
+				Parameters.Add(p57);
+
+				var p58 = new WTWParameterDefinition(58, P58_CO2_SENSOR_4_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+				if (argFactoryDefaults)
+				{
+					p58.SetApplianceData(400, 400, 2000, 25, 400);
+				}
+				Parameters.Add(p58);
+
+				var p59 = new WTWParameterDefinition(59, P59_CO2_SENSOR_4_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+				if (argFactoryDefaults)
+				{
+					p59.SetApplianceData(1200, 400, 2000, 25, 1200);
+				}
+				Parameters.Add(p59);
+
+				var p60 = new WTWParameterDefinition(60, P60_CO2_SENSORS_ACTIVATED, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+				if (argFactoryDefaults)
+				{
+					p60.SetApplianceData(0, 0, 1, 1, 0);
+				}
+				Parameters.Add(p60);
+			}
+
+			var p63 = new WTWParameterDefinition(63, P63_FLOW_CORRECTION, false, WTWParameterDefinition.UnitType.Percentage, 1.0, false);
+			if (argFactoryDefaults)
+			{
+				p63.SetApplianceData(100, 90, 110, 1, 100);
+			}
+			Parameters.Add(p63);
+
+			var p64 = new WTWParameterDefinition(64, P64_SWITCH_DEFAULT_POSITION, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+			if (argFactoryDefaults)
+			{
+				p64.SetApplianceData(1, 0, 1, 1, 1);
+			}
+			Parameters.Add(p64);
+			
+			var p65 = new WTWParameterDefinition(65, P65_MODBUS_INTERFACE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+			if (argFactoryDefaults)
+			{
+				p65.SetApplianceData(1, 0, 3, 2, 1);
+			}
+			Parameters.Add(p65);
+			
+			var p66 = new WTWParameterDefinition(66, P66_MODBUS_SLAVE_ADDRESS, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+			if (argFactoryDefaults)
+			{
+				p66.SetApplianceData(11, 1, 247, 1, 11);
+			}
+			Parameters.Add(p66);
+			
+			var p67 = new WTWParameterDefinition(67, P67_MODBUS_SPEED, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+			if (argFactoryDefaults)
+			{
+				p67.SetApplianceData(3, 0, 7, 1, 3);
+			}
+			Parameters.Add(p67);
+			
+			var p68 = new WTWParameterDefinition(68, P68_MODBUS_PARITY, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+			if (argFactoryDefaults)
+			{
+				p68.SetApplianceData(1, 0, 3, 1, 1);
+			}
+			Parameters.Add(p68);
+        }
+
+        #endregion
+
+        #region Fields and Constants
+
+		public const int PARAMETER_COUNT_BASIC = 16;
+		public const int PARAMETER_COUNT_PLUS = 46;
+
+		public const Byte CONTROLLER_CODE = 21;
+		public const Byte CONTROLLER_TYPE_BASIC = 33;
+		public const Byte CONTROLLER_TYPE_PLUS = 34;
+
+		public const UInt32 VALID_FIRST_VERSION = 10801;
+		public const UInt32 VALID_LAST_VERSION = 10805;
+
+		public const string P33_FLOW_MODE_0 = "parameterSetDescriptionFlowMode0";
+		public const string P01_FLOW_MODE_1 = "parameterSetDescriptionFlowMode1";
+		public const string P02_FLOW_MODE_2 = "parameterSetDescriptionFlowMode2";
+		public const string P03_FLOW_MODE_3 = "parameterSetDescriptionFlowMode3";
+		public const string P04_BYPASS_TEMP = "parameterSetDescriptionBypassTemp";
+		public const string P48_BYPASS_TEMP_HYST = "parameterSetDescriptionBypassTempHyst";
+		public const string P27_BYPASS_MODE = "parameterSetDescriptionBypassMode";
+		public const string P07_CV_WTW = "parameterSetDescriptionCVWTWMode";
+		public const string P08_UNBALANCE_MODE = "parameterSetDescriptionUnbalanceMode";
+		public const string P09_UNBALANCE_FLOW = "parameterSetDescriptionUnbalanceFlow";
+		public const string P49_PREHEATER_PRESENT = "parameterSetDescriptionPreheaterPresent";
+		public const string P10_EXTRA_HEATER_TYPE = "parameterSetDescriptionExtraHeaterType";
+		public const string P11_POSTHEATER_TEMP = "parameterSetDescriptionPostheaterTemp";
+		public const string P12_INPUT1_MODE = "parameterSetDescriptionInput1Mode";
+		public const string P13_INPUT1_VMIN = "parameterSetDescriptionInput1VMin";
+		public const string P14_INPUT1_VMAX = "parameterSetDescriptionInput1VMax";
+		public const string P15_CN1_COUPLING = "parameterSetDescriptionCN1Coupling";
+		public const string P16_CN1_INLET = "parameterSetDescriptionCN1Inlet";
+		public const string P17_CN1_EXHAUST = "parameterSetDescriptionCN1Exhaust";
+		public const string P18_INPUT2_MODE = "parameterSetDescriptionInput2Mode";
+		public const string P19_INPUT2_VMIN = "parameterSetDescriptionInput2VMin";
+		public const string P20_INPUT2_VMAX = "parameterSetDescriptionInput2VMax";
+		public const string P21_CN2_COUPLING = "parameterSetDescriptionCN2Coupling";
+		public const string P22_CN2_INLET = "parameterSetDescriptionCN2Inlet";
+		public const string P23_CN2_EXHAUST = "parameterSetDescriptionCN2Exhaust";
+		public const string P24_EWT_MODE = "parameterSetDescriptionEWTMode";
+		public const string P25_EWT_TEMP_MIN = "parameterSetDescriptionEWTTempMin";
+		public const string P26_EWT_TEMP_MAX = "parameterSetDescriptionEWTTempMax";
+		public const string P50_RHTSENSOR_PRESENT = "parameterSetDescriptionRHTSensorPresent";
+		public const string P51_RHTSENSOR_SENSITIVITY = "parameterSetDescriptionRHTSensorSensitivity";
+		public const string P29_BACKLIGHT_LEVEL = "parameterSetDescriptionBacklightLevel";
+		public const string P52_CO2_SENSOR_1_LOWER_LIMIT = "parameterSetDescriptionCO2Sensor1LowerLimit";
+		public const string P53_CO2_SENSOR_1_UPPER_LIMIT = "parameterSetDescriptionCO2Sensor1UpperLimit";
+		public const string P54_CO2_SENSOR_2_LOWER_LIMIT = "parameterSetDescriptionCO2Sensor2LowerLimit";
+		public const string P55_CO2_SENSOR_2_UPPER_LIMIT = "parameterSetDescriptionCO2Sensor2UpperLimit";
+		public const string P56_CO2_SENSOR_3_LOWER_LIMIT = "parameterSetDescriptionCO2Sensor3LowerLimit";
+		public const string P57_CO2_SENSOR_3_UPPER_LIMIT = "parameterSetDescriptionCO2Sensor3UpperLimit";
+		public const string P58_CO2_SENSOR_4_LOWER_LIMIT = "parameterSetDescriptionCO2Sensor4LowerLimit";
+		public const string P59_CO2_SENSOR_4_UPPER_LIMIT = "parameterSetDescriptionCO2Sensor4UpperLimit";
+		public const string P60_CO2_SENSORS_ACTIVATED = "parameterSetDescriptionCO2SensorsActivated";
+		public const string P63_FLOW_CORRECTION = "parameterSetDescriptionFlowCorrection";
+		public const string P64_SWITCH_DEFAULT_POSITION = "parameterSetDescriptionSwitchDefaultPos";
+		public const string P65_MODBUS_INTERFACE = "parameterSetDescriptionModbusInterface";
+		public const string P66_MODBUS_SLAVE_ADDRESS = "parameterSetDescriptionModbusSlaveAddress";
+		public const string P67_MODBUS_SPEED = "parameterSetDescriptionModbusSpeed";
+		public const string P68_MODBUS_PARITY = "parameterSetDescriptionModbusParity";
+
+        #endregion
+    }
+}

@@ -1,0 +1,284 @@
+using System;
+
+using VelraLia.DalveTro.Common.ApplianceCommon;
+using VelraLia.DalveTro.Model.ParameterSet;
+
+namespace VelraLia.DalveTro.Model.Devices.Excellent300
+{
+    public class Excellent300ParameterSet_02 : WTWParameterFileHeader
+    {
+        public const int PARAMETER_COUNT_BASIC = 13;
+        public const int PARAMETER_COUNT_PLUS = 39;
+
+        public const byte CONTROLLER_CODE = 22;
+        public const byte CONTROLLER_TYPE_BASIC = 33;
+        public const byte CONTROLLER_TYPE_PLUS = 34;
+
+        public const UInt32 VALID_FIRST_VERSION = 10604;
+        public const UInt32 VALID_LAST_VERSION = 10605;
+
+        public const string P33_FLOW_MODE_0                     = "parameterSetDescriptionFlowMode0";
+        public const string P01_FLOW_MODE_1                     = "parameterSetDescriptionFlowMode1";
+        public const string P02_FLOW_MODE_2                     = "parameterSetDescriptionFlowMode2";
+        public const string P03_FLOW_MODE_3                     = "parameterSetDescriptionFlowMode3";
+        public const string P04_BYPASS_TEMP                     = "parameterSetDescriptionBypassTemp";
+        public const string P48_BYPASS_TEMP_HYST                = "parameterSetDescriptionBypassTempHyst";
+        public const string P27_BYPASS_MODE                     = "parameterSetDescriptionBypassMode";
+        public const string P07_CV_WTW                          = "parameterSetDescriptionCVWTWMode";
+        public const string P08_UNBALANCE_MODE                  = "parameterSetDescriptionUnbalanceMode";
+        public const string P09_UNBALANCE_FLOW                  = "parameterSetDescriptionUnbalanceFlow";
+        public const string P10_EXTRA_HEATER_TYPE               = "parameterSetDescriptionExtraHeaterType";
+        public const string P11_POSTHEATER_TEMP                 = "parameterSetDescriptionPostheaterTemp";
+        public const string P12_INPUT1_MODE                     = "parameterSetDescriptionInput1Mode";
+        public const string P13_INPUT1_VMIN                     = "parameterSetDescriptionInput1VMin";
+        public const string P14_INPUT1_VMAX                     = "parameterSetDescriptionInput1VMax";
+        public const string P15_CN1_COUPLING                    = "parameterSetDescriptionCN1Coupling";
+        public const string P16_CN1_INLET                       = "parameterSetDescriptionCN1Inlet";
+        public const string P17_CN1_EXHAUST                     = "parameterSetDescriptionCN1Exhaust";
+        public const string P18_INPUT2_MODE                     = "parameterSetDescriptionInput2Mode";
+        public const string P19_INPUT2_VMIN                     = "parameterSetDescriptionInput2VMin";
+        public const string P20_INPUT2_VMAX                     = "parameterSetDescriptionInput2VMax";
+        public const string P21_CN2_COUPLING                    = "parameterSetDescriptionCN2Coupling";
+        public const string P22_CN2_INLET                       = "parameterSetDescriptionCN2Inlet";
+        public const string P23_CN2_EXHAUST                     = "parameterSetDescriptionCN2Exhaust";
+        public const string P24_EWT_MODE                        = "parameterSetDescriptionEWTMode";
+        public const string P25_EWT_TEMP_MIN                    = "parameterSetDescriptionEWTTempMin";
+        public const string P26_EWT_TEMP_MAX                    = "parameterSetDescriptionEWTTempMax";
+        public const string P50_RHTSENSOR_PRESENT               = "parameterSetDescriptionRHTSensorPresent";
+        public const string P51_RHTSENSOR_SENSITIVITY           = "parameterSetDescriptionRHTSensorSensitivity";
+        public const string P29_BACKLIGHT_LEVEL                 = "parameterSetDescriptionBacklightLevel";
+        public const string P52_CO2_SENSOR_1_LOWER_LIMIT        = "parameterSetDescriptionCO2Sensor1LowerLimit";
+        public const string P53_CO2_SENSOR_1_UPPER_LIMIT        = "parameterSetDescriptionCO2Sensor1UpperLimit";
+        public const string P54_CO2_SENSOR_2_LOWER_LIMIT        = "parameterSetDescriptionCO2Sensor2LowerLimit";
+        public const string P55_CO2_SENSOR_2_UPPER_LIMIT        = "parameterSetDescriptionCO2Sensor2UpperLimit";
+        public const string P56_CO2_SENSOR_3_LOWER_LIMIT        = "parameterSetDescriptionCO2Sensor3LowerLimit";
+        public const string P57_CO2_SENSOR_3_UPPER_LIMIT        = "parameterSetDescriptionCO2Sensor3UpperLimit";
+        public const string P58_CO2_SENSOR_4_LOWER_LIMIT        = "parameterSetDescriptionCO2Sensor4LowerLimit";
+        public const string P59_CO2_SENSOR_4_UPPER_LIMIT        = "parameterSetDescriptionCO2Sensor4UpperLimit";
+        public const string P60_CO2_SENSORS_ACTIVATED           = "parameterSetDescriptionCO2SensorsActivated";
+
+        public Excellent300ParameterSet_02(ApplianceCommon.ExtensionType argExtension, Boolean argFactoryDefaults)
+        {
+            DateTimeStamp = DateTime.Now;
+
+            ControllerCode = CONTROLLER_CODE;
+
+            if (argExtension == ApplianceCommon.ExtensionType.Basic)
+            {
+                ControllerType = CONTROLLER_TYPE_BASIC;
+                ParameterCount = PARAMETER_COUNT_BASIC;
+                DefaultDescription = "CWL-300 Excellent";
+            }
+            else
+            {
+                ControllerType = CONTROLLER_TYPE_PLUS;
+                ParameterCount = PARAMETER_COUNT_PLUS;
+                DefaultDescription = "CWL-300 Excellent";
+            }
+            Description = DefaultDescription;
+
+            WTWParameterDefinition parameter;
+
+            parameter   = new WTWParameterDefinition(33, P33_FLOW_MODE_0, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            if (argFactoryDefaults)
+                parameter.SetApplianceData(50, 0, 50, 50, 50);
+            Parameters.Add(parameter);
+
+            parameter   = new WTWParameterDefinition(1, P01_FLOW_MODE_1, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            if (argFactoryDefaults)
+                parameter.SetApplianceData(100, 50, 300, 5, 100);
+            Parameters.Add(parameter);
+
+            parameter   = new WTWParameterDefinition(2, P02_FLOW_MODE_2, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            if (argFactoryDefaults)
+                parameter.SetApplianceData(150, 50, 300, 5, 150);
+            Parameters.Add(parameter);
+
+            parameter   = new WTWParameterDefinition(3, P03_FLOW_MODE_3, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            if (argFactoryDefaults)
+                parameter.SetApplianceData(225, 50, 300, 5, 225);
+            Parameters.Add(parameter);
+
+            parameter   = new WTWParameterDefinition(4, P04_BYPASS_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            if (argFactoryDefaults)
+                parameter.SetApplianceData(240, 150, 350, 5, 240);
+            Parameters.Add(parameter);
+
+            parameter   = new WTWParameterDefinition(48, P48_BYPASS_TEMP_HYST, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            if (argFactoryDefaults)
+                parameter.SetApplianceData(20, 0, 50, 5, 20);
+            Parameters.Add(parameter);
+
+            parameter   = new WTWParameterDefinition(27, P27_BYPASS_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            if (argFactoryDefaults)
+                parameter.SetApplianceData(0, 0, 2, 1, 0);
+            Parameters.Add(parameter);
+
+            parameter   = new WTWParameterDefinition(7, P07_CV_WTW, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            if (argFactoryDefaults)
+                parameter.SetApplianceData(0, 0, 1, 1, 0);
+            Parameters.Add(parameter);
+
+            parameter   = new WTWParameterDefinition(8, P08_UNBALANCE_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            if (argFactoryDefaults)
+                parameter.SetApplianceData(1, 0, 1, 1, 1);
+            Parameters.Add(parameter);
+
+            parameter   = new WTWParameterDefinition(9, P09_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            if (argFactoryDefaults)
+                parameter.SetApplianceData(0, -100, 100, 1, 0);
+            Parameters.Add(parameter);
+
+            if (argExtension != ApplianceCommon.ExtensionType.Basic)
+            {
+                parameter   = new WTWParameterDefinition(10, P10_EXTRA_HEATER_TYPE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(0, 0, 2, 1, 0);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(11, P11_POSTHEATER_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(210, 150, 300, 5, 210);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(12, P12_INPUT1_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(0, 0, 4, 1, 0);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(13, P13_INPUT1_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(0, 0, 100, 5, 0);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(14, P14_INPUT1_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(100, 0, 100, 5, 100);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(15, P15_CN1_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(0, 0, 4, 1, 0);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(16, P16_CN1_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(5, 0, 7, 1, 5);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(17, P17_CN1_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(5, 0, 7, 1, 5);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(18, P18_INPUT2_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(1, 0, 4, 1, 1);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(19, P19_INPUT2_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(0, 0, 100, 5, 0);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(20, P20_INPUT2_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(100, 0, 100, 5, 100);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(21, P21_CN2_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(0, 0, 4, 1, 0);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(22, P22_CN2_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(5, 0, 7, 1, 5);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(23, P23_CN2_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(5, 0, 7, 1, 5);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(24, P24_EWT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(0, 0, 1, 1, 0);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(25, P25_EWT_TEMP_MIN, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(50, 0, 100, 5, 50);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(26, P26_EWT_TEMP_MAX, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(250, 150, 400, 5, 250);
+                Parameters.Add(parameter);
+            }
+
+            parameter   = new WTWParameterDefinition(50, P50_RHTSENSOR_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            if (argFactoryDefaults)
+                parameter.SetApplianceData(0, 0, 1, 1, 0);
+            Parameters.Add(parameter);
+
+            parameter   = new WTWParameterDefinition(51, P51_RHTSENSOR_SENSITIVITY, false, WTWParameterDefinition.UnitType.NoUnit, 1, true);
+            if (argFactoryDefaults)
+                parameter.SetApplianceData(0, -2, 2, 1, 0);
+            Parameters.Add(parameter);
+
+            parameter   = new WTWParameterDefinition(29, P29_BACKLIGHT_LEVEL, false, WTWParameterDefinition.UnitType.Percentage, 1, false);
+            if (argFactoryDefaults)
+                parameter.SetApplianceData(10, 0, 100, 5, 10);
+            Parameters.Add(parameter);
+
+            if (argExtension != ApplianceCommon.ExtensionType.Basic)
+            {
+                parameter   = new WTWParameterDefinition(52, P52_CO2_SENSOR_1_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(400, 400, 2000, 25, 400);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(53, P53_CO2_SENSOR_1_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(1200, 400, 2000, 25, 1200);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(54, P54_CO2_SENSOR_2_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(400, 400, 2000, 25, 400);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(55, P55_CO2_SENSOR_2_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(1200, 400, 2000, 25, 1200);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(56, P56_CO2_SENSOR_3_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(400, 400, 2000, 25, 400);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(57, P57_CO2_SENSOR_3_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(1200, 400, 2000, 25, 1200);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(58, P58_CO2_SENSOR_4_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(400, 400, 2000, 25, 400);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(59, P59_CO2_SENSOR_4_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(1200, 400, 2000, 25, 1200);
+                Parameters.Add(parameter);
+
+                parameter   = new WTWParameterDefinition(60, P60_CO2_SENSORS_ACTIVATED, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                    parameter.SetApplianceData(0, 0, 1, 1, 0);
+                Parameters.Add(parameter);
+            }
+        }
+    }
+}

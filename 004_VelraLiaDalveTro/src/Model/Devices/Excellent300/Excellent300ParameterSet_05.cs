@@ -1,0 +1,428 @@
+using VelraLia.DalveTro.Common;
+using VelraLia.DalveTro.Model.ParameterSet;
+using System;
+
+namespace VelraLia.DalveTro.Model.Devices.Excellent300
+{
+    public class Excellent300ParameterSet_05 : WTWParameterFileHeader
+    {
+        #region Constants
+
+        public const int PARAMETER_COUNT_BASIC = 15;
+        public const int PARAMETER_COUNT_PLUS = 45;
+
+        public const byte CONTROLLER_CODE = 22;
+        public const byte CONTROLLER_TYPE_BASIC = 33;
+        public const byte CONTROLLER_TYPE_PLUS = 34;
+
+        public const uint VALID_FIRST_VERSION = 10801;
+        public const uint VALID_LAST_VERSION = 10805;
+
+        #region P00-P68        
+
+        public const string P33_FLOW_MODE_0 = "parameterSetDescriptionFlowMode0";
+        public const string P01_FLOW_MODE_1 = "parameterSetDescriptionFlowMode1";
+        public const string P02_FLOW_MODE_2 = "parameterSetDescriptionFlowMode2";
+        public const string P03_FLOW_MODE_3 = "parameterSetDescriptionFlowMode3";
+        public const string P04_BYPASS_TEMP = "parameterSetDescriptionBypassTemp";
+        public const string P48_BYPASS_TEMP_HYST = "parameterSetDescriptionBypassTempHyst";
+        public const string P27_BYPASS_MODE = "parameterSetDescriptionBypassMode";
+        public const string P07_CV_WTW = "parameterSetDescriptionCVWTWMode";
+        public const string P08_UNBALANCE_MODE = "parameterSetDescriptionUnbalanceMode";
+        public const string P09_UNBALANCE_FLOW = "parameterSetDescriptionUnbalanceFlow";
+
+        public const string P10_EXTRA_HEATER_TYPE = "parameterSetDescriptionExtraHeaterType";
+        public const string P11_POSTHEATER_TEMP = "parameterSetDescriptionPostheaterTemp";
+        public const string P12_INPUT1_MODE = "parameterSetDescriptionInput1Mode";
+        public const string P13_INPUT1_VMIN = "parameterSetDescriptionInput1VMin";
+        public const string P14_INPUT1_VMAX = "parameterSetDescriptionInput1VMax";
+        public const string P15_CN1_COUPLING = "parameterSetDescriptionCN1Coupling";
+        public const string P16_CN1_INLET = "parameterSetDescriptionCN1Inlet";
+        public const string P17_CN1_EXHAUST = "parameterSetDescriptionCN1Exhaust";
+        public const string P18_INPUT2_MODE = "parameterSetDescriptionInput2Mode";
+        public const string P19_INPUT2_VMIN = "parameterSetDescriptionInput2VMin";
+        public const string P20_INPUT2_VMAX = "parameterSetDescriptionInput2VMax";
+        public const string P21_CN2_COUPLING = "parameterSetDescriptionCN2Coupling";
+        public const string P22_CN2_INLET = "parameterSetDescriptionCN2Inlet";
+        public const string P23_CN2_EXHAUST = "parameterSetDescriptionCN2Exhaust";
+        public const string P24_EWT_MODE = "parameterSetDescriptionEWTMode";
+        public const string P25_EWT_TEMP_MIN = "parameterSetDescriptionEWTTempMin";
+        public const string P26_EWT_TEMP_MAX = "parameterSetDescriptionEWTTempMax";
+
+        public const string P50_RHTSENSOR_PRESENT = "parameterSetDescriptionRHTSensorPresent";
+        public const string P51_RHTSENSOR_SENSITIVITY = "parameterSetDescriptionRHTSensorSensitivity";
+        public const string P29_BACKLIGHT_LEVEL = "parameterSetDescriptionBacklightLevel";
+
+        public const string P52_CO2_SENSOR_1_LOWER_LIMIT = "parameterSetDescriptionCO2Sensor1LowerLimit";
+        public const string P53_CO2_SENSOR_1_UPPER_LIMIT = "parameterSetDescriptionCO2Sensor1UpperLimit";
+        public const string P54_CO2_SENSOR_2_LOWER_LIMIT = "parameterSetDescriptionCO2Sensor2LowerLimit";
+        public const string P55_CO2_SENSOR_2_UPPER_LIMIT = "parameterSetDescriptionCO2Sensor2UpperLimit";
+        public const string P56_CO2_SENSOR_3_LOWER_LIMIT = "parameterSetDescriptionCO2Sensor3LowerLimit";
+        public const string P57_CO2_SENSOR_3_UPPER_LIMIT = "parameterSetDescriptionCO2Sensor3UpperLimit";
+        public const string P58_CO2_SENSOR_4_LOWER_LIMIT = "parameterSetDescriptionCO2Sensor4LowerLimit";
+        public const string P59_CO2_SENSOR_4_UPPER_LIMIT = "parameterSetDescriptionCO2Sensor4UpperLimit";
+        public const string P60_CO2_SENSORS_ACTIVATED = "parameterSetDescriptionCO2SensorsActivated";
+        public const string P63_FLOW_CORRECTION = "parameterSetDescriptionFlowCorrection";
+        public const string P64_SWITCH_DEFAULT_POSITION = "parameterSetDescriptionSwitchDefaultPos";
+
+        public const string P65_MODBUS_INTERFACE = "parameterSetDescriptionModbusInterface";
+        public const string P66_MODBUS_SLAVE_ADDRESS = "parameterSetDescriptionModbusSlaveAddress";
+        public const string P67_MODBUS_SPEED = "parameterSetDescriptionModbusSpeed";
+        public const string P68_MODBUS_PARITY = "parameterSetDescriptionModbusParity";
+
+        #endregion P00-P68        
+
+        #endregion Constants.
+
+        #region Constructor and destructor        
+
+        public Excellent300ParameterSet_05(ApplianceCommon.ExtensionType argExtension, bool argFactoryDefaults)
+        {
+            DateTimeStamp = DateTime.Now;
+            ControllerCode = Excellent300ParameterSet_05.CONTROLLER_CODE;
+            if (argExtension == ApplianceCommon.ExtensionType.Basic)
+            {
+                ControllerType = Excellent300ParameterSet_05.CONTROLLER_TYPE_BASIC;
+                ParameterCount = PARAMETER_COUNT_BASIC;
+                DefaultDescription = "CWL-300 Excellent";
+            }
+            else
+            {
+                ControllerType = Excellent300ParameterSet_05.CONTROLLER_TYPE_PLUS;
+                ParameterCount = PARAMETER_COUNT_PLUS;
+                DefaultDescription = "CWL-300 Excellent";
+            }
+            Description = DefaultDescription;
+            WTWParameterDefinition edp;
+
+            edp = new WTWParameterDefinition(33, P33_FLOW_MODE_0, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(50, 0, 50, 50, 50);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter01, P01_FLOW_MODE_1, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(100, 50, 300, 5, 100);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter02, P02_FLOW_MODE_2, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(150, 50, 300, 5, 150);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter03, P03_FLOW_MODE_3, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(225, 50, 300, 5, 225);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter04, P04_BYPASS_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(240, 150, 350, 5, 240);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter48, P48_BYPASS_TEMP_HYST, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(20, 0, 50, 5, 20);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter27, P27_BYPASS_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(0, 0, 2, 1, 0);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter07, P07_CV_WTW, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(0, 0, 1, 1, 0);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter08, P08_UNBALANCE_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(1, 0, 1, 1, 1);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter09, P09_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(0, -100, 100, 1, 0);
+            }
+            Parameters.Add(edp);
+
+
+            // PLUS + Edge functionality 
+            //.........................................
+            if (argExtension != ApplianceCommon.ExtensionType.Basic)
+            {
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter10, P10_EXTRA_HEATER_TYPE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(0, 0, 2, 1, 0);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter11, P11_POSTHEATER_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(210, 150, 300, 5, 210);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter12, P12_INPUT1_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(0, 0, 4, 1, 0);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter13, P13_INPUT1_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(0, 0, 100, 5, 0);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter14, P14_INPUT1_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(100, 0, 100, 5, 100);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter15, P15_CN1_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(0, 0, 4, 1, 0);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter16, P16_CN1_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(5, 0, 7, 1, 5);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter17, P17_CN1_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(5, 0, 7, 1, 5);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter18, P18_INPUT2_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(1, 0, 4, 1, 1);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter19, P19_INPUT2_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(0, 0, 100, 5, 0);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter20, P20_INPUT2_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(100, 0, 100, 5, 100);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter21, P21_CN2_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(0, 0, 4, 1, 0);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter22, P22_CN2_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(5, 0, 7, 1, 5);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter23, P23_CN2_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(5, 0, 7, 1, 5);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter24, P24_EWT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(0, 0, 1, 1, 0);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter25, P25_EWT_TEMP_MIN, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(50, 0, 100, 5, 50);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter26, P26_EWT_TEMP_MAX, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(250, 150, 400, 5, 250);
+                }
+                Parameters.Add(edp);
+            }
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter50, P50_RHTSENSOR_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(0, 0, 1, 1, 0);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter51, P51_RHTSENSOR_SENSITIVITY, false, WTWParameterDefinition.UnitType.NoUnit, 1, true);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(0, -2, 2, 1, 0);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter29, P29_BACKLIGHT_LEVEL, false, WTWParameterDefinition.UnitType.Percentage, 1, false);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(10, 0, 100, 5, 10);
+            }
+            Parameters.Add(edp);
+
+            // PLUS + Edge functionality 
+            //.........................................
+            if (argExtension != ApplianceCommon.ExtensionType.Basic)
+            {
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter52, P52_CO2_SENSOR_1_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(400, 400, 2000, 25, 400);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter53, P53_CO2_SENSOR_1_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(1200, 400, 2000, 25, 1200);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter54, P54_CO2_SENSOR_2_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(400, 400, 2000, 25, 400);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter55, P55_CO2_SENSOR_2_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(1200, 400, 2000, 25, 1200);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter56, P56_CO2_SENSOR_3_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(400, 400, 2000, 25, 400);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter57, P57_CO2_SENSOR_3_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(1200, 400, 2000, 25, 1200);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter58, P58_CO2_SENSOR_4_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(400, 400, 2000, 25, 400);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter59, P59_CO2_SENSOR_4_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(1200, 400, 2000, 25, 1200);
+                }
+                Parameters.Add(edp);
+
+                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter60, P60_CO2_SENSORS_ACTIVATED, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                if (argFactoryDefaults)
+                {
+                    edp.SetApplianceData(0, 0, 1, 1, 0);
+                }
+                Parameters.Add(edp);
+            }
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter63, P63_FLOW_CORRECTION, false, WTWParameterDefinition.UnitType.Percentage, 1, false);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(100, 90, 110, 1, 100);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter64, P64_SWITCH_DEFAULT_POSITION, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(1, 0, 1, 1, 1);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter65, P65_MODBUS_INTERFACE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(1, 0, 3, 2, 1);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter66, P66_MODBUS_SLAVE_ADDRESS, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(11, 1, 247, 1, 11);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter67, P67_MODBUS_SPEED, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(3, 0, 7, 1, 3);
+            }
+            Parameters.Add(edp);
+
+            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter68, P68_MODBUS_PARITY, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            if (argFactoryDefaults)
+            {
+                edp.SetApplianceData(1, 0, 3, 1, 1);
+            }
+            Parameters.Add(edp);
+
+        }
+
+        #endregion Constructor and destructor.
+    }
+}

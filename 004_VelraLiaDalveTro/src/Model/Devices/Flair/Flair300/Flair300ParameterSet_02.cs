@@ -1,0 +1,266 @@
+using VelraLia.DalveTro.Common;
+using VelraLia.DalveTro.Model.ParameterSet;
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows;
+
+namespace VelraLia.DalveTro.Model.Devices.Flair.Flair300
+{
+    public class Flair300ParameterSet_02 : FlairBaseParameterSet_01
+    {
+        public const Byte CONTROLLER_CODE = 0x54;
+
+        public const UInt32 VALID_FIRST_VERSION = 20106;
+        public const UInt32 VALID_LAST_VERSION = 99999;
+
+
+        //******************************************************************
+
+        public Flair300ParameterSet_02(
+            VelraLia.DalveTro.Common.ApplianceCommon.ExtensionType argExtension, 
+            bool argFactoryDefaults)
+        {
+            DateTimeStamp = DateTime.Now;
+            ControllerCode = Flair300ParameterSet_02.CONTROLLER_CODE;
+            ParameterCount = 57;
+            if (argExtension == ApplianceCommon.ExtensionType.Basic)
+            {
+                ControllerType = 33;
+            }
+            else
+            {
+                ControllerType = 34;
+            }
+            DefaultDescription = "Not supported";
+            Description = DefaultDescription;
+
+            WTWParameterDefinition newParameter = new WTWParameterDefinition(33, PB033_FLOW_PRESET_0, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(50, 0, 300, 5, 50); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(1, PB001_FLOW_PRESET_1, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(100, 50, 300, 5, 100); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(2, PB002_FLOW_PRESET_2, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(150, 50, 300, 5, 150); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(3, PB003_FLOW_PRESET_3, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(250, 50, 300, 5, 250); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(8, PB008_UNBALANCE_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(1, 0, 1, 1, 1); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(9, PB009_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.Percentage, 0.1, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 200, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(74, PB074_FLOW_OFFSET_INLET, false, WTWParameterDefinition.UnitType.Percentage, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, -150, 150, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(75, PB075_FLOW_OFFSET_EXHAUST, false, WTWParameterDefinition.UnitType.Percentage, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, -150, 150, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(64, PB064_SWITCH_DEFAULT_POSITION, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(1, 0, 1, 1, 1); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(27, PB027_BYPASS_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 2, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(4, PB004_BYPASS_TEMP_FROM_INSIDE, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(240, 150, 350, 5, 240); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(5, PB005_BYPASS_TEMP_FROM_OUTSIDE, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(100, 70, 150, 5, 100); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(48, PB048_BYPASS_TEMP_HYST, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(20, 0, 50, 5, 20); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(76, PB076_BYPASS_BOOST_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 1, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(77, PB077_BYPASS_BOOST_FLOW_PRESET, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(3, 0, 3, 1, 3); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(78, PB078_FROST_START_TEMPERATURE, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, -15, 15, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(98, PB098_FROST_MIN_INLET_TEMPERATURE, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(100, 70, 220, 5, 100); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(79, PB079_FILTER_DAYS_BEFORE_WARNING, false, WTWParameterDefinition.UnitType.Day, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(90, 1, 365, 1, 90); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(10, PB010_EXTERNAL_PREHEATER_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 1, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(30, PB030_EXTERNAL_POSTHEATER_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 1, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(11, PB011_POSTHEATER_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(210, 150, 300, 5, 210); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(60, PB060_CO2_SENSORS_ACTIVATED, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 1, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(52, PB052_CO2_SENSOR_1_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(400, 400, 2000, 25, 400); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(53, PB053_CO2_SENSOR_1_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(1200, 400, 2000, 25, 1200); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(54, PB054_CO2_SENSOR_2_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(400, 400, 2000, 25, 400); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(55, PB055_CO2_SENSOR_2_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(1200, 400, 2000, 25, 1200); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(56, PB056_CO2_SENSOR_3_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(400, 400, 2000, 25, 400); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(57, PB057_CO2_SENSOR_3_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(1200, 400, 2000, 25, 1200); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(58, PB058_CO2_SENSOR_4_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(400, 400, 2000, 25, 400); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(59, PB059_CO2_SENSOR_4_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(1200, 400, 2000, 25, 1200); }
+            Parameters.Add(newParameter);
+
+                newParameter = new WTWParameterDefinition(50, PB050_RHTSENSOR_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 1, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(51, PB051_RHTSENSOR_SENSITIVITY, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, -2, 2, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(7, PB007_CV_WTW, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 1, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(128, PB128_RS485_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(1, 0, 2, 1, 1); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(65, PB065_MODBUS_SLAVE_ADDRESS, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(20, 1, 247, 1, 20); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(66, PB066_MODBUS_SPEED, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(4, 0, 7, 1, 4); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(67, PB067_MODBUS_PARITY, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(1, 0, 2, 1, 1); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(97, PB097_SIGNAL_OUTPUT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 3, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(12, PP012_SW_INPUT1_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 1, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(15, PP015_SW_INPUT1_FUNCTION, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 4, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(16, PP016_SW_INPUT1_INLET_FAN, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 8, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(17, PP017_SW_INPUT1_EXHAUST_FAN, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 8, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(18, PP018_SW_INPUT2_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 1, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(21, PP021_SW_INPUT2_FUNCTION, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 4, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(22, PP022_SW_INPUT2_INLET_FAN, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 8, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(23, PP023_SW_INPUT2_EXHAUST_FAN, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 8, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(112, PP112_ANA_INPUT1_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 1, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(113, PP113_ANA_INPUT2_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 1, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(13, PP013_ANA_INPUT1_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 100, 5, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(14, PP014_ANA_INPUT1_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(100, 0, 100, 5, 100); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(19, PP019_ANA_INPUT2_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 100, 5, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(20, PP020_ANA_INPUT2_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(100, 0, 100, 5, 100); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(24, PP024_EWT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 1, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(25, PP025_EWT_TEMP_MIN, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(50, 0, 100, 5, 50); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(26, PP026_EWT_TEMP_MAX, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(250, 150, 400, 5, 250); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(115, PP115_EWT_VALVE_DEFAULT_POS, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 1, 1, 0); }
+            Parameters.Add(newParameter);
+
+            newParameter = new WTWParameterDefinition(114, PP114_EWT_VALVE_OUTPUT, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults == true) { newParameter.SetApplianceData(0, 0, 3, 1, 0); }
+            Parameters.Add(newParameter);
+        }
+    }
+}
