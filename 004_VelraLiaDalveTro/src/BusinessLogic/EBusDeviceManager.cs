@@ -37,6 +37,11 @@ namespace VelraLia.DalveTro.BusinessLogic
         private ServToolModel _modelServTool;
 
         // Variables
+        /// <summary>
+        /// Dispatcher of the thread that created the manager (the UI thread); the detection handlers
+        /// hand the list update to it.
+        /// </summary>
+        private Dispatcher _dispatcher;
         private DispatcherTimer _checkForEBusDeviceTimer;
         /// <summary>
         /// Whether this timer is active is tracked in _goThroughListTimerRunning.
@@ -56,8 +61,7 @@ namespace VelraLia.DalveTro.BusinessLogic
         private bool _deviceManagerRunning;
         /// <summary>
         /// Matches UpdateOnlineDeviceList so the handlers can marshal the call through
-        /// Dispatcher.Invoke with an object array, whose element order must follow these
-        /// parameters.
+        /// Dispatcher.BeginInvoke with the arguments in the order of these parameters.
         /// </summary>
         public delegate void UpdateOnlineDeviceListCallback(byte argMasterAddress, byte argSlaveAddress, string argType,
                                                                         byte argControllerType, OnlineDevice.DeviceStatus argStatus, bool argIsMaster);
@@ -68,6 +72,7 @@ namespace VelraLia.DalveTro.BusinessLogic
         {
             _modelServTool = ServToolModel.Instance;
             _eBusMessageDecoder = EBusMessageDecoder.Instance;
+            _dispatcher = Dispatcher.CurrentDispatcher;
 
             // Both check messages share this selector, so they differ only in the identification
             // type given to them.
@@ -130,11 +135,6 @@ namespace VelraLia.DalveTro.BusinessLogic
                     int index = _modelServTool.OnlineDeviceList.IndexOf(_modelServTool.SelectedDevice);
                     var enumerator = _modelServTool.OnlineDeviceList.GetEnumerator();
                 }
-                // For an existing entry, TypeString is set to the running count of such updates
-                // rather than to argType as passed in, so the first repeat shows "1" and the next
-                // shows "2".
-                tempUpdateReceiveCount++;
-                argType = tempUpdateReceiveCount.ToString();
                 _modelServTool.OnlineDeviceList[modelListIndex].TypeString = argType;
                 // Only this update path raises the event; the insertion branch raises nothing
                 // here.
@@ -250,10 +250,8 @@ namespace VelraLia.DalveTro.BusinessLogic
 
                 // Boxing a non-null byte? yields a plain boxed byte, so it fits a byte parameter
                 // of the callback.
-                object[] parm = { slaveAddress, masterAddressHolder, typeString, controllerType, status, true };
-                // Invoke blocks the calling thread until the UI thread has finished the list
-                // update.
-                System.Windows.Application.Current.Dispatcher.Invoke(new UpdateOnlineDeviceListCallback(UpdateOnlineDeviceList), parm);
+                _dispatcher.BeginInvoke(DispatcherPriority.Normal, new UpdateOnlineDeviceListCallback(UpdateOnlineDeviceList),
+                                        slaveAddress, new object[] { masterAddressHolder, typeString, controllerType, status, true });
             }
         }
 
@@ -281,14 +279,10 @@ namespace VelraLia.DalveTro.BusinessLogic
 
                 // Master address first and slave address second, in the callback's parameter
                 // order.
-                object[] parm = { masterAddressHolder, slaveAddress, typeString, controllerType, status, true };
-                System.Windows.Application.Current.Dispatcher.Invoke(new UpdateOnlineDeviceListCallback(UpdateOnlineDeviceList), parm);
+                _dispatcher.BeginInvoke(DispatcherPriority.Normal, new UpdateOnlineDeviceListCallback(UpdateOnlineDeviceList),
+                                        masterAddressHolder, new object[] { slaveAddress, typeString, controllerType, status, true });
             }
         }
-        /// <summary>
-        /// Counts updates to existing entries; its value becomes the entry's TypeString.
-        /// </summary>
-        private int tempUpdateReceiveCount;
         /// <summary>
         /// True from the minute tick that starts the one-second timer until that timer's own tick.
         /// </summary>

@@ -972,6 +972,15 @@ namespace VelraLia.DalveTro.BusinessLogic
             Repeat
         }   
 
+        /// <summary>
+        /// Test mode status in the answer of the test mode command (0 = end, 1 = start, as sent).
+        /// </summary>
+        public enum WTWTestModeStatus
+        {
+            TEST_STOPPED = 0,
+            TEST_STARTED = 1
+        }
+
         public enum EBusMessageKindType
         {
             /// <summary>                                               

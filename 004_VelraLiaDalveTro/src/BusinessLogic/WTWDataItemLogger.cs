@@ -579,6 +579,14 @@ namespace VelraLia.DalveTro.BusinessLogic
         /// </summary>
         public bool CreateLogFile()
         {
+            return CreateLogFile(null);
+        }
+
+        /// <summary>
+        /// As CreateLogFile(), with the file argFileName instead of the one asked in the file dialog (null).
+        /// </summary>
+        public bool CreateLogFile(string argFileName)
+        {
             bool RetVal = false;
 
             // An open file is refused with an error dialog and false; CloseLogFile has to run
@@ -590,7 +598,7 @@ namespace VelraLia.DalveTro.BusinessLogic
             }
 
             // try to create the log file...
-            RetVal = _dataLogFile.Create();
+            RetVal = (argFileName == null) ? _dataLogFile.Create() : _dataLogFile.Create(argFileName);
 
             // The title row is built from the same Active flags that RegisterLogItems reads next,
             // which keeps header columns and registered items the same set.
@@ -814,6 +822,14 @@ namespace VelraLia.DalveTro.BusinessLogic
         public bool LoggerRunning
         {
             get { return _loggerRunning; }
+        }
+
+        /// <summary>
+        /// Public read only accessor of the "_logFileOpen" member indicating whether a log file is open.
+        /// </summary>
+        public bool LogFileOpen
+        {
+            get { return _logFileOpen; }
         }
         #endregion
 

@@ -1,5 +1,4 @@
 using System.Windows;
-using TelvaLio;
 using VelraLia.DalveTro.BusinessLogic.Commands;
 using VelraLia.TorreZo;
 
@@ -261,6 +260,7 @@ namespace VelraLia.DalveTro.BusinessLogic
             _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.WriteParameterMRCWTWFlowMaximum, argApplianceId, false, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "408003B9FFFF", 2));
             _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.ReadParameterSetpointFlowWTWSetting, argApplianceId, true, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "405001FF", 1));
             _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.WriteParameterSetpointFlowWTWSetting, argApplianceId, false, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "408003FFFFFF", 3));
+            _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.MRCCommandReset, argApplianceId, false, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "40C20200FF", 1));
             _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.MRCCommandSetMode, argApplianceId, false, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "40C20201FF", 1));
 
             _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.ValveCalibrateReadAngleParameter, argApplianceId, false, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "405001FF", 1));

@@ -114,8 +114,8 @@ namespace VelraLia.DalveTro.BusinessLogic
                     {
                         if (dataItem.UpdateNeeded)
                         {
-                            WTWDataItemTokenType token = new WTWDataItemTokenType(0, dataItem.DataItem, WTWDataItemResponseType.ItemUpdate);
-                            command = new EBusCommand<WTWDataItemTokenType>(EBuscommandType.EBUS_TYPE_SYNCH, ServicedAppliance.CurrentSlaveAddress, dataItem.Command, token);
+                            WTWDataItemTokenType token = new WTWDataItemTokenType(ServicedAppliance.CurrentSlaveAddress, dataItem.DataItem, WTWDataItemResponseType.ItemUpdate);
+                            command = new EBusCommand<WTWDataItemTokenType>(EBusCommand<WTWDataItemTokenType>.CommandType.MasterSlave, ServicedAppliance.CurrentSlaveAddress, dataItem.Command, token);
                             if (command != null)
                             {
                                 _logItemCommandPending = true;
@@ -178,12 +178,12 @@ namespace VelraLia.DalveTro.BusinessLogic
                             if (dataItem.UseCurrentApplianceSlaveAddress)
                             {
                                 token = new WTWDataItemTokenType(ServicedAppliance.CurrentSlaveAddress, dataItem.DataItem, WTWDataItemResponseType.ItemRequest);
-                                command = new EBusCommand<WTWDataItemTokenType>(EBuscommandType.EBUS_TYPE_SYNCH, ServicedAppliance.CurrentSlaveAddress, dataItem.Command, token);
+                                command = new EBusCommand<WTWDataItemTokenType>(EBusCommand<WTWDataItemTokenType>.CommandType.MasterSlave, ServicedAppliance.CurrentSlaveAddress, dataItem.Command, token);
                             }
                             else
                             {
                                 token = new WTWDataItemTokenType(dataItem.ApplianceSlaveAddress, dataItem.DataItem, WTWDataItemResponseType.ItemRequest);
-                                command = new EBusCommand<WTWDataItemTokenType>(EBuscommandType.EBUS_TYPE_SYNCH, dataItem.ApplianceSlaveAddress, dataItem.Command, token);
+                                command = new EBusCommand<WTWDataItemTokenType>(EBusCommand<WTWDataItemTokenType>.CommandType.MasterSlave, dataItem.ApplianceSlaveAddress, dataItem.Command, token);
                             }
                             if (command != null)
                             {
@@ -192,12 +192,10 @@ namespace VelraLia.DalveTro.BusinessLogic
                                 if (triggerEvent == 0) throw new WaitHandleAbortException();
                                 if (triggerEvent == WaitHandle.WaitTimeout)
                                 {
-                                    EBus.SendCommand(command);
+                                    _requestCommandPending = false;     // Sending was not allowed within the wait: the item stays pending for the next pass
+                                    continue;
                                 }
-                                else
-                                {
-                                    EBus.SendCommand(command);
-                                }
+                                EBus.SendCommand(command);
                             }
                             dataItem.CommandPending = false;
                         }
@@ -249,11 +247,11 @@ namespace VelraLia.DalveTro.BusinessLogic
                     var dataItem = WTWDataItem.Reference(token.DataItem, token.ApplianceId);
                     if (token.ResponseType == WTWDataItemResponseType.ItemRequest)
                     {
-                        dataItem.CreateRequestItemResponseEvent(ServicedAppliance.CurrentSlaveAddress, e.EBusResponseString);
+                        dataItem.CreateRequestItemResponseEvent(token.ApplianceId, e.EBusResponseString);
                     }
                     else if (token.ResponseType == WTWDataItemResponseType.ItemUpdate)
                     {
-                        dataItem.CreateLogItemUpdatedEvent(ServicedAppliance.CurrentSlaveAddress, e.EBusResponseString);
+                        dataItem.CreateLogItemUpdatedEvent(token.ApplianceId, e.EBusResponseString);
                     }
                 }
             }
@@ -506,7 +504,9 @@ namespace VelraLia.DalveTro.BusinessLogic
             {
                 if ((!dataItem.CommandPending) && (dataItem.CommandFlexPartSize == argData.Length))
                 {
-                    dataItem.UpdateCommand(argData);
+                    byte[] argBytes = new byte[argData.Length];
+                    for (UInt16 i = 0; i < argData.Length; i++) argBytes[i] = (byte)argData[i];
+                    dataItem.UpdateCommand(Conversions.HexBytesToSmallString(argBytes));
                     dataItem.ApplianceSlaveAddress = argDestinationAddress;
                     dataItem.UseCurrentApplianceSlaveAddress = false;
                     dataItem.CommandPending = true;

@@ -361,6 +361,12 @@ namespace VelraLia.DalveTro.Common
                 case 0x2e:
                     eAppliance = ApplianceType.CWLF350;
                     break;
+                case 0x80:
+                    eAppliance = ApplianceType.MultiRoomCtrl;
+                    break;
+                case 0xC0:
+                    eAppliance = ApplianceType.Valve;
+                    break;
             }
             return eAppliance;
         }
@@ -435,12 +441,12 @@ namespace VelraLia.DalveTro.Common
                     if (_softwareVersionNumber > 99999)
                     {
                         SwString = _softwareVersionNumber.ToString("D6");
-                        _softwareVersionString = "S" + SwString[5] + SwString[4] + "." + SwString[3] + SwString[2] + "." + SwString[1] + SwString[0];
+                        _softwareVersionString = "S" + SwString[0] + SwString[1] + "." + SwString[2] + SwString[3] + "." + SwString[4] + SwString[5];
                     }
                     else
                     {
                         SwString = _softwareVersionNumber.ToString("D5");
-                        _softwareVersionString = "S" + SwString[4] + "." + SwString[3] + SwString[2] + "." + SwString[1] + SwString[0];
+                        _softwareVersionString = "S" + SwString[0] + "." + SwString[1] + SwString[2] + "." + SwString[3] + SwString[4];
 
                     }
                 }

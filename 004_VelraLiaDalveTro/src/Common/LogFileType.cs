@@ -41,12 +41,21 @@ namespace VelraLia.DalveTro.Common
 
             if (_name != null)
             {
-                _logFileTextWriter = File.CreateText(_name);
-                _isFileOpen = true;
-                returnValue = true;
+                returnValue = Create(_name);
             }
 
             return returnValue;
+        }
+
+        /// <summary>
+        /// Creates the log file argFileName.
+        /// </summary>
+        public bool Create(string argFileName)
+        {
+            _name = argFileName;
+            _logFileTextWriter = File.CreateText(_name);
+            _isFileOpen = true;
+            return true;
         }
 
         public void Write(string argText)

@@ -1,4 +1,4 @@
-using ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using System;
 
 namespace VelraLia.DalveTro.Common

@@ -2,7 +2,7 @@ using System;
 
 namespace VelraLia.DalveTro.Converters
 {
-    public class ConverterUInt32vString 
+    public class ConverterUInt32vString : System.Windows.Data.IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {

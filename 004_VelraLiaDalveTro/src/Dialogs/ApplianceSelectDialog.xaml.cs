@@ -1,4 +1,3 @@
-using VelraLia.DalveTro.Classes;
 using System.Windows;
 
 namespace VelraLia.DalveTro.Dialogs

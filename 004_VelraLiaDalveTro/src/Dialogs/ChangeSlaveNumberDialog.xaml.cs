@@ -81,6 +81,7 @@ namespace VelraLia.DalveTro.Dialogs
                 case ApplianceCommon.ApplianceType.Mivolia300WH32SC400:
                 case ApplianceCommon.ApplianceType.Mivolia300WH32SA225:
                 case ApplianceCommon.ApplianceType.Mivolia300WH32SA600:
+                    _eBusSlaveNumberIndex = 6;   // Flair devices
                     break;
             }
            

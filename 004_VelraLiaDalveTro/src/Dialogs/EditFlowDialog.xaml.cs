@@ -116,7 +116,7 @@ namespace VelraLia.DalveTro.Dialogs
 
         private void btnOk_Click(object sender, RoutedEventArgs e)
         {
-            _rawActualValue = (Int16)(_actualValue / _correctionFactor);
+            _rawActualValue = (Int16)Math.Round(_actualValue / _correctionFactor);
             DialogResult = true;        // new value OK
         }
 

@@ -38,7 +38,7 @@ namespace VelraLia.DalveTro.Dialogs
             _minValue       = argMinValue * argCorrectionFactor;
             _maxValue       = argMaxValue * argCorrectionFactor;
             _factoryValue   = argFactoryValue * argCorrectionFactor;
-            _stepSize       = argStepSize;
+            _stepSize       = argStepSize * argCorrectionFactor;
             _correctionFactor = argCorrectionFactor;
 
             try

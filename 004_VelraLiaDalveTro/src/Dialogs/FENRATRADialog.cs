@@ -1,6 +1,6 @@
 using System;
 using VelraLia.TelvaLio;
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Dialogs.Devices;
 using System.Windows;
 
@@ -416,7 +416,7 @@ namespace VelraLia.DalveTro.Dialogs
             Byte    argStepSize
             )
         {
-            Byte returnValue = 0;
+            Byte returnValue = argActualValue;   // Cancel keeps the actual address
 
             // show the SelectEBusAddressDialog dialog 
             SelectEBusAddressDialog selectEBusAddressDialog = new SelectEBusAddressDialog(

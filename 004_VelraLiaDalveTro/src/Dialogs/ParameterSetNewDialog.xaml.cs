@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Resources;
 using System.Threading;
 
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 
 namespace VelraLia.DalveTro.Dialogs {
     /// <summary>
@@ -25,7 +25,7 @@ namespace VelraLia.DalveTro.Dialogs {
 
             if (argDefaultType == null) {
                 SelectedControllerType = SelectedControllerTypeType.NoSelection;
-                return;
+                comboBoxSelectAppliance.SelectedIndex = 0;
             } else {
                 switch (argDefaultType.ApplianceExtension)
                 {
@@ -70,63 +70,63 @@ namespace VelraLia.DalveTro.Dialogs {
                         lblSelectControllerType.Visibility = Visibility.Collapsed;
                         rdbtnControllerTypeBasic.Visibility = Visibility.Collapsed;
                         rdbtnControllerTypePlus.Visibility = Visibility.Collapsed;
-                        comboBoxSelectAppliance.SelectedIndex = 3;
+                        comboBoxSelectAppliance.SelectedIndex = 15;
                         break;
                     case ApplianceType.CWLF350:
                         chkBoxExtraFunctions.Visibility = Visibility.Visible;
                         lblSelectControllerType.Visibility = Visibility.Collapsed;
                         rdbtnControllerTypeBasic.Visibility = Visibility.Collapsed;
                         rdbtnControllerTypePlus.Visibility = Visibility.Collapsed;
-                        comboBoxSelectAppliance.SelectedIndex = 4;
+                        comboBoxSelectAppliance.SelectedIndex = 16;
                         break;
                     case ApplianceType.Sky150:
                         chkBoxExtraFunctions.Visibility = Visibility.Visible;
                         lblSelectControllerType.Visibility = Visibility.Visible;
                         rdbtnControllerTypeBasic.Visibility = Visibility.Visible;
                         rdbtnControllerTypePlus.Visibility = Visibility.Visible;
-                        comboBoxSelectAppliance.SelectedIndex = 5;
+                        comboBoxSelectAppliance.SelectedIndex = 3;
                         break;
                     case ApplianceType.Sky200:
                         chkBoxExtraFunctions.Visibility = Visibility.Visible;
                         lblSelectControllerType.Visibility = Visibility.Visible;
                         rdbtnControllerTypeBasic.Visibility = Visibility.Visible;
                         rdbtnControllerTypePlus.Visibility = Visibility.Visible;
-                        comboBoxSelectAppliance.SelectedIndex = 6;
+                        comboBoxSelectAppliance.SelectedIndex = 4;
                         break;
                     case ApplianceType.Sky300:
                         lblSelectControllerType.Visibility = Visibility.Visible;
                         rdbtnControllerTypeBasic.Visibility = Visibility.Visible;
                         rdbtnControllerTypePlus.Visibility = Visibility.Visible;
                         chkBoxExtraFunctions.Visibility = Visibility.Collapsed;
-                        comboBoxSelectAppliance.SelectedIndex = 7;
+                        comboBoxSelectAppliance.SelectedIndex = 5;
                         break;
                     case ApplianceType.CWLTower300:
                         chkBoxExtraFunctions.Visibility = Visibility.Visible;
                         lblSelectControllerType.Visibility = Visibility.Visible;
                         rdbtnControllerTypeBasic.Visibility = Visibility.Visible;
                         rdbtnControllerTypePlus.Visibility = Visibility.Visible;
-                        comboBoxSelectAppliance.SelectedIndex = 8;
+                        comboBoxSelectAppliance.SelectedIndex = 6;
                         break;
                     case ApplianceType.DecentralAir70:
                         chkBoxExtraFunctions.Visibility = Visibility.Visible;
                         lblSelectControllerType.Visibility = Visibility.Collapsed;
                         rdbtnControllerTypeBasic.Visibility = Visibility.Collapsed;
                         rdbtnControllerTypePlus.Visibility = Visibility.Collapsed;
-                        comboBoxSelectAppliance.SelectedIndex = 9;
+                        comboBoxSelectAppliance.SelectedIndex = 7;
                         break;
                     case ApplianceType.Fwl100:
                         chkBoxExtraFunctions.Visibility = Visibility.Visible;
                         lblSelectControllerType.Visibility = Visibility.Visible;
                         rdbtnControllerTypeBasic.Visibility = Visibility.Visible;
                         rdbtnControllerTypePlus.Visibility = Visibility.Visible;
-                        comboBoxSelectAppliance.SelectedIndex = 16;
+                        comboBoxSelectAppliance.SelectedIndex = 8;
                         break;
                     case ApplianceType.Ease200:
                         chkBoxExtraFunctions.Visibility = Visibility.Visible;
                         lblSelectControllerType.Visibility = Visibility.Visible;
                         rdbtnControllerTypeBasic.Visibility = Visibility.Visible;
                         rdbtnControllerTypePlus.Visibility = Visibility.Visible;
-                        comboBoxSelectAppliance.SelectedIndex = 16;
+                        comboBoxSelectAppliance.SelectedIndex = 9;
                         break;
                     case ApplianceType.Flair225:
                         chkBoxExtraFunctions.Visibility = Visibility.Visible;
@@ -147,21 +147,21 @@ namespace VelraLia.DalveTro.Dialogs {
                         lblSelectControllerType.Visibility = Visibility.Visible;
                         rdbtnControllerTypeBasic.Visibility = Visibility.Visible;
                         rdbtnControllerTypePlus.Visibility = Visibility.Visible;
-                        comboBoxSelectAppliance.SelectedIndex = 11;
+                        comboBoxSelectAppliance.SelectedIndex = 12;
                         break;
                     case ApplianceType.Flair450:
                         chkBoxExtraFunctions.Visibility = Visibility.Visible;
                         lblSelectControllerType.Visibility = Visibility.Visible;
                         rdbtnControllerTypeBasic.Visibility = Visibility.Visible;
                         rdbtnControllerTypePlus.Visibility = Visibility.Visible;
-                        comboBoxSelectAppliance.SelectedIndex = 12;
+                        comboBoxSelectAppliance.SelectedIndex = 13;
                         break;
                     case ApplianceType.Flair600:
                         chkBoxExtraFunctions.Visibility = Visibility.Visible;
                         lblSelectControllerType.Visibility = Visibility.Visible;
                         rdbtnControllerTypeBasic.Visibility = Visibility.Visible;
                         rdbtnControllerTypePlus.Visibility = Visibility.Visible;
-                        comboBoxSelectAppliance.SelectedIndex = 13;
+                        comboBoxSelectAppliance.SelectedIndex = 14;
                         break;
                     default:
                         comboBoxSelectAppliance.SelectedIndex = 0;

@@ -14,8 +14,11 @@ using System.Linq;
 using System.Collections.ObjectModel;
 using VelraLia.DalveTro.Common;
 using System.Windows;
+using System.Windows.Threading;
 using VelraLia.TelvaLio;
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using VelraLia.TorreZo;
+using VelraLia.DalveTro.BusinessLogic;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 
 
 namespace VelraLia.DalveTro.Model
@@ -158,6 +161,83 @@ namespace VelraLia.DalveTro.Model
         {
             get { return _onlineEventPending; }
             set { _onlineEventPending = value; }
+        }
+
+        #endregion
+
+        #region EBusConnection
+
+        /// <summary>
+        /// Interval of the eBus heartbeat check while the adapter is open.
+        /// </summary>
+        private const double EBUS_HEARTBEAT_CHECK_INTERVAL = 1;     // [s]
+
+        /// <summary>
+        /// Created by the first OpenEBus, so it ticks on the (UI) thread that opens the bus.
+        /// </summary>
+        private DispatcherTimer _eBusHeartBeatTimer;
+
+        private bool _eBusOpen;
+
+        /// <summary>
+        /// Goes online: opens the first eBus adapter, starts reading, the message decoder and the
+        /// heartbeat check, which raises EBus.EBusToggleOnlineEvent when the bus comes or goes.
+        /// </summary>
+        /// <returns>False, with the adapter closed again, when no adapter opens or reading can't start</returns>
+        public bool OpenEBus()
+        {
+            if (!_eBusOpen)
+            {
+                if ((EBus.EBusCandidateDeviceList() != EBus.EBUS_RETURN_STATUS.OK) ||
+                    (EBus.OpenDevice(0) != EBus.EBUS_RETURN_STATUS.OK) ||
+                    (EBus.SetupeBusReadingThread() != EBus.EBUS_RETURN_STATUS.OK) ||
+                    (EBus.StartReadingThread() != EBus.EBUS_RETURN_STATUS.OK))
+                {
+                    EBus.CloseDevice();
+                    return false;
+                }
+                EBusMessageDecoder.Instance.StartMessageDecoder();
+                if (_eBusHeartBeatTimer == null)
+                {
+                    _eBusHeartBeatTimer = new DispatcherTimer();
+                    _eBusHeartBeatTimer.Interval = TimeSpan.FromSeconds(EBUS_HEARTBEAT_CHECK_INTERVAL);
+                    _eBusHeartBeatTimer.Tick += HandleEBusHeartBeatTimer_Tick;
+                }
+                _eBusHeartBeatTimer.Start();
+                _eBusOpen = true;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Goes offline: stops the heartbeat check, the message decoder and the read thread; the adapter
+        /// is closed when the read thread has ended. Does nothing when the bus is not open.
+        /// </summary>
+        public void CloseEBus()
+        {
+            if (_eBusOpen)
+            {
+                _eBusOpen = false;
+                _eBusHeartBeatTimer.Stop();
+                EBusMessageDecoder.Instance.StopMessageDecoder();
+                EBus.EBusReadThreadCancelledEvent += HandleEBusReadThreadCancelled;
+                if (EBus.StopReadingThread() != EBus.EBUS_RETURN_STATUS.OK)
+                {
+                    EBus.EBusReadThreadCancelledEvent -= HandleEBusReadThreadCancelled;
+                    EBus.CloseDevice();
+                }
+            }
+        }
+
+        private void HandleEBusHeartBeatTimer_Tick(object sender, EventArgs e)
+        {
+            EBus.EBusHeartBeatCheck();
+        }
+
+        private void HandleEBusReadThreadCancelled(object sender, EBus.EBusReadThreadCancelledEventArgs e)
+        {
+            EBus.EBusReadThreadCancelledEvent -= HandleEBusReadThreadCancelled;
+            EBus.CloseDevice();
         }
 
         #endregion

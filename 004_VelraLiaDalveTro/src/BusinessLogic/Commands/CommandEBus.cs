@@ -159,5 +159,59 @@ namespace VelraLia.DalveTro.BusinessLogic.Commands
         public string Cmd { get => _cmd; }
         public ushort FlexPartSize { get => _flexPartSize; }
         public uint RspSize { get => _rspSize; }
+
+        #region Answer and flex part layout
+        // An answer reaches the handlers as [NN, data..., CRC]; the flex part is the data the caller fills in.
+
+        /// <summary>
+        /// Index of the status byte in a one byte answer [NN, status, CRC].
+        /// </summary>
+        public uint ValueStatus { get => 1u; }
+
+        /// <summary>
+        /// Index of the buttons byte in a one byte UIF buttons answer [NN, buttons, CRC].
+        /// </summary>
+        public uint ButtonsStatus { get => 1u; }
+
+        /// <summary>
+        /// Index of the response byte in a command answer [NN, response, CRC].
+        /// </summary>
+        public uint FieldIndexResponse { get => 1u; }
+
+        /// <summary>
+        /// Index of the test id in a test command answer [NN, test id, ..., CRC].
+        /// </summary>
+        public uint RspCommandTestID { get => 1u; }
+
+        /// <summary>
+        /// Index of the high byte of the UIF buttons word in the answer [NN, high, low, CRC].
+        /// </summary>
+        public uint FieldIndexUIFButton1 { get => 1u; }
+
+        /// <summary>
+        /// Index of the low byte of the UIF buttons word in the answer [NN, high, low, CRC].
+        /// </summary>
+        public uint FieldIndexUIFButton2 { get => 2u; }
+
+        /// <summary>
+        /// Number of bytes the caller fills in (the flex part of the command).
+        /// </summary>
+        public uint CmdSize { get => _flexPartSize; }
+
+        /// <summary>
+        /// Index of the test action byte in the flex part [action, data...].
+        /// </summary>
+        public uint FieldIndexCommand { get => 0u; }
+
+        /// <summary>
+        /// Default test action: start (execute) the test.
+        /// </summary>
+        public uint DefCommand { get => 1u; }
+
+        /// <summary>
+        /// Index of the first LED byte in the flex part [action, LED1 ... LED5].
+        /// </summary>
+        public uint FieldIndexLed1 { get => 1u; }
+        #endregion
     }
 }

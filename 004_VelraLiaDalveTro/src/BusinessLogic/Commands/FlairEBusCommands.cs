@@ -305,5 +305,52 @@ namespace VelraLia.DalveTro.BusinessLogic.Commands
         public static CommandEBus CmdTestCommandPreheaterAuto = new CommandEBus( "40C40403010200", 0x00, 0x04 );
         public static CommandEBus CmdCommandRequestExtendedErrorList = new CommandEBus( "409301FF", 0x01, 0x11 );
         public static CommandEBus CmdCommandResetExtendedErrorList = new CommandEBus( "409401FF", 0x01, 0x03 );        
+
+        #region Answers read by the fan test
+        // The fan test reads the answers of the read commands below as [NN, data..., CRC].
+
+        /// <summary>
+        /// Answer of the fan status read (CmdReadActualInletFanStatus, CmdReadActualExhaustFanStatus): [NN, high, low, CRC].
+        /// </summary>
+        public static class CmdTestCommandFanStatus
+        {
+            public static readonly uint RspSize = CmdReadActualInletFanStatus.RspSize;
+            public const uint RspActualFanStatusHigh = 1;
+            public const uint RspActualFanStatusLow = 2;
+        }
+
+        /// <summary>
+        /// Answer of the fan speed read (CmdReadActualInletFanRPMSpeed, CmdReadActualExhaustFanRPMSpeed): [NN, high, low, CRC].
+        /// </summary>
+        public static class CmdTestCommandFanRPM
+        {
+            public static readonly uint RspSize = CmdReadActualInletFanRPMSpeed.RspSize;
+            public const uint RspActualRPMHigh = 1;
+            public const uint RspActualRPMLow = 2;
+        }
+
+        /// <summary>
+        /// Answer of the actual flow read (CmdReadActualInletFlowCurrent, CmdReadActualExhaustFlowCurrent): [NN, high, low, CRC].
+        /// </summary>
+        public static class CmdTestCommandInletFanFlow
+        {
+            public static readonly uint RspSize = CmdReadActualInletFlowCurrent.RspSize;
+            public const uint RspActualFlowHigh = 1;
+            public const uint RspActualFlowLow = 2;
+        }
+
+        /// <summary>
+        /// Answer of the reduced mode flow parameter read (CmdReadParameterFlowPreset1):
+        /// [NN, value, minimum, maximum, step, default (big-endian words), CRC].
+        /// </summary>
+        public static class CmdTestCommandParameterFlowReducedMode
+        {
+            public static readonly uint RspSize = CmdReadParameterFlowPreset1.RspSize;
+            public const uint RspMinimumMinimorum_high = 3;
+            public const uint RspMinimumMinimorum_low = 4;
+            public const uint RspMaximumWeightedLimit_high = 5;
+            public const uint RspMaximumWeightedLimit_low = 6;
+        }
+        #endregion
     }
 }

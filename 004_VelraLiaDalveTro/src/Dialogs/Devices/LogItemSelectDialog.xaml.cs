@@ -1,7 +1,7 @@
 using VelraLia.TelvaLio;
 using VelraLia.DalveTro.BusinessLogic;
 using VelraLia.DalveTro.Common;
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Dialogs.Devices.Excellent180;
 using VelraLia.DalveTro.Dialogs.Devices.Excellent300;
 using VelraLia.DalveTro.Dialogs.Devices.Excellent400;
@@ -19,6 +19,10 @@ using VelraLia.DalveTro.Dialogs.Devices.Elan10;
 using VelraLia.DalveTro.Dialogs.Devices.DecentralAir70;
 using VelraLia.DalveTro.Dialogs.Devices.Nather300;
 using VelraLia.DalveTro.Dialogs.Devices.RenoventElan300;
+using VelraLia.DalveTro.Dialogs.Devices.LorviNo;
+using VelraLia.DalveTro.Dialogs.Devices.Mivolia300C;
+using VelraLia.DalveTro.Dialogs.Devices.Mivolia300W300;
+using VelraLia.DalveTro.Dialogs.Devices.Mivolia300W400;
 using System;
 using System.Windows;
 using System.Windows.Markup;
@@ -261,6 +265,50 @@ namespace VelraLia.DalveTro.Dialogs.Devices
                         _currentLogItemSelectDialog = null;
                     }
                     break;
+                case ApplianceType.LorviNo:
+                    if ((ServicedAppliance.CurrentSoftwareVersionNumber >= 10104) && (ServicedAppliance.CurrentSoftwareVersionNumber <= 10104))
+                    {
+                        _currentLogItemSelectDialog = new LorviNoLogItemSelectDialog_01();
+                    }
+                    else if ((ServicedAppliance.CurrentSoftwareVersionNumber >= 10105) && (ServicedAppliance.CurrentSoftwareVersionNumber <= 99999))
+                    {
+                        _currentLogItemSelectDialog = new LorviNoLogItemSelectDialog_02();
+                    }
+                    else
+                    {
+                        _currentLogItemSelectDialog = null;
+                    }
+                    break;
+                case ApplianceType.Mivolia300C:
+                    if ((ServicedAppliance.CurrentSoftwareVersionNumber >= 10101) && (ServicedAppliance.CurrentSoftwareVersionNumber <= 99999))
+                    {
+                        _currentLogItemSelectDialog = new Mivolia300CLogItemSelectDialog_01();
+                    }
+                    else
+                    {
+                        _currentLogItemSelectDialog = null;
+                    }
+                    break;
+                case ApplianceType.Mivolia300W300:
+                    if ((ServicedAppliance.CurrentSoftwareVersionNumber >= 10101) && (ServicedAppliance.CurrentSoftwareVersionNumber <= 99999))
+                    {
+                        _currentLogItemSelectDialog = new Mivolia300W300LogItemSelectDialog_01();
+                    }
+                    else
+                    {
+                        _currentLogItemSelectDialog = null;
+                    }
+                    break;
+                case ApplianceType.Mivolia300W400:
+                    if ((ServicedAppliance.CurrentSoftwareVersionNumber >= 10101) && (ServicedAppliance.CurrentSoftwareVersionNumber <= 99999))
+                    {
+                        _currentLogItemSelectDialog = new Mivolia300W400LogItemSelectDialog_01();
+                    }
+                    else
+                    {
+                        _currentLogItemSelectDialog = null;
+                    }
+                    break;
                     case ApplianceType.Fwl100:
                     case ApplianceType.Ease200:
                     case ApplianceType.Flair225:
@@ -268,6 +316,10 @@ namespace VelraLia.DalveTro.Dialogs.Devices
                 case ApplianceType.Flair400:
                 case ApplianceType.Flair450:
                 case ApplianceType.Flair600:
+                case ApplianceType.Mivolia300WH32SC325:
+                case ApplianceType.Mivolia300WH32SC400:
+                case ApplianceType.Mivolia300WH32SA225:
+                case ApplianceType.Mivolia300WH32SA600:
                     {
                         this.Height = 800.0;
                         this.Width = 800.0;

@@ -165,8 +165,9 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
             if (_setValueChanged)
             {
                 _actualStoredValueAngle = _actualValueAngle;
+                _actualStoredValueAddress = _actualValueAddress;
                 _setValueChanged = false;
-                _wtwDataItemMng.SendRequestCommand(WTWDataItem.DataItemType.ValveCommandSetAngle, _actualStoredValueAngle);
+                _wtwDataItemMng.SendToAddrRequestCommand(WTWDataItem.DataItemType.ValveCommandSetAngle, (byte)_actualStoredValueAddress, _actualStoredValueAngle);
             }
             if (_isMRC)
             {
@@ -423,7 +424,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
 
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            _wtwDataItemMng.SendRequestCommand(WTWDataItem.DataItemType.MRCCommandSetMode, STOP_TEST_MODE);
+            _wtwDataItemMng.SendRequestCommandByte(WTWDataItem.DataItemType.MRCCommandSetMode, STOP_TEST_MODE);
             
             if (_updateTimerRunning)
             {

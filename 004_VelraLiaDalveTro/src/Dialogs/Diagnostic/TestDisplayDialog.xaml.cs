@@ -6,7 +6,6 @@ using System.Windows.Controls.Primitives;
 
 using VelraLia.TelvaLio;
 using VelraLia.DalveTro.BusinessLogic;
-using VelraLia.DalveTro.BusinessLogic.SystemFunctions;
 
 namespace VelraLia.DalveTro.Dialogs.Diagnostic
 {

@@ -110,7 +110,7 @@ namespace VelraLia.DalveTro.Model.CalibrateSet
 
         public CalibrateParameterDefinition GetDataItemFromCollection(byte argDeviceIndex, byte argParameterIndex)
         {
-            return _parameters.Where(dataRec => FindDataItemRecord(dataRec, argDeviceIndex, argParameterIndex)).First();
+            return _parameters.Where(dataRec => FindDataItemRecord(dataRec, argDeviceIndex, argParameterIndex)).FirstOrDefault();
         }
 
 

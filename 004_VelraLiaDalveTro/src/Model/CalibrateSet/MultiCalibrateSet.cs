@@ -14,11 +14,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 
-using VelraLia.FENRATRALibrary;
-using VelraLia.TorreZo.Encryption;
 using VelraLia.DalveTro.Common;
 using VelraLia.DalveTro.Dialogs;
-using VelraLia.DalveTro.Logging;
 using VelraLia.DalveTro.Model.Devices.MultiRoomCtrlT01;
 
 namespace VelraLia.DalveTro.Model.CalibrateSet
@@ -45,8 +42,8 @@ namespace VelraLia.DalveTro.Model.CalibrateSet
         private static MultiCalibrateSet _instance = null;
 
         /// <summary>
-        /// Set only by a successful CreateNew; Open and Close leave it as it was, so after opening
-        /// a file it still holds the sub-function of the last CreateNew, or the enum default.
+        /// Set by a successful CreateNew and by Open from the file's sub-function; Close leaves it
+        /// as it was.
         /// </summary>
         private ApplianceCommon.ApplianceSubFunctionType _mrcFunction;
         /// <summary>
@@ -711,6 +708,7 @@ namespace VelraLia.DalveTro.Model.CalibrateSet
 
             // The version string is left empty, and LastAppliance is not updated here.
             _currentAppliance = new ApplianceCommon.ApplianceFullType(_calibrateSetFile.Appliance, _calibrateSetFile.ApplianceGroup, _calibrateSetFile.ApplianceExtension, "",_calibrateSetFile.ApplianceVersion);
+            _mrcFunction = _calibrateSetFile.SubFunction;
 
             // Passes argSetFactoryValues as true, the same flag that CreateNew uses to mark a set
             // as file-bound.

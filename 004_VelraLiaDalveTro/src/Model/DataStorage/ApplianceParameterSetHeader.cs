@@ -1,6 +1,6 @@
 namespace VelraLia.DalveTro.Model.DataStorage
 {
-    using VelraLia.DalveTro.Common.ApplianceCommon;
+    using static VelraLia.DalveTro.Common.ApplianceCommon;
 
     public class ApplianceParameterSetHeader
     {

@@ -53,7 +53,7 @@ namespace VelraLia.DalveTro.Model.ParameterSet
 
         #region constructor
         public WTWParameterDefinition(byte argIndex, string argDescriptionKey, bool argIsReadOnly,
-            UnitType argUnit, double argCorrectionFactor, bool argIsSigned)
+            UnitType argUnit = UnitType.NoUnit, double argCorrectionFactor = 1.0, bool argIsSigned = false)
         {
             _index = argIndex;
             _descriptionKey = argDescriptionKey;

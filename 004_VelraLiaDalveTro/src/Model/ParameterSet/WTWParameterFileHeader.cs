@@ -7,6 +7,11 @@ namespace VelraLia.DalveTro.Model.ParameterSet
 {
     public class WTWParameterFileHeader
     {
+        #region public constants
+        /// <summary>Prefix of the description text keys of every parameter set.</summary>
+        public const string PARAMETER_SET_DESCRIPTION_PREFIX = "parameterSetDescription";
+        #endregion
+
         #region public members
         public string DefaultDescription { get; set; }
         public string Description { get; set; }
@@ -41,7 +46,7 @@ namespace VelraLia.DalveTro.Model.ParameterSet
         {
             return (from dataRec in _parameters
                     where FindDataItemRecord(dataRec, argIndex) == true
-                    select dataRec).First();
+                    select dataRec).FirstOrDefault();
         }
         #endregion
 

@@ -1255,8 +1255,8 @@ namespace VelraLia.DalveTro.Model.ParameterSet
                     }
             }
 
-            // Callers that ignore this result, such as Close and CopyDataFromParameterSetFile,
-            // still have the empty set installed when no band matched.
+            // Callers that ignore this result, such as Close, still have the empty set installed
+            // when no band matched.
             return retVal; 
         }
 
@@ -1413,10 +1413,10 @@ namespace VelraLia.DalveTro.Model.ParameterSet
             argDestination.ApplianceVersion = this._parameterFile.ApplianceVersion;
             argDestination.ApplianceVersionMinimum = this._parameterFile.ApplianceVersionMinimum;
             argDestination.ApplianceVersionMaximum = this._parameterFile.ApplianceVersionMaximum;
-            // ParameterCount comes from the parameter object, while the records come from the
+            // ParameterCount is the number of records written below, one per entry in the
             // Parameters collection. On loading, the loop trusts ParameterCount, so the two must
             // agree for the file to load again.
-            argDestination.ParameterCount = this._parameterFile.ParameterCount;
+            argDestination.ParameterCount = (uint)this._parameterFile.Parameters.Count;
             // The record list is built from scratch, one record per entry in Parameters and in
             // collection order, holding each parameter's raw actual value, limits, step size and
             // factory value.
@@ -1457,7 +1457,7 @@ namespace VelraLia.DalveTro.Model.ParameterSet
             argDestination.ApplianceVersion = this._parameterFile.ApplianceVersion;
             argDestination.ApplianceVersionMinimum = this._parameterFile.ApplianceVersionMinimum;
             argDestination.ApplianceVersionMaximum = this._parameterFile.ApplianceVersionMaximum;
-            argDestination.ParameterCount = this._parameterFile.ParameterCount;
+            argDestination.ParameterCount = (uint)this._parameterFile.Parameters.Count;
             // Any records the file object already held, including those loaded by
             // CopyDataFromParameterSetFile, are replaced with a fresh list built from Parameters.
             argDestination.ParameterSet = new List<WTWParameterSetFile.ParameterRecord>();
@@ -1508,12 +1508,16 @@ namespace VelraLia.DalveTro.Model.ParameterSet
                 this._parameterSetFile.ApplianceVersion);
 
             // Restore to proper parameter set
-            this.CreateNewParameterSet(argSource.Appliance, argSource.ApplianceExtension, argSource.ApplianceVersion, true);
-            // The CreateNewParameterSet call above rebuilt the typed set for the file's appliance
-            // and version with factory values, and its result is not checked. A version outside
-            // every band leaves the empty placeholder, and the lookups below then search that. The
-            // description, change timestamp and controller values from the file are written onto
-            // whichever object was installed.
+            // The CreateNewParameterSet call rebuilds the typed set for the file's appliance and
+            // version with factory values. A file of an appliance or version that has no set here
+            // is refused: the exception ends in the invalid-file dialog of ReadParametersFromFile.
+            if (false == this.CreateNewParameterSet(argSource.Appliance, argSource.ApplianceExtension, argSource.ApplianceVersion, true))
+            {
+                throw new InvalidDataException("No parameter set for the appliance and version of this file.");
+            }
+
+            // The description, change timestamp and controller values from the file are written
+            // onto the rebuilt set.
             this._parameterFile.Description = argSource.Description;
             this._parameterFile.DateTimeStamp = argSource.FENRATRAFileHeader.ChangedTimeStamp;
             // ControllerCode and ControllerType are rebuilt from the file's appliance, extension

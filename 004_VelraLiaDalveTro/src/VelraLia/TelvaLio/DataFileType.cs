@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Text;
 using Microsoft.Win32;
 using VelraLia.DalveTro.Dialogs;
+using VelraLia.TorreZo;
 namespace VelraLia.TelvaLio
 {
 	public class DataFileType
@@ -10,6 +12,9 @@ namespace VelraLia.TelvaLio
         private TextWriter _logFileTextWriter;
         private const String _timeDateFormatter = "[dd-MM-yyyy HH:mm:ss]";
         private bool _isFileOpen;
+        private bool _rawLogOnly;
+        private StringBuilder _message = new StringBuilder();      // Bus bytes of the message being received
+        private object _writeLock = new object();                  // Bus data comes in on the eBus read thread
         public DataFileType()
 		{
 			_name = null;
@@ -24,6 +29,15 @@ namespace VelraLia.TelvaLio
         public bool IsFileOpen
         {
             get { return _isFileOpen; }
+        }
+
+        /// <summary>
+        /// True: each bus message is written as its bare bytes; false: as spaced bytes behind a time stamp.
+        /// </summary>
+        public bool RawLogOnly
+        {
+            get { return _rawLogOnly; }
+            set { _rawLogOnly = value; }
         }
 
         public bool Create()
@@ -51,18 +65,46 @@ namespace VelraLia.TelvaLio
 
                 if (dialogResult == result)
                 {
-                    _name = fileDialog.FileName;
-                }
-
-                if (_name != null)
-                {
-                    _logFileTextWriter = File.CreateText(_name);
-                    _isFileOpen = true;
-                    found = true;
+                    found = Create(fileDialog.FileName);
                 }
             }
 
             return found;
+        }
+
+        /// <summary>
+        /// Creates the raw log file argFileName and writes the eBus traffic into it until Close.
+        /// </summary>
+        public bool Create(String argFileName)
+        {
+            _name = argFileName;
+            _logFileTextWriter = File.CreateText(_name);
+            _isFileOpen = true;
+            EBus.EBusDataChangeEvent += HandleEBusDataChange;
+            return true;
+        }
+
+        /// <summary>
+        /// Collects the bus bytes of a message and writes the message when the next one starts.
+        /// </summary>
+        private void HandleEBusDataChange(object sender, EBus.EBusDataChangeEventArgs argEventArgs)
+        {
+            lock (_writeLock)
+            {
+                if (argEventArgs.StartNewMessage && _message.Length > 0)
+                {
+                    if (_rawLogOnly)
+                    {
+                        Write(_message.ToString() + Environment.NewLine);
+                    }
+                    else
+                    {
+                        WriteFormattedString(_message.ToString());
+                    }
+                    _message.Clear();
+                }
+                _message.Append(_rawLogOnly ? argEventArgs.EBusDataString : argEventArgs.EBusDataSpacedString);
+            }
         }
 
         public void Write(String argText)
@@ -80,20 +122,25 @@ namespace VelraLia.TelvaLio
             {
                 DateTime dateTime = DateTime.Now;
                 String formattedDateTime = dateTime.ToString(_timeDateFormatter);
-                _logFileTextWriter.WriteLine(dateTime.ToString() + ": " + argText);
+                _logFileTextWriter.WriteLine(formattedDateTime + ": " + argText);
                 _logFileTextWriter.Flush();
             }
         }
 
         public void Close()
         {
-            if (_name != null)
+            EBus.EBusDataChangeEvent -= HandleEBusDataChange;
+            lock (_writeLock)
             {
-                _logFileTextWriter.WriteLine("File " + _name + " wordt gesloten");
-                _logFileTextWriter.Flush();
-                _logFileTextWriter.Close();
-                _isFileOpen = false;
-                _name = null;
+                if (_name != null)
+                {
+                    _logFileTextWriter.WriteLine("File " + _name + " wordt gesloten");
+                    _logFileTextWriter.Flush();
+                    _logFileTextWriter.Close();
+                    _isFileOpen = false;
+                    _name = null;
+                }
+                _message.Clear();
             }
 
         }

@@ -7,13 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Markup;
 using VelraLia.DalveTro.BusinessLogic;
-using VelraLia.DalveTro.InterfaceLogic;
-using VelraLia.DalveTro.Observers;
-using VelraLia.DalveTro.DebuggerLogic;
-using VelraLia.DalveTro.PlayerBusinessLogic;
 using Microsoft.Win32;
-using s = global::VelraLia.DalveTro.Properties.Settings;
-using VelraLia.DalveTro.Properties;
 using VelraLia.DalveTro.Common;
 
 

@@ -3,10 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Threading;
 using VelraLia.TelvaLio;
-using VelraLia.FENRATRADevice;
-using VelraLia.FENRATRAControl;
 using VelraLia.DalveTro.BusinessLogic;
-using VelraLia.DalveTro.Services.Sky300;
 using VelraLia.DalveTro.Common;
 
 namespace VelraLia.DalveTro.Dialogs.Devices.Sky300

@@ -1,7 +1,7 @@
 namespace VelraLia.DalveTro.Model.Devices.CWLF250
 {
   using System;
-  using VelraLia.DalveTro.Common.ApplianceCommon;
+  using static VelraLia.DalveTro.Common.ApplianceCommon;
   using VelraLia.DalveTro.Model.ParameterSet;
 
   public class CWLF250ParameterSet_01 : WTWParameterFileHeader
@@ -12,7 +12,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
 
     public const int PARAMETER_COUNT_PLUS = 46;
 
-    public const byte CONTROLLER_CODE = 0x16;
+    public const byte CONTROLLER_CODE = 0x2D;
 
     public const byte CONTROLLER_TYPE_BASIC = 0x21;
 
@@ -140,15 +140,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       this.Description = DefaultDescription;
 
       // Definition 1: flow rate
-      var argument33 = 33;
+      byte argument33 = 33;
       var p33 = new WTWParameterDefinition
       (
-        id: argument33,
-        name: P33_FLOW_MODE_0,
-        isSelectable: false,
-        unit: WTWParameterDefinition.UnitType.M3PerHour,
-        resolution: 1.0,
-        isZeroValueEnabled: true
+        argument33,
+        P33_FLOW_MODE_0,
+        false,
+        WTWParameterDefinition.UnitType.M3PerHour,
+        1.0,
+        true
       );
       if (argFactoryDefaults)
       {
@@ -157,15 +157,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       this.Parameters.Add(p33);
 
       // Definition 2: flow rate
-      var argument01 = 1;
+      byte argument01 = 1;
       var p01 = new WTWParameterDefinition
       (
-        id: argument01,
-        name: P01_FLOW_MODE_1,
-        isSelectable: false,
-        unit: WTWParameterDefinition.UnitType.M3PerHour,
-        resolution: 1.0,
-        isZeroValueEnabled: true
+        argument01,
+        P01_FLOW_MODE_1,
+        false,
+        WTWParameterDefinition.UnitType.M3PerHour,
+        1.0,
+        true
       );
       if (argFactoryDefaults)
       {
@@ -174,15 +174,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       this.Parameters.Add(p01);
 
       // Definition 3: flow rate
-      var argument02 = 2;
+      byte argument02 = 2;
       var p02 = new WTWParameterDefinition
       (
-        id: argument02,
-        name: P02_FLOW_MODE_2,
-        isSelectable: false,
-        unit: WTWParameterDefinition.UnitType.M3PerHour,
-        resolution: 1.0,
-        isZeroValueEnabled: true
+        argument02,
+        P02_FLOW_MODE_2,
+        false,
+        WTWParameterDefinition.UnitType.M3PerHour,
+        1.0,
+        true
       );
       if (argFactoryDefaults)
       {
@@ -191,15 +191,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       this.Parameters.Add(p02);
 
       // Definition 4: flow rate
-      var argument03 = 3;
+      byte argument03 = 3;
       var p03 = new WTWParameterDefinition
       (
-        id: argument03,
-        name: P03_FLOW_MODE_3,
-        isSelectable: false,
-        unit: WTWParameterDefinition.UnitType.M3PerHour,
-        resolution: 1.0,
-        isZeroValueEnabled: true
+        argument03,
+        P03_FLOW_MODE_3,
+        false,
+        WTWParameterDefinition.UnitType.M3PerHour,
+        1.0,
+        true
       );
       if (argFactoryDefaults)
       {
@@ -208,15 +208,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       this.Parameters.Add(p03);
 
       // Definition 7: CV or WTW
-      var argument07 = 7;
+      byte argument07 = 7;
       var p07 = new WTWParameterDefinition
       (
-        id: argument07,
-        name: P07_CV_WTW,
-        isSelectable: false,
-        unit: WTWParameterDefinition.UnitType.NoUnit,
-        resolution: 1.0,
-        isZeroValueEnabled: false
+        argument07,
+        P07_CV_WTW,
+        false,
+        WTWParameterDefinition.UnitType.NoUnit,
+        1.0,
+        false
       );
       if (argFactoryDefaults)
       {
@@ -225,15 +225,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       this.Parameters.Add(p07);
 
       // Definition 8: Unbalance on/off
-      var argument08 = 8;
+      byte argument08 = 8;
       var p08 = new WTWParameterDefinition
       (
-        id: argument08,
-        name: P08_UNBALANCE_MODE,
-        isSelectable: false,
-        unit: WTWParameterDefinition.UnitType.NoUnit,
-        resolution: 1.0,
-        isZeroValueEnabled: false
+        argument08,
+        P08_UNBALANCE_MODE,
+        false,
+        WTWParameterDefinition.UnitType.NoUnit,
+        1.0,
+        false
       );
       if (argFactoryDefaults)
       {
@@ -242,15 +242,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       this.Parameters.Add(p08);
 
       // Definition 9: Unbalance flow rate
-      var argument09 = 9;
+      byte argument09 = 9;
       var p09 = new WTWParameterDefinition
       (
-        id: argument09,
-        name: P09_UNBALANCE_FLOW,
-        isSelectable: false,
-        unit: WTWParameterDefinition.UnitType.M3PerHour,
-        resolution: 1.0,
-        isZeroValueEnabled: true
+        argument09,
+        P09_UNBALANCE_FLOW,
+        false,
+        WTWParameterDefinition.UnitType.M3PerHour,
+        1.0,
+        true
       );
       if (argFactoryDefaults)
       {
@@ -261,15 +261,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       if (argExtension != ExtensionType.Basic)
       {
         // Definition 10: Extra heater type
-        var argument10 = 10;
+        byte argument10 = 10;
         var p10 = new WTWParameterDefinition
         (
-          id: argument10,
-          name: P10_EXTRA_HEATER_TYPE,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.NoUnit,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument10,
+          P10_EXTRA_HEATER_TYPE,
+          false,
+          WTWParameterDefinition.UnitType.NoUnit,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -278,15 +278,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p10);
 
         // Definition 11: postheater temperature
-        var argument11 = 11;
+        byte argument11 = 11;
         var p11 = new WTWParameterDefinition
         (
-          id: argument11,
-          name: P11_POSTHEATER_TEMP,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.DegrCelcius,
-          resolution: 0.1,
-          isZeroValueEnabled: true
+          argument11,
+          P11_POSTHEATER_TEMP,
+          false,
+          WTWParameterDefinition.UnitType.DegrCelcius,
+          0.1,
+          true
         );
         if (argFactoryDefaults)
         {
@@ -295,15 +295,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p11);
 
         // Definition 12: Mode external input 1
-        var argument12 = 12;
+        byte argument12 = 12;
         var p12 = new WTWParameterDefinition
         (
-          id: argument12,
-          name: P12_INPUT1_MODE,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.NoUnit,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument12,
+          P12_INPUT1_MODE,
+          false,
+          WTWParameterDefinition.UnitType.NoUnit,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -312,15 +312,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p12);
 
         // Definition 13: Voltage minimum external input
-        var argument13 = 13;
+        byte argument13 = 13;
         var p13 = new WTWParameterDefinition
         (
-          id: argument13,
-          name: P13_INPUT1_VMIN,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.Voltage,
-          resolution: 0.1,
-          isZeroValueEnabled: true
+          argument13,
+          P13_INPUT1_VMIN,
+          false,
+          WTWParameterDefinition.UnitType.Voltage,
+          0.1,
+          true
         );
         if (argFactoryDefaults)
         {
@@ -329,15 +329,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p13);
 
         // Definition 14: Voltage maximum external input 1
-        var argument14 = 14;
+        byte argument14 = 14;
         var p14 = new WTWParameterDefinition
         (
-          id: argument14,
-          name: P14_INPUT1_VMAX,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.Voltage,
-          resolution: 0.1,
-          isZeroValueEnabled: true
+          argument14,
+          P14_INPUT1_VMAX,
+          false,
+          WTWParameterDefinition.UnitType.Voltage,
+          0.1,
+          true
         );
         if (argFactoryDefaults)
         {
@@ -346,15 +346,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p14);
 
         // Definition 15: CN1 coupling
-        var argument15 = 15;
+        byte argument15 = 15;
         var p15 = new WTWParameterDefinition
         (
-          id: argument15,
-          name: P15_CN1_COUPLING,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.NoUnit,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument15,
+          P15_CN1_COUPLING,
+          false,
+          WTWParameterDefinition.UnitType.NoUnit,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -363,15 +363,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p15);
 
         // Definition 16: CN1 inlet function
-        var argument16 = 16;
+        byte argument16 = 16;
         var p16 = new WTWParameterDefinition
         (
-          id: argument16,
-          name: P16_CN1_INLET,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.NoUnit,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument16,
+          P16_CN1_INLET,
+          false,
+          WTWParameterDefinition.UnitType.NoUnit,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -380,15 +380,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p16);
 
         // Definition 17: CN1 exhaust function
-        var argument17 = 17;
+        byte argument17 = 17;
         var p17 = new WTWParameterDefinition
         (
-          id: argument17,
-          name: P17_CN1_EXHAUST,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.NoUnit,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument17,
+          P17_CN1_EXHAUST,
+          false,
+          WTWParameterDefinition.UnitType.NoUnit,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -397,15 +397,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p17);
 
         // Definition 18: Mode external input 2
-        var argument18 = 18;
+        byte argument18 = 18;
         var p18 = new WTWParameterDefinition
         (
-          id: argument18,
-          name: P18_INPUT2_MODE,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.NoUnit,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument18,
+          P18_INPUT2_MODE,
+          false,
+          WTWParameterDefinition.UnitType.NoUnit,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -414,15 +414,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p18);
 
         // Definition 19: Voltage minimum external input 2
-        var argument19 = 19;
+        byte argument19 = 19;
         var p19 = new WTWParameterDefinition
         (
-          id: argument19,
-          name: P19_INPUT2_VMIN,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.Voltage,
-          resolution: 0.1,
-          isZeroValueEnabled: true
+          argument19,
+          P19_INPUT2_VMIN,
+          false,
+          WTWParameterDefinition.UnitType.Voltage,
+          0.1,
+          true
         );
         if (argFactoryDefaults)
         {
@@ -431,15 +431,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p19);
 
         // Definition 20: Voltage maximum external input 2
-        var argument20 = 20;
+        byte argument20 = 20;
         var p20 = new WTWParameterDefinition
         (
-          id: argument20,
-          name: P20_INPUT2_VMAX,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.Voltage,
-          resolution: 0.1,
-          isZeroValueEnabled: true
+          argument20,
+          P20_INPUT2_VMAX,
+          false,
+          WTWParameterDefinition.UnitType.Voltage,
+          0.1,
+          true
         );
         if (argFactoryDefaults)
         {
@@ -448,15 +448,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p20);
 
         // Definition 21: CN2 coupling
-        var argument21 = 21;
+        byte argument21 = 21;
         var p21 = new WTWParameterDefinition
         (
-          id: argument21,
-          name: P21_CN2_COUPLING,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.NoUnit,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument21,
+          P21_CN2_COUPLING,
+          false,
+          WTWParameterDefinition.UnitType.NoUnit,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -465,15 +465,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p21);
 
         // Definition 22: CN2 inlet function
-        var argument22 = 22;
+        byte argument22 = 22;
         var p22 = new WTWParameterDefinition
         (
-          id: argument22,
-          name: P22_CN2_INLET,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.NoUnit,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument22,
+          P22_CN2_INLET,
+          false,
+          WTWParameterDefinition.UnitType.NoUnit,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -482,15 +482,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p22);
 
         // Definition 23: CN2 exhaust function
-        var argument23 = 23;
+        byte argument23 = 23;
         var p23 = new WTWParameterDefinition
         (
-          id: argument23,
-          name: P23_CN2_EXHAUST,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.NoUnit,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument23,
+          P23_CN2_EXHAUST,
+          false,
+          WTWParameterDefinition.UnitType.NoUnit,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -499,15 +499,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p23);
 
         // Definition 24: Enthalpic Heat Exchanger mode
-        var argument24 = 24;
+        byte argument24 = 24;
         var p24 = new WTWParameterDefinition
         (
-          id: argument24,
-          name: P24_EWT_MODE,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.NoUnit,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument24,
+          P24_EWT_MODE,
+          false,
+          WTWParameterDefinition.UnitType.NoUnit,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -516,15 +516,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p24);
 
         // Definition 25: Minimum EWT temperature
-        var argument25 = 25;
+        byte argument25 = 25;
         var p25 = new WTWParameterDefinition
         (
-          id: argument25,
-          name: P25_EWT_TEMP_MIN,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.DegrCelcius,
-          resolution: 0.1,
-          isZeroValueEnabled: true
+          argument25,
+          P25_EWT_TEMP_MIN,
+          false,
+          WTWParameterDefinition.UnitType.DegrCelcius,
+          0.1,
+          true
         );
         if (argFactoryDefaults)
         {
@@ -533,15 +533,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p25);
 
         // Definition 26: Maximum EWT temperature
-        var argument26 = 26;
+        byte argument26 = 26;
         var p26 = new WTWParameterDefinition
         (
-          id: argument26,
-          name: P26_EWT_TEMP_MAX,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.DegrCelcius,
-          resolution: 0.1,
-          isZeroValueEnabled: true
+          argument26,
+          P26_EWT_TEMP_MAX,
+          false,
+          WTWParameterDefinition.UnitType.DegrCelcius,
+          0.1,
+          true
         );
         if (argFactoryDefaults)
         {
@@ -555,12 +555,12 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       // Definition 27: RHT sensor present
       var p50 = new WTWParameterDefinition
       (
-        id: PARAM50,
-        name: P50_RHTSENSOR_PRESENT,
-        isSelectable: false,
-        unit: WTWParameterDefinition.UnitType.NoUnit,
-        resolution: 1.0,
-        isZeroValueEnabled: false
+        PARAM50,
+        P50_RHTSENSOR_PRESENT,
+        false,
+        WTWParameterDefinition.UnitType.NoUnit,
+        1.0,
+        false
       );
       if (argFactoryDefaults)
       {
@@ -569,15 +569,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       this.Parameters.Add(p50);
 
       // Definition 28: RHT sensor sensitivity
-      var argument51 = 51;
+      byte argument51 = 51;
       var p51 = new WTWParameterDefinition
       (
-        id: argument51,
-        name: P51_RHTSENSOR_SENSITIVITY,
-        isSelectable: false,
-        unit: WTWParameterDefinition.UnitType.NoUnit,
-        resolution: 1.0,
-        isZeroValueEnabled: true
+        argument51,
+        P51_RHTSENSOR_SENSITIVITY,
+        false,
+        WTWParameterDefinition.UnitType.NoUnit,
+        1.0,
+        true
       );
       if (argFactoryDefaults)
       {
@@ -586,15 +586,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       this.Parameters.Add(p51);
 
       // Definition 35: Backlight level
-      var argument29 = 29;
+      byte argument29 = 29;
       var p29 = new WTWParameterDefinition
       (
-        id: argument29,
-        name: P29_BACKLIGHT_LEVEL,
-        isSelectable: false,
-        unit: WTWParameterDefinition.UnitType.Percentage,
-        resolution: 1.0,
-        isZeroValueEnabled: false
+        argument29,
+        P29_BACKLIGHT_LEVEL,
+        false,
+        WTWParameterDefinition.UnitType.Percentage,
+        1.0,
+        false
       );
       if (argFactoryDefaults)
       {
@@ -606,15 +606,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       {
 
         // Definition 44: CO2 sensor 1 lower limit
-        var argument52 = 52;
+        byte argument52 = 52;
         var p52 = new WTWParameterDefinition
         (
-          id: argument52,
-          name: P52_CO2_SENSOR_1_LOWER_LIMIT,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.PPM,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument52,
+          P52_CO2_SENSOR_1_LOWER_LIMIT,
+          false,
+          WTWParameterDefinition.UnitType.PPM,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -623,15 +623,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p52);
 
         // Definition 45: CO2 sensor 1 upper limit
-        var argument53 = 53;
+        byte argument53 = 53;
         var p53 = new WTWParameterDefinition
         (
-          id: argument53,
-          name: P53_CO2_SENSOR_1_UPPER_LIMIT,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.PPM,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument53,
+          P53_CO2_SENSOR_1_UPPER_LIMIT,
+          false,
+          WTWParameterDefinition.UnitType.PPM,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -640,15 +640,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p53);
 
         // Definition 46: CO2 sensor 2 lower limit
-        var argument54 = 54;
+        byte argument54 = 54;
         var p54 = new WTWParameterDefinition
         (
-          id: argument54,
-          name: P54_CO2_SENSOR_2_LOWER_LIMIT,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.PPM,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument54,
+          P54_CO2_SENSOR_2_LOWER_LIMIT,
+          false,
+          WTWParameterDefinition.UnitType.PPM,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -657,15 +657,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p54);
 
         // Definition 47: CO2 sensor 2 upper limit
-        var argument55 = 55;
+        byte argument55 = 55;
         var p55 = new WTWParameterDefinition
         (
-          id: argument55,
-          name: P55_CO2_SENSOR_2_UPPER_LIMIT,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.PPM,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument55,
+          P55_CO2_SENSOR_2_UPPER_LIMIT,
+          false,
+          WTWParameterDefinition.UnitType.PPM,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -674,15 +674,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p55);
 
         // Definition 48: CO2 sensor 3 lower limit
-        var argument56 = 56;
+        byte argument56 = 56;
         var p56 = new WTWParameterDefinition
         (
-          id: argument56,
-          name: P56_CO2_SENSOR_3_LOWER_LIMIT,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.PPM,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument56,
+          P56_CO2_SENSOR_3_LOWER_LIMIT,
+          false,
+          WTWParameterDefinition.UnitType.PPM,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -691,15 +691,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p56);
 
         // Definition 49: CO2 sensor 3 upper limit
-        var argument57 = 57;
+        byte argument57 = 57;
         var p57 = new WTWParameterDefinition
         (
-          id: argument57,
-          name: P57_CO2_SENSOR_3_UPPER_LIMIT,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.PPM,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument57,
+          P57_CO2_SENSOR_3_UPPER_LIMIT,
+          false,
+          WTWParameterDefinition.UnitType.PPM,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -708,15 +708,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p57);
 
         // Definition 50: CO2 sensor 4 lower limit
-        var argument58 = 58;
+        byte argument58 = 58;
         var p58 = new WTWParameterDefinition
         (
-          id: argument58,
-          name: P58_CO2_SENSOR_4_LOWER_LIMIT,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.PPM,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument58,
+          P58_CO2_SENSOR_4_LOWER_LIMIT,
+          false,
+          WTWParameterDefinition.UnitType.PPM,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -725,15 +725,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         this.Parameters.Add(p58);
 
         // Definition 51: CO2 sensor 4 upper limit
-        var argument59 = 59;
+        byte argument59 = 59;
         var p59 = new WTWParameterDefinition
         (
-          id: argument59,
-          name: P59_CO2_SENSOR_4_UPPER_LIMIT,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.PPM,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument59,
+          P59_CO2_SENSOR_4_UPPER_LIMIT,
+          false,
+          WTWParameterDefinition.UnitType.PPM,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -743,15 +743,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
 
         // Definition 52: CO2 sensors activated
         const int PARAM60 = 60;
-        var argument60 = PARAM60;
+        byte argument60 = PARAM60;
         var p60 = new WTWParameterDefinition
         (
-          id: argument60,
-          name: P60_CO2_SENSORS_ACTIVATED,
-          isSelectable: false,
-          unit: WTWParameterDefinition.UnitType.NoUnit,
-          resolution: 1.0,
-          isZeroValueEnabled: false
+          argument60,
+          P60_CO2_SENSORS_ACTIVATED,
+          false,
+          WTWParameterDefinition.UnitType.NoUnit,
+          1.0,
+          false
         );
         if (argFactoryDefaults)
         {
@@ -761,15 +761,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       }
 
       // Definition 61: Flow correction
-      var argument63 = 63;
+      byte argument63 = 63;
       var p63 = new WTWParameterDefinition
       (
-        id: argument63,
-        name: P63_FLOW_CORRECTION,
-        isSelectable: false,
-        unit: WTWParameterDefinition.UnitType.Percentage,
-        resolution: 1.0,
-        isZeroValueEnabled: false
+        argument63,
+        P63_FLOW_CORRECTION,
+        false,
+        WTWParameterDefinition.UnitType.Percentage,
+        1.0,
+        false
       );
       if (argFactoryDefaults)
       {
@@ -778,15 +778,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       this.Parameters.Add(p63);
 
       // Definition 62: Switch default position
-      var argument64 = 64;
+      byte argument64 = 64;
       var p64 = new WTWParameterDefinition
       (
-        id: argument64,
-        name: P64_SWITCH_DEFAULT_POSITION,
-        isSelectable: false,
-        unit: WTWParameterDefinition.UnitType.NoUnit,
-        resolution: 1.0,
-        isZeroValueEnabled: false
+        argument64,
+        P64_SWITCH_DEFAULT_POSITION,
+        false,
+        WTWParameterDefinition.UnitType.NoUnit,
+        1.0,
+        false
       );
       if (argFactoryDefaults)
       {
@@ -795,15 +795,15 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
       this.Parameters.Add(p64);
 
       // Definition 67: Maximum remaining filter days before warning message
-      var argument69 = 69;
+      byte argument69 = 69;
       var p69 = new WTWParameterDefinition
       (
-        id: argument69,
-        name: P69_MAX_FILTER_DAYS,
-        isSelectable: false,
-        unit: WTWParameterDefinition.UnitType.NoUnit,
-        resolution: 1.0,
-        isZeroValueEnabled: false
+        argument69,
+        P69_MAX_FILTER_DAYS,
+        false,
+        WTWParameterDefinition.UnitType.NoUnit,
+        1.0,
+        false
       );
       if (argFactoryDefaults)
       {

@@ -1,6 +1,7 @@
 namespace VelraLia.DalveTro.Model.Devices.CWLF350
 {
-    using VelraLia.DalveTro.Common.ApplianceCommon;
+    using VelraLia.DalveTro.Common;
+    using static VelraLia.DalveTro.Common.ApplianceCommon;
     using VelraLia.DalveTro.Model.ParameterSet;
     using System;
 
@@ -14,7 +15,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF350
         public const int PARAMETER_COUNT_PLUS = 46;
 
         /// <summary>Code of controller type this class represents.</summary>
-        public const byte CONTROLLER_CODE = 0x16;
+        public const byte CONTROLLER_CODE = 0x2E;
 
         /// <summary>Controller type(s) this class represents.</summary>
         public const byte CONTROLLER_TYPE_BASIC = 0x21;

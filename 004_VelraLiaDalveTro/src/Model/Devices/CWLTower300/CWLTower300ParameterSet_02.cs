@@ -1,4 +1,4 @@
-using VelraLia.DalveTro.Common.ApplianceCommon; 
+using static VelraLia.DalveTro.Common.ApplianceCommon; 
 using VelraLia.DalveTro.Model.ParameterSet;
 
 namespace VelraLia.DalveTro.Model.Devices.CWLTower300

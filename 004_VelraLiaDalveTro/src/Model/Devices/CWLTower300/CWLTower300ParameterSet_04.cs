@@ -1,6 +1,6 @@
 namespace VelraLia.DalveTro.Model.Devices.CWLTower300
 {
-    using VelraLia.DalveTro.Common.ApplianceCommon;
+    using static VelraLia.DalveTro.Common.ApplianceCommon;
     using VelraLia.DalveTro.Model.ParameterSet;
     using static VelraLia.DalveTro.Model.ParameterSet.WTWParameterDefinition;
 
@@ -78,7 +78,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             Description = DefaultDescription;
 
             WTWParameterDefinition parameter = new WTWParameterDefinition(33, P33_FLOW_MODE_0, false,
-                                                                          UnitType.M3PerHour, 1, LowerIsBetter: true);
+                                                                          UnitType.M3PerHour, 1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(50, 0, 50, 50, 50);
@@ -86,7 +86,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(1, P01_FLOW_MODE_1, false,
-                                                   UnitType.M3PerHour, 1, LowerIsBetter: true);
+                                                   UnitType.M3PerHour, 1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(100, 50, 300, 5, 100);
@@ -94,7 +94,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(2, P02_FLOW_MODE_2, false,
-                                                   UnitType.M3PerHour, 1, LowerIsBetter: true);
+                                                   UnitType.M3PerHour, 1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(150, 50, 300, 5, 150);
@@ -102,7 +102,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(3, P03_FLOW_MODE_3, false,
-                                                   UnitType.M3PerHour, 1, LowerIsBetter: true);
+                                                   UnitType.M3PerHour, 1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(225, 50, 300, 5, 225);
@@ -110,7 +110,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(4, P04_BYPASS_TEMP, false,
-                                                   UnitType.DegrCelcius, 0.1, LowerIsBetter: true);
+                                                   UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(240, 150, 350, 5, 240);
@@ -118,7 +118,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(48, P48_BYPASS_TEMP_HYST, false,
-                                                   UnitType.DegrCelcius, 0.1, LowerIsBetter: true);
+                                                   UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(20, 0, 50, 5, 20);
@@ -126,7 +126,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(27, P27_BYPASS_MODE, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(0, 0, 2, 1, 0);
@@ -134,7 +134,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(7, P07_CV_WTW, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(0, 0, 1, 1, 0);
@@ -142,7 +142,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(8, P08_UNBALANCE_MODE, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(1, 0, 1, 1, 1);
@@ -150,7 +150,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(9, P09_UNBALANCE_FLOW, false,
-                                                   UnitType.M3PerHour, 1, LowerIsBetter: true);
+                                                   UnitType.M3PerHour, 1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(0, -100, 100, 1, 0);
@@ -158,7 +158,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(10, P10_EXTRA_HEATER_TYPE, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(0, 0, 4, 1, 0);
@@ -166,7 +166,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(11, P11_POSTHEATER_TEMP, false,
-                                                   UnitType.DegrCelcius, 0.1, LowerIsBetter: true);
+                                                   UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(210, 150, 300, 5, 210);
@@ -174,7 +174,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(12, P12_INPUT1_MODE, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(0, 0, 4, 1, 0);
@@ -182,7 +182,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(13, P13_INPUT1_VMIN, false,
-                                                   UnitType.Voltage, 0.1, LowerIsBetter: true);
+                                                   UnitType.Voltage, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(0, 0, 100, 5, 0);
@@ -190,7 +190,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(14, P14_INPUT1_VMAX, false,
-                                                   UnitType.Voltage, 0.1, LowerIsBetter: true);
+                                                   UnitType.Voltage, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(100, 0, 100, 5, 100);
@@ -198,7 +198,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(15, P15_CN1_COUPLING, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(0, 0, 4, 1, 0);
@@ -206,7 +206,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(16, P16_CN1_INLET, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(5, 0, 7, 1, 5);
@@ -214,7 +214,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(17, P17_CN1_EXHAUST, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(5, 0, 7, 1, 5);
@@ -222,7 +222,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(18, P18_INPUT2_MODE, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(1, 0, 4, 1, 1);
@@ -230,7 +230,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(19, P19_INPUT2_VMIN, false,
-                                                   UnitType.Voltage, 0.1, LowerIsBetter: true);
+                                                   UnitType.Voltage, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(0, 0, 100, 5, 0);
@@ -238,7 +238,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(20, P20_INPUT2_VMAX, false,
-                                                   UnitType.Voltage, 0.1, LowerIsBetter: true);
+                                                   UnitType.Voltage, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(100, 0, 100, 5, 100);
@@ -246,7 +246,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(21, P21_CN2_COUPLING, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(0, 0, 4, 1, 0);
@@ -254,7 +254,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(22, P22_CN2_INLET, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(5, 0, 7, 1, 5);
@@ -262,7 +262,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(23, P23_CN2_EXHAUST, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(5, 0, 7, 1, 5);
@@ -270,7 +270,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(24, P24_EWT_MODE, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(0, 0, 1, 1, 0);
@@ -278,7 +278,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(25, P25_EWT_TEMP_MIN, false,
-                                                   UnitType.DegrCelcius, 0.1, LowerIsBetter: true);
+                                                   UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(50, 0, 100, 5, 50);
@@ -286,7 +286,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(26, P26_EWT_TEMP_MAX, false,
-                                                   UnitType.DegrCelcius, 0.1, LowerIsBetter: true);
+                                                   UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(250, 150, 400, 5, 250);
@@ -294,7 +294,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(50, P50_RHTSENSOR_PRESENT, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(0, 0, 1, 1, 0);
@@ -302,7 +302,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(51, P51_RHTSENSOR_SENSITIVITY, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: true);
+                                                   UnitType.NoUnit, 1, true);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(0, -2, 2, 1, 0);
@@ -310,7 +310,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(52, P52_CO2_SENSOR_1_LOWER_LIMIT, false,
-                                                   UnitType.PPM, 1, LowerIsBetter: false);
+                                                   UnitType.PPM, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(400, 400, 2000, 25, 400);
@@ -318,7 +318,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(53, P53_CO2_SENSOR_1_UPPER_LIMIT, false,
-                                                   UnitType.PPM, 1, LowerIsBetter: false);
+                                                   UnitType.PPM, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(1200, 400, 2000, 25, 1200);
@@ -326,7 +326,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(54, P54_CO2_SENSOR_2_LOWER_LIMIT, false,
-                                                   UnitType.PPM, 1, LowerIsBetter: false);
+                                                   UnitType.PPM, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(400, 400, 2000, 25, 400);
@@ -334,7 +334,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(55, P55_CO2_SENSOR_2_UPPER_LIMIT, false,
-                                                   UnitType.PPM, 1, LowerIsBetter: false);
+                                                   UnitType.PPM, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(1200, 400, 2000, 25, 1200);
@@ -342,7 +342,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(56, P56_CO2_SENSOR_3_LOWER_LIMIT, false,
-                                                   UnitType.PPM, 1, LowerIsBetter: false);
+                                                   UnitType.PPM, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(400, 400, 2000, 25, 400);
@@ -350,7 +350,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(57, P57_CO2_SENSOR_3_UPPER_LIMIT, false,
-                                                   UnitType.PPM, 1, LowerIsBetter: false);
+                                                   UnitType.PPM, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(1200, 400, 2000, 25, 1200);
@@ -358,7 +358,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(58, P58_CO2_SENSOR_4_LOWER_LIMIT, false,
-                                                   UnitType.PPM, 1, LowerIsBetter: false);
+                                                   UnitType.PPM, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(400, 400, 2000, 25, 400);
@@ -366,7 +366,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(59, P59_CO2_SENSOR_4_UPPER_LIMIT, false,
-                                                   UnitType.PPM, 1, LowerIsBetter: false);
+                                                   UnitType.PPM, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(1200, 400, 2000, 25, 1200);
@@ -374,7 +374,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(60, P60_CO2_SENSORS_ACTIVATED, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(0, 0, 1, 1, 0);
@@ -382,7 +382,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(63, P63_FLOW_CORRECTION, false,
-                                                   UnitType.Percentage, 1, LowerIsBetter: false);
+                                                   UnitType.Percentage, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(100, 90, 110, 1, 100);
@@ -390,7 +390,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             this.Parameters.Add(parameter);
 
             parameter = new WTWParameterDefinition(64, P64_SWITCH_DEFAULT_POSITION, false,
-                                                   UnitType.NoUnit, 1, LowerIsBetter: false);
+                                                   UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 parameter.SetApplianceData(1, 0, 1, 1, 1);

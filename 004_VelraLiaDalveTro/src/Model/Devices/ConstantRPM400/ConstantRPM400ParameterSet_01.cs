@@ -3,7 +3,7 @@ using VelraLia.DalveTro.Common;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 using VelraLia.DalveTro.Model.ParameterSet;
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 
 
 namespace VelraLia.DalveTro.Model.Devices.ConstantRPM400

@@ -211,7 +211,7 @@ namespace VelraLia.DalveTro.Model.Devices.DecentralAir70
             _currentFlowSetpoint = new ParameterData("parameterDescriptionFlowSetpoint", UnitM3PH, UpdateRateFast,
                 Commands.DecentralEBusCommands.CmdReadActualFlowSetpoint.Cmd);
             _currentFlowActualValue = new ParameterData("parameterDescriptionFlowActualValue", UnitM3PH, UpdateRateSlow,
-                Commands.DecentralEBusCommands.CmdReadActualSoftwareVersion.Cmd);
+                Commands.DecentralEBusCommands.CmdReadActualFlowValue.Cmd);
             _currentBypassStatus = new ParameterData("parameterDescriptionBypassStatus", UnitEmpty, UpdateRateFast,
                 Commands.DecentralEBusCommands.CmdReadActualBypassStatus.Cmd);
             _currentPreheaterStatus = new ParameterData("parameterDescriptionPreheaterStatus", UnitEmpty, UpdateRateFast,

@@ -7,7 +7,7 @@
  * held by that single object, so the change is seen by every later caller of Instance.
  */
 using VelraLia.AlvoRia;
-using VelraLia.DalveTro.BusinessLogic.Commands.DecentralEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.DecentralEBusCommands;
 using System;
 
 namespace VelraLia.DalveTro.Model.Devices.DecentralAir70
@@ -160,7 +160,7 @@ namespace VelraLia.DalveTro.Model.Devices.DecentralAir70
             
             // Flow
             _currentFlowSetpoint = new ParameterData("parameterDescriptionFlowSetpoint",DecentralAir70ParameterDataModel_02.UnitM3PH, DecentralAir70ParameterDataModel_02.UpdateRateFast, CmdReadActualFlowSetpoint.Cmd);
-            _currentFlowActualValue = new ParameterData("parameterDescriptionFlowActualValue", DecentralAir70ParameterDataModel_02.UnitM3PH, DecentralAir70ParameterDataModel_02.UpdateRateSlow, CmdReadActualSoftwareVersion.Cmd);
+            _currentFlowActualValue = new ParameterData("parameterDescriptionFlowActualValue", DecentralAir70ParameterDataModel_02.UnitM3PH, DecentralAir70ParameterDataModel_02.UpdateRateSlow, CmdReadActualFlowValue.Cmd);
             _currentBypassStatus = new ParameterData("parameterDescriptionBypassStatus", DecentralAir70ParameterDataModel_02.UnitEmpty, DecentralAir70ParameterDataModel_02.UpdateRateFast, CmdReadActualBypassStatus.Cmd);
             _currentPreheaterStatus = new ParameterData("parameterDescriptionPreheaterStatus", DecentralAir70ParameterDataModel_02.UnitEmpty, DecentralAir70ParameterDataModel_02.UpdateRateFast, CmdReadActualPreheaterStatus.Cmd);
             _currentPreheaterPower = new ParameterData("parameterDescriptionPreheaterPower", DecentralAir70ParameterDataModel_02.UnitPercentage, DecentralAir70ParameterDataModel_02.UpdateRateFast, CmdReadActualPreheaterPower.Cmd);

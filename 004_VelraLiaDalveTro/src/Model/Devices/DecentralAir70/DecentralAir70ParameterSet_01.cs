@@ -1,4 +1,4 @@
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.ParameterSet;
 using System;
 
@@ -72,7 +72,7 @@ namespace VelraLia.DalveTro.Model.Devices.DecentralAir70
             // Base parameters
             ControllerCode = CONTROLLER_CODE;
 
-            if (argExtension == ExtensionType.Basic || argExtension == ExtensionType.NoSubType)
+            if (argExtension == ExtensionType.Basic || argExtension == ExtensionType.None)
             {
                 ControllerType = CONTROLLER_TYPE_BASIC;
                 ParameterCount = PARAMETER_COUNT_BASIC;

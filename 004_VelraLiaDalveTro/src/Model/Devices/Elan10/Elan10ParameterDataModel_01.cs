@@ -9,8 +9,8 @@
  */
 using VelraLia.AlvoRia;
 using VelraLia.DalveTro.BusinessLogic.Commands;
-using VelraLia.DalveTro.BusinessLogic.Commands.CommonEBusCommands;
-using VelraLia.DalveTro.BusinessLogic.Commands.ElanEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.CommonEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.ElanEBusCommands;
 
 namespace VelraLia.DalveTro.Model.Devices.Elan10
 {

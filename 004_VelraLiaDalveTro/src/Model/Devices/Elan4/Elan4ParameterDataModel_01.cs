@@ -7,8 +7,8 @@
  * initialization picks from. The version bounds are constants that other code can read without
  * creating the instance.
  */
-using VelraLia.DalveTro.BusinessLogic.Commands.CommonEBusCommands;
-using VelraLia.DalveTro.BusinessLogic.Commands.ElanEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.CommonEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.ElanEBusCommands;
 using VelraLia.AlvoRia;
 
 namespace VelraLia.DalveTro.Model.Devices.Elan4

@@ -1,4 +1,4 @@
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.ParameterSet;
 
 namespace VelraLia.DalveTro.Model.Devices.Elan4
@@ -61,7 +61,7 @@ namespace VelraLia.DalveTro.Model.Devices.Elan4
             DateTimeStamp = System.DateTime.Now;
 
             ControllerCode = CONTROLLER_CODE;
-            if (argExtension == ExtensionType.NoExtension)
+            if (argExtension == ExtensionType.None)
             {
                 ControllerType = CONTROLLER_TYPE_NOSUBTYPE;
                 ParameterCount = (uint)PARAMETER_COUNT_NOSUBTYPE;

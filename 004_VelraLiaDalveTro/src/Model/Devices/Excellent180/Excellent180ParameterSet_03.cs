@@ -1,7 +1,5 @@
 using VelraLia.DalveTro.Common;
-using VelraLia.DalveTro.Data;
 using VelraLia.DalveTro.Model.ParameterSet;
-using VelraLia.DalveTro.Parameters;
 using System;
 
 namespace VelraLia.DalveTro.Model.Devices.Excellent180
@@ -22,6 +20,9 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent180
 
         public const uint VALID_FIRST_VERSION = 10606u;
         public const uint VALID_LAST_VERSION = 10607u;
+
+        /// <summary>Marks the parameters whose raw value is signed.</summary>
+        private const bool SIGNED_VALUE = true;
 
         #region Parameter Descriptions
 

@@ -1,8 +1,6 @@
 using System;
 
 using VelraLia.DalveTro.Common;
-using VelraLia.DalveTro.Common.Language;
-using VelraLia.DalveTro.Common.VersionUtil;
 using VelraLia.DalveTro.Model.ParameterSet;
 
 namespace VelraLia.DalveTro.Model.Devices.Excellent300
@@ -77,7 +75,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
 
             WTWParameterDefinition wtwParamDef;
             // 33
-            wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P33_FLOW_MODE_0,
+            wtwParamDef = new WTWParameterDefinition(33,
                                                      P33_FLOW_MODE_0,
                                                      false,
                                                      WTWParameterDefinition.UnitType.M3PerHour,
@@ -89,7 +87,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             }
             Parameters.Add(wtwParamDef);
             // 01
-            wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P01_FLOW_MODE_1,
+            wtwParamDef = new WTWParameterDefinition(1,
                                                      P01_FLOW_MODE_1,
                                                      false,
                                                      WTWParameterDefinition.UnitType.M3PerHour,
@@ -101,7 +99,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             }
             Parameters.Add(wtwParamDef);
             // 02
-            wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P02_FLOW_MODE_2,
+            wtwParamDef = new WTWParameterDefinition(2,
                                                      P02_FLOW_MODE_2,
                                                      false,
                                                      WTWParameterDefinition.UnitType.M3PerHour,
@@ -113,7 +111,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             }
             Parameters.Add(wtwParamDef);
             // 03
-            wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P03_FLOW_MODE_3,
+            wtwParamDef = new WTWParameterDefinition(3,
                                                      P03_FLOW_MODE_3,
                                                      false,
                                                      WTWParameterDefinition.UnitType.M3PerHour,
@@ -125,7 +123,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             }
             Parameters.Add(wtwParamDef);
             // 04
-            wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P04_BYPASS_TEMP,
+            wtwParamDef = new WTWParameterDefinition(4,
                                                      P04_BYPASS_TEMP,
                                                      false,
                                                      WTWParameterDefinition.UnitType.DegrCelcius,
@@ -138,7 +136,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             Parameters.Add(wtwParamDef);
 
             // 48
-            wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P48_BYPASS_TEMP_HYST,
+            wtwParamDef = new WTWParameterDefinition(48,
                                                      P48_BYPASS_TEMP_HYST,
                                                      false,
                                                      WTWParameterDefinition.UnitType.DegrCelcius,
@@ -150,7 +148,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             }
             Parameters.Add(wtwParamDef);
             // 27
-            wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P27_BYPASS_MODE,
+            wtwParamDef = new WTWParameterDefinition(27,
                                                      P27_BYPASS_MODE,
                                                      false,
                                                      WTWParameterDefinition.UnitType.NoUnit,
@@ -162,7 +160,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             }
             Parameters.Add(wtwParamDef);
             // 07
-            wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P07_CV_WTW,
+            wtwParamDef = new WTWParameterDefinition(7,
                                                      P07_CV_WTW,
                                                      false,
                                                      WTWParameterDefinition.UnitType.NoUnit,
@@ -174,7 +172,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             }
             Parameters.Add(wtwParamDef);
             // 08
-            wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P08_UNBALANCE_MODE,
+            wtwParamDef = new WTWParameterDefinition(8,
                                                      P08_UNBALANCE_MODE,
                                                      false,
                                                      WTWParameterDefinition.UnitType.NoUnit,
@@ -186,7 +184,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             }
             Parameters.Add(wtwParamDef);
             // 09
-            wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P09_UNBALANCE_FLOW,
+            wtwParamDef = new WTWParameterDefinition(9,
                                                      P09_UNBALANCE_FLOW,
                                                      false,
                                                      WTWParameterDefinition.UnitType.M3PerHour,
@@ -201,7 +199,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             if (argExtension != ApplianceCommon.ExtensionType.Basic)
             {
                 // 10
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P10_EXTRA_HEATER_TYPE,
+                wtwParamDef = new WTWParameterDefinition(10,
                                                          P10_EXTRA_HEATER_TYPE,
                                                          false,
                                                          WTWParameterDefinition.UnitType.NoUnit,
@@ -213,7 +211,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 11
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P11_POSTHEATER_TEMP,
+                wtwParamDef = new WTWParameterDefinition(11,
                                                          P11_POSTHEATER_TEMP,
                                                          false,
                                                          WTWParameterDefinition.UnitType.DegrCelcius,
@@ -225,7 +223,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 12
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P12_INPUT1_MODE,
+                wtwParamDef = new WTWParameterDefinition(12,
                                                          P12_INPUT1_MODE,
                                                          false,
                                                          WTWParameterDefinition.UnitType.NoUnit,
@@ -238,7 +236,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 Parameters.Add(wtwParamDef);
 
                 // 13
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P13_INPUT1_VMIN,
+                wtwParamDef = new WTWParameterDefinition(13,
                                                          P13_INPUT1_VMIN,
                                                          false,
                                                          WTWParameterDefinition.UnitType.Voltage,
@@ -250,7 +248,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 14
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P14_INPUT1_VMAX,
+                wtwParamDef = new WTWParameterDefinition(14,
                                                          P14_INPUT1_VMAX,
                                                          false,
                                                          WTWParameterDefinition.UnitType.Voltage,
@@ -262,7 +260,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 15
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P15_CN1_COUPLING,
+                wtwParamDef = new WTWParameterDefinition(15,
                                                          P15_CN1_COUPLING,
                                                          false,
                                                          WTWParameterDefinition.UnitType.NoUnit,
@@ -274,7 +272,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 16
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P16_CN1_INLET,
+                wtwParamDef = new WTWParameterDefinition(16,
                                                          P16_CN1_INLET,
                                                          false,
                                                          WTWParameterDefinition.UnitType.NoUnit,
@@ -286,7 +284,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 17
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P17_CN1_EXHAUST,
+                wtwParamDef = new WTWParameterDefinition(17,
                                                          P17_CN1_EXHAUST,
                                                          false,
                                                          WTWParameterDefinition.UnitType.NoUnit,
@@ -298,7 +296,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 18
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P18_INPUT2_MODE,
+                wtwParamDef = new WTWParameterDefinition(18,
                                                          P18_INPUT2_MODE,
                                                          false,
                                                          WTWParameterDefinition.UnitType.NoUnit,
@@ -310,7 +308,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 19
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P19_INPUT2_VMIN,
+                wtwParamDef = new WTWParameterDefinition(19,
                                                          P19_INPUT2_VMIN,
                                                          false,
                                                          WTWParameterDefinition.UnitType.Voltage,
@@ -322,7 +320,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 20
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P20_INPUT2_VMAX,
+                wtwParamDef = new WTWParameterDefinition(20,
                                                          P20_INPUT2_VMAX,
                                                          false,
                                                          WTWParameterDefinition.UnitType.Voltage,
@@ -334,7 +332,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 21
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P21_CN2_COUPLING,
+                wtwParamDef = new WTWParameterDefinition(21,
                                                          P21_CN2_COUPLING,
                                                          false,
                                                          WTWParameterDefinition.UnitType.NoUnit,
@@ -346,7 +344,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 22
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P22_CN2_INLET,
+                wtwParamDef = new WTWParameterDefinition(22,
                                                          P22_CN2_INLET,
                                                          false,
                                                          WTWParameterDefinition.UnitType.NoUnit,
@@ -358,7 +356,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 23
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P23_CN2_EXHAUST,
+                wtwParamDef = new WTWParameterDefinition(23,
                                                          P23_CN2_EXHAUST,
                                                          false,
                                                          WTWParameterDefinition.UnitType.NoUnit,
@@ -370,7 +368,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 24
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P24_EWT_MODE,
+                wtwParamDef = new WTWParameterDefinition(24,
                                                          P24_EWT_MODE,
                                                          false,
                                                          WTWParameterDefinition.UnitType.NoUnit,
@@ -382,7 +380,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 25
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P25_EWT_TEMP_MIN,
+                wtwParamDef = new WTWParameterDefinition(25,
                                                          P25_EWT_TEMP_MIN,
                                                          false,
                                                          WTWParameterDefinition.UnitType.DegrCelcius,
@@ -394,7 +392,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 }
                 Parameters.Add(wtwParamDef);
                 // 26
-                wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P26_EWT_TEMP_MAX,
+                wtwParamDef = new WTWParameterDefinition(26,
                                                          P26_EWT_TEMP_MAX,
                                                          false,
                                                          WTWParameterDefinition.UnitType.DegrCelcius,
@@ -407,7 +405,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 Parameters.Add(wtwParamDef);
             }
             // 50
-            wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P50_RHTSENSOR_PRESENT,
+            wtwParamDef = new WTWParameterDefinition(50,
                                                      P50_RHTSENSOR_PRESENT,
                                                      false,
                                                      WTWParameterDefinition.UnitType.NoUnit,
@@ -419,7 +417,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             }
             Parameters.Add(wtwParamDef);
             // 51
-            wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P51_RHTSENSOR_SENSITIVITY,
+            wtwParamDef = new WTWParameterDefinition(51,
                                                      P51_RHTSENSOR_SENSITIVITY,
                                                      false,
                                                      WTWParameterDefinition.UnitType.NoUnit,
@@ -431,7 +429,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             }
             Parameters.Add(wtwParamDef);
             // 29
-            wtwParamDef = new WTWParameterDefinition((UInt16)WTWDevice.CmdOrdinal.EXCELLENT300_P29_BACKLIGHT_LEVEL,
+            wtwParamDef = new WTWParameterDefinition(29,
                                                          P29_BACKLIGHT_LEVEL,
                                                          false,
                                                          WTWParameterDefinition.UnitType.Percentage,

@@ -1,6 +1,7 @@
 using System;
 
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using VelraLia.DalveTro.Common;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.ParameterSet;
 
 namespace VelraLia.DalveTro.Model.Devices.Excellent300

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows;
 using VelraLia.TorreZo;
 using VelraLia.DalveTro.Common;
-using VelraLia.DalveTro.Model.Basic;
 using VelraLia.DalveTro.Model.Devices;
 using VelraLia.DalveTro.Model.ParameterSet;
 

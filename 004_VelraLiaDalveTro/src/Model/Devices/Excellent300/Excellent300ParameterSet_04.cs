@@ -117,61 +117,61 @@ public class Excellent300ParameterSet_04 : VelraLia.DalveTro.Model.ParameterSet.
 			DefaultDescription = "CWL-300 Excellent";
 		}
 		Description = DefaultDescription;
-		WTWParameterDefinition wTWParameterDefinition = new WTWParameterDefinition(33, "parameterSetDescriptionFlowMode0", useRotation: false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, readOnly: true);
+		WTWParameterDefinition wTWParameterDefinition = new WTWParameterDefinition(33, "parameterSetDescriptionFlowMode0", false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(50, 0, 50, 50, 50);
 		}
 		base.Parameters.Add(wTWParameterDefinition);
-		wTWParameterDefinition = new WTWParameterDefinition(1, "parameterSetDescriptionFlowMode1", useRotation: false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, readOnly: true);
+		wTWParameterDefinition = new WTWParameterDefinition(1, "parameterSetDescriptionFlowMode1", false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(100, 50, 300, 5, 100);
 		}
 		base.Parameters.Add(wTWParameterDefinition);
-		wTWParameterDefinition = new WTWParameterDefinition(2, "parameterSetDescriptionFlowMode2", useRotation: false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, readOnly: true);
+		wTWParameterDefinition = new WTWParameterDefinition(2, "parameterSetDescriptionFlowMode2", false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(150, 50, 300, 5, 150);
 		}
 		base.Parameters.Add(wTWParameterDefinition);
-		wTWParameterDefinition = new WTWParameterDefinition(3, "parameterSetDescriptionFlowMode3", useRotation: false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, readOnly: true);
+		wTWParameterDefinition = new WTWParameterDefinition(3, "parameterSetDescriptionFlowMode3", false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(225, 50, 300, 5, 225);
 		}
 		base.Parameters.Add(wTWParameterDefinition);
-		wTWParameterDefinition = new WTWParameterDefinition(4, "parameterSetDescriptionBypassTemp", useRotation: false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, readOnly: true);
+		wTWParameterDefinition = new WTWParameterDefinition(4, "parameterSetDescriptionBypassTemp", false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(240, 150, 350, 5, 240);
 		}
 		base.Parameters.Add(wTWParameterDefinition);
-		wTWParameterDefinition = new WTWParameterDefinition(48, "parameterSetDescriptionBypassTempHyst", useRotation: false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, readOnly: true);
+		wTWParameterDefinition = new WTWParameterDefinition(48, "parameterSetDescriptionBypassTempHyst", false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(20, 0, 50, 5, 20);
 		}
 		base.Parameters.Add(wTWParameterDefinition);
-		wTWParameterDefinition = new WTWParameterDefinition(27, "parameterSetDescriptionBypassMode", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+		wTWParameterDefinition = new WTWParameterDefinition(27, "parameterSetDescriptionBypassMode", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(0, 0, 2, 1, 0);
 		}
 		base.Parameters.Add(wTWParameterDefinition);
-		wTWParameterDefinition = new WTWParameterDefinition(7, "parameterSetDescriptionCVWTWMode", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+		wTWParameterDefinition = new WTWParameterDefinition(7, "parameterSetDescriptionCVWTWMode", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
 		}
 		base.Parameters.Add(wTWParameterDefinition);
-		wTWParameterDefinition = new WTWParameterDefinition(8, "parameterSetDescriptionUnbalanceMode", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+		wTWParameterDefinition = new WTWParameterDefinition(8, "parameterSetDescriptionUnbalanceMode", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(1, 0, 1, 1, 1);
 		}
 		base.Parameters.Add(wTWParameterDefinition);
-		wTWParameterDefinition = new WTWParameterDefinition(9, "parameterSetDescriptionUnbalanceFlow", useRotation: false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, readOnly: true);
+		wTWParameterDefinition = new WTWParameterDefinition(9, "parameterSetDescriptionUnbalanceFlow", false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(0, -100, 100, 1, 0);
@@ -179,122 +179,122 @@ public class Excellent300ParameterSet_04 : VelraLia.DalveTro.Model.ParameterSet.
 		base.Parameters.Add(wTWParameterDefinition);
 		if (argExtension != ApplianceCommon.ExtensionType.Basic)
 		{
-			wTWParameterDefinition = new WTWParameterDefinition(10, "parameterSetDescriptionExtraHeaterType", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(10, "parameterSetDescriptionExtraHeaterType", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(0, 0, 2, 1, 0);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(11, "parameterSetDescriptionPostheaterTemp", useRotation: false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, readOnly: true);
+			wTWParameterDefinition = new WTWParameterDefinition(11, "parameterSetDescriptionPostheaterTemp", false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(210, 150, 300, 5, 210);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(12, "parameterSetDescriptionInput1Mode", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(12, "parameterSetDescriptionInput1Mode", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(0, 0, 4, 1, 0);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(13, "parameterSetDescriptionInput1VMin", useRotation: false, WTWParameterDefinition.UnitType.Voltage, 0.1, readOnly: true);
+			wTWParameterDefinition = new WTWParameterDefinition(13, "parameterSetDescriptionInput1VMin", false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(0, 0, 100, 5, 0);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(14, "parameterSetDescriptionInput1VMax", useRotation: false, WTWParameterDefinition.UnitType.Voltage, 0.1, readOnly: true);
+			wTWParameterDefinition = new WTWParameterDefinition(14, "parameterSetDescriptionInput1VMax", false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(100, 0, 100, 5, 100);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(15, "parameterSetDescriptionCN1Coupling", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(15, "parameterSetDescriptionCN1Coupling", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(0, 0, 4, 1, 0);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(16, "parameterSetDescriptionCN1Inlet", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(16, "parameterSetDescriptionCN1Inlet", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(5, 0, 7, 1, 5);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(17, "parameterSetDescriptionCN1Exhaust", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(17, "parameterSetDescriptionCN1Exhaust", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(5, 0, 7, 1, 5);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(18, "parameterSetDescriptionInput2Mode", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(18, "parameterSetDescriptionInput2Mode", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(1, 0, 4, 1, 1);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(19, "parameterSetDescriptionInput2VMin", useRotation: false, WTWParameterDefinition.UnitType.Voltage, 0.1, readOnly: true);
+			wTWParameterDefinition = new WTWParameterDefinition(19, "parameterSetDescriptionInput2VMin", false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(0, 0, 100, 5, 0);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(20, "parameterSetDescriptionInput2VMax", useRotation: false, WTWParameterDefinition.UnitType.Voltage, 0.1, readOnly: true);
+			wTWParameterDefinition = new WTWParameterDefinition(20, "parameterSetDescriptionInput2VMax", false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(100, 0, 100, 5, 100);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(21, "parameterSetDescriptionCN2Coupling", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(21, "parameterSetDescriptionCN2Coupling", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(0, 0, 4, 1, 0);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(22, "parameterSetDescriptionCN2Inlet", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(22, "parameterSetDescriptionCN2Inlet", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(5, 0, 7, 1, 5);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(23, "parameterSetDescriptionCN2Exhaust", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(23, "parameterSetDescriptionCN2Exhaust", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(5, 0, 7, 1, 5);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(24, "parameterSetDescriptionEWTMode", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(24, "parameterSetDescriptionEWTMode", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(25, "parameterSetDescriptionEWTTempMin", useRotation: false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, readOnly: true);
+			wTWParameterDefinition = new WTWParameterDefinition(25, "parameterSetDescriptionEWTTempMin", false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(50, 0, 100, 5, 50);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(26, "parameterSetDescriptionEWTTempMax", useRotation: false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, readOnly: true);
+			wTWParameterDefinition = new WTWParameterDefinition(26, "parameterSetDescriptionEWTTempMax", false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(250, 150, 400, 5, 250);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
 		}
-		wTWParameterDefinition = new WTWParameterDefinition(50, "parameterSetDescriptionRHTSensorPresent", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+		wTWParameterDefinition = new WTWParameterDefinition(50, "parameterSetDescriptionRHTSensorPresent", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
 		}
 		base.Parameters.Add(wTWParameterDefinition);
-		wTWParameterDefinition = new WTWParameterDefinition(51, "parameterSetDescriptionRHTSensorSensitivity", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0, readOnly: true);
+		wTWParameterDefinition = new WTWParameterDefinition(51, "parameterSetDescriptionRHTSensorSensitivity", false, WTWParameterDefinition.UnitType.NoUnit, 1.0, true);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(0, -2, 2, 1, 0);
 		}
 		base.Parameters.Add(wTWParameterDefinition);
-		wTWParameterDefinition = new WTWParameterDefinition(29, "parameterSetDescriptionBacklightLevel", useRotation: false, WTWParameterDefinition.UnitType.Percentage, 1.0);
+		wTWParameterDefinition = new WTWParameterDefinition(29, "parameterSetDescriptionBacklightLevel", false, WTWParameterDefinition.UnitType.Percentage, 1.0);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(10, 0, 100, 5, 10);
@@ -302,68 +302,68 @@ public class Excellent300ParameterSet_04 : VelraLia.DalveTro.Model.ParameterSet.
 		base.Parameters.Add(wTWParameterDefinition);
 		if (argExtension != ApplianceCommon.ExtensionType.Basic)
 		{
-			wTWParameterDefinition = new WTWParameterDefinition(52, "parameterSetDescriptionCO2Sensor1LowerLimit", useRotation: false, WTWParameterDefinition.UnitType.PPM, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(52, "parameterSetDescriptionCO2Sensor1LowerLimit", false, WTWParameterDefinition.UnitType.PPM, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(400, 400, 2000, 25, 400);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(53, "parameterSetDescriptionCO2Sensor1UpperLimit", useRotation: false, WTWParameterDefinition.UnitType.PPM, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(53, "parameterSetDescriptionCO2Sensor1UpperLimit", false, WTWParameterDefinition.UnitType.PPM, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(1200, 400, 2000, 25, 1200);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(54, "parameterSetDescriptionCO2Sensor2LowerLimit", useRotation: false, WTWParameterDefinition.UnitType.PPM, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(54, "parameterSetDescriptionCO2Sensor2LowerLimit", false, WTWParameterDefinition.UnitType.PPM, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(400, 400, 2000, 25, 400);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(55, "parameterSetDescriptionCO2Sensor2UpperLimit", useRotation: false, WTWParameterDefinition.UnitType.PPM, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(55, "parameterSetDescriptionCO2Sensor2UpperLimit", false, WTWParameterDefinition.UnitType.PPM, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(1200, 400, 2000, 25, 1200);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(56, "parameterSetDescriptionCO2Sensor3LowerLimit", useRotation: false, WTWParameterDefinition.UnitType.PPM, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(56, "parameterSetDescriptionCO2Sensor3LowerLimit", false, WTWParameterDefinition.UnitType.PPM, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(400, 400, 2000, 25, 400);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(57, "parameterSetDescriptionCO2Sensor3UpperLimit", useRotation: false, WTWParameterDefinition.UnitType.PPM, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(57, "parameterSetDescriptionCO2Sensor3UpperLimit", false, WTWParameterDefinition.UnitType.PPM, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(1200, 400, 2000, 25, 1200);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(58, "parameterSetDescriptionCO2Sensor4LowerLimit", useRotation: false, WTWParameterDefinition.UnitType.PPM, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(58, "parameterSetDescriptionCO2Sensor4LowerLimit", false, WTWParameterDefinition.UnitType.PPM, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(400, 400, 2000, 25, 400);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(59, "parameterSetDescriptionCO2Sensor4UpperLimit", useRotation: false, WTWParameterDefinition.UnitType.PPM, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(59, "parameterSetDescriptionCO2Sensor4UpperLimit", false, WTWParameterDefinition.UnitType.PPM, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(1200, 400, 2000, 25, 1200);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
-			wTWParameterDefinition = new WTWParameterDefinition(60, "parameterSetDescriptionCO2SensorsActivated", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+			wTWParameterDefinition = new WTWParameterDefinition(60, "parameterSetDescriptionCO2SensorsActivated", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 			if (argFactoryDefaults)
 			{
 				wTWParameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
 			}
 			base.Parameters.Add(wTWParameterDefinition);
 		}
-		wTWParameterDefinition = new WTWParameterDefinition(63, "parameterSetDescriptionFlowCorrection", useRotation: false, WTWParameterDefinition.UnitType.Percentage, 1.0);
+		wTWParameterDefinition = new WTWParameterDefinition(63, "parameterSetDescriptionFlowCorrection", false, WTWParameterDefinition.UnitType.Percentage, 1.0);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(100, 90, 110, 1, 100);
 		}
 		base.Parameters.Add(wTWParameterDefinition);
-		wTWParameterDefinition = new WTWParameterDefinition(64, "parameterSetDescriptionSwitchDefaultPos", useRotation: false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
+		wTWParameterDefinition = new WTWParameterDefinition(64, "parameterSetDescriptionSwitchDefaultPos", false, WTWParameterDefinition.UnitType.NoUnit, 1.0);
 		if (argFactoryDefaults)
 		{
 			wTWParameterDefinition.SetApplianceData(1, 0, 1, 1, 1);

@@ -102,63 +102,63 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter01, P01_FLOW_MODE_1, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            edp = new WTWParameterDefinition(1, P01_FLOW_MODE_1, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(100, 50, 300, 5, 100);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter02, P02_FLOW_MODE_2, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            edp = new WTWParameterDefinition(2, P02_FLOW_MODE_2, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(150, 50, 300, 5, 150);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter03, P03_FLOW_MODE_3, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            edp = new WTWParameterDefinition(3, P03_FLOW_MODE_3, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(225, 50, 300, 5, 225);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter04, P04_BYPASS_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            edp = new WTWParameterDefinition(4, P04_BYPASS_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(240, 150, 350, 5, 240);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter48, P48_BYPASS_TEMP_HYST, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            edp = new WTWParameterDefinition(48, P48_BYPASS_TEMP_HYST, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(20, 0, 50, 5, 20);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter27, P27_BYPASS_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            edp = new WTWParameterDefinition(27, P27_BYPASS_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(0, 0, 2, 1, 0);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter07, P07_CV_WTW, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            edp = new WTWParameterDefinition(7, P07_CV_WTW, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(0, 0, 1, 1, 0);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter08, P08_UNBALANCE_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            edp = new WTWParameterDefinition(8, P08_UNBALANCE_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(1, 0, 1, 1, 1);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter09, P09_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
+            edp = new WTWParameterDefinition(9, P09_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.M3PerHour, 1, true);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(0, -100, 100, 1, 0);
@@ -170,119 +170,119 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             //.........................................
             if (argExtension != ApplianceCommon.ExtensionType.Basic)
             {
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter10, P10_EXTRA_HEATER_TYPE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                edp = new WTWParameterDefinition(10, P10_EXTRA_HEATER_TYPE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(0, 0, 2, 1, 0);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter11, P11_POSTHEATER_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+                edp = new WTWParameterDefinition(11, P11_POSTHEATER_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(210, 150, 300, 5, 210);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter12, P12_INPUT1_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                edp = new WTWParameterDefinition(12, P12_INPUT1_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(0, 0, 4, 1, 0);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter13, P13_INPUT1_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                edp = new WTWParameterDefinition(13, P13_INPUT1_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(0, 0, 100, 5, 0);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter14, P14_INPUT1_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                edp = new WTWParameterDefinition(14, P14_INPUT1_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(100, 0, 100, 5, 100);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter15, P15_CN1_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                edp = new WTWParameterDefinition(15, P15_CN1_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(0, 0, 4, 1, 0);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter16, P16_CN1_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                edp = new WTWParameterDefinition(16, P16_CN1_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(5, 0, 7, 1, 5);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter17, P17_CN1_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                edp = new WTWParameterDefinition(17, P17_CN1_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(5, 0, 7, 1, 5);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter18, P18_INPUT2_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                edp = new WTWParameterDefinition(18, P18_INPUT2_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(1, 0, 4, 1, 1);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter19, P19_INPUT2_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                edp = new WTWParameterDefinition(19, P19_INPUT2_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(0, 0, 100, 5, 0);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter20, P20_INPUT2_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                edp = new WTWParameterDefinition(20, P20_INPUT2_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(100, 0, 100, 5, 100);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter21, P21_CN2_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                edp = new WTWParameterDefinition(21, P21_CN2_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(0, 0, 4, 1, 0);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter22, P22_CN2_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                edp = new WTWParameterDefinition(22, P22_CN2_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(5, 0, 7, 1, 5);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter23, P23_CN2_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                edp = new WTWParameterDefinition(23, P23_CN2_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(5, 0, 7, 1, 5);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter24, P24_EWT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                edp = new WTWParameterDefinition(24, P24_EWT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(0, 0, 1, 1, 0);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter25, P25_EWT_TEMP_MIN, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+                edp = new WTWParameterDefinition(25, P25_EWT_TEMP_MIN, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(50, 0, 100, 5, 50);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter26, P26_EWT_TEMP_MAX, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+                edp = new WTWParameterDefinition(26, P26_EWT_TEMP_MAX, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(250, 150, 400, 5, 250);
@@ -290,21 +290,21 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 Parameters.Add(edp);
             }
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter50, P50_RHTSENSOR_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            edp = new WTWParameterDefinition(50, P50_RHTSENSOR_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(0, 0, 1, 1, 0);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter51, P51_RHTSENSOR_SENSITIVITY, false, WTWParameterDefinition.UnitType.NoUnit, 1, true);
+            edp = new WTWParameterDefinition(51, P51_RHTSENSOR_SENSITIVITY, false, WTWParameterDefinition.UnitType.NoUnit, 1, true);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(0, -2, 2, 1, 0);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter29, P29_BACKLIGHT_LEVEL, false, WTWParameterDefinition.UnitType.Percentage, 1, false);
+            edp = new WTWParameterDefinition(29, P29_BACKLIGHT_LEVEL, false, WTWParameterDefinition.UnitType.Percentage, 1, false);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(10, 0, 100, 5, 10);
@@ -315,63 +315,63 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             //.........................................
             if (argExtension != ApplianceCommon.ExtensionType.Basic)
             {
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter52, P52_CO2_SENSOR_1_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                edp = new WTWParameterDefinition(52, P52_CO2_SENSOR_1_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(400, 400, 2000, 25, 400);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter53, P53_CO2_SENSOR_1_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                edp = new WTWParameterDefinition(53, P53_CO2_SENSOR_1_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(1200, 400, 2000, 25, 1200);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter54, P54_CO2_SENSOR_2_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                edp = new WTWParameterDefinition(54, P54_CO2_SENSOR_2_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(400, 400, 2000, 25, 400);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter55, P55_CO2_SENSOR_2_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                edp = new WTWParameterDefinition(55, P55_CO2_SENSOR_2_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(1200, 400, 2000, 25, 1200);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter56, P56_CO2_SENSOR_3_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                edp = new WTWParameterDefinition(56, P56_CO2_SENSOR_3_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(400, 400, 2000, 25, 400);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter57, P57_CO2_SENSOR_3_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                edp = new WTWParameterDefinition(57, P57_CO2_SENSOR_3_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(1200, 400, 2000, 25, 1200);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter58, P58_CO2_SENSOR_4_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                edp = new WTWParameterDefinition(58, P58_CO2_SENSOR_4_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(400, 400, 2000, 25, 400);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter59, P59_CO2_SENSOR_4_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
+                edp = new WTWParameterDefinition(59, P59_CO2_SENSOR_4_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(1200, 400, 2000, 25, 1200);
                 }
                 Parameters.Add(edp);
 
-                edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter60, P60_CO2_SENSORS_ACTIVATED, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                edp = new WTWParameterDefinition(60, P60_CO2_SENSORS_ACTIVATED, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
                 if (argFactoryDefaults)
                 {
                     edp.SetApplianceData(0, 0, 1, 1, 0);
@@ -379,42 +379,42 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                 Parameters.Add(edp);
             }
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter63, P63_FLOW_CORRECTION, false, WTWParameterDefinition.UnitType.Percentage, 1, false);
+            edp = new WTWParameterDefinition(63, P63_FLOW_CORRECTION, false, WTWParameterDefinition.UnitType.Percentage, 1, false);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(100, 90, 110, 1, 100);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter64, P64_SWITCH_DEFAULT_POSITION, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            edp = new WTWParameterDefinition(64, P64_SWITCH_DEFAULT_POSITION, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(1, 0, 1, 1, 1);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter65, P65_MODBUS_INTERFACE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            edp = new WTWParameterDefinition(65, P65_MODBUS_INTERFACE, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(1, 0, 3, 2, 1);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter66, P66_MODBUS_SLAVE_ADDRESS, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            edp = new WTWParameterDefinition(66, P66_MODBUS_SLAVE_ADDRESS, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(11, 1, 247, 1, 11);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter67, P67_MODBUS_SPEED, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            edp = new WTWParameterDefinition(67, P67_MODBUS_SPEED, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(3, 0, 7, 1, 3);
             }
             Parameters.Add(edp);
 
-            edp = new WTWParameterDefinition((uint)Excellent300InfoBlock.InfoElement.Parameter68, P68_MODBUS_PARITY, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+            edp = new WTWParameterDefinition(68, P68_MODBUS_PARITY, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
             if (argFactoryDefaults)
             {
                 edp.SetApplianceData(1, 0, 3, 1, 1);

@@ -1,9 +1,7 @@
 using System;
 using System.Windows;
 using VelraLia.DalveTro.Common;
-using VelraLia.DalveTro.Common.Folders;
-using VelraLia.DalveTro.Common.ApplianceCommon;
-using VelraLia.DalveTro.Common.ExceptionHandling;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.ParameterSet;
 
 namespace VelraLia.DalveTro.Model.Devices.Excellent400

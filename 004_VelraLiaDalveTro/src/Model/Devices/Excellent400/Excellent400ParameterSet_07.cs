@@ -1,8 +1,6 @@
 using System;
 
-using VelraLia.DalveTro.Common.WTWCommon;
-using VelraLia.DalveTro.Common.WTWCommon.Constant;
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.ParameterSet;
 
 namespace VelraLia.DalveTro.Model.Devices.Excellent400

@@ -9,7 +9,8 @@
  */
 using VelraLia.AlvoRia;
 
-namespace VelraLia.DalveTro.Model.Devices.Excellent450;
+namespace VelraLia.DalveTro.Model.Devices.Excellent450
+{
 
 /// <summary>
 /// The private constructor leaves Instance as the only way to get an object. The class holds no
@@ -437,4 +438,5 @@ public class Excellent450ParameterDataModel_01
         get => _currentCO2Sensor4Value;
         set => _currentCO2Sensor4Value = value;
     }
+}
 }

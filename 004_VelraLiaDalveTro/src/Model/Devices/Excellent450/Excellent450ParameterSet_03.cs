@@ -1,9 +1,6 @@
 using System;
 using VelraLia.DalveTro.Common;
 using VelraLia.DalveTro.Model.ParameterSet;
-using VelraLia.DalveTro.Model.Common;
-using VelraLia.DalveTro.Model.Appliance;
-using VelraLia.AlvoRia.Common;
 
 namespace VelraLia.DalveTro.Model.Devices.Excellent450
 {

@@ -1,8 +1,6 @@
 using System;
 using VelraLia.AlvoRia;
 using VelraLia.TorreZo;
-using VelraLia.FENRATRANetwork;
-using VelraLia.DalveTro.Helpers;
 
 namespace VelraLia.DalveTro.Model.Devices.Flair
 {

@@ -8,7 +8,7 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300C
     {
         public Mivolia300CParameterSet_01(ApplianceCommon.ExtensionType argExtension, bool argFactoryDefaults) : base()
         {
-            int id;
+            byte id;
 
             DateTimeStamp = DateTime.Now;
 

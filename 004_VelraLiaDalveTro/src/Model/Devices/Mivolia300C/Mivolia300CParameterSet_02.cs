@@ -10,9 +10,7 @@
  */
 using System;
 using VelraLia.DalveTro.Common;
-using VelraLia.DalveTro.Common.ApplianceCommon;
-using VelraLia.DalveTro.Common.Component;
-using VelraLia.DalveTro.Model.Data;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.ParameterSet;
 
 namespace VelraLia.DalveTro.Model.Devices.Mivolia300C

@@ -1,5 +1,5 @@
 using VelraLia.DalveTro.Model.ParameterSet;
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 
 namespace VelraLia.DalveTro.Model.Devices.Mivolia300W300
 {

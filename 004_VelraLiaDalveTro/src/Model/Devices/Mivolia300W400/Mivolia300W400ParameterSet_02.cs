@@ -1,5 +1,4 @@
 using VelraLia.DalveTro.Common;
-using VelraLia.DalveTro.Framework;
 using VelraLia.DalveTro.Model.ParameterSet;
 
 namespace VelraLia.DalveTro.Model.Devices.Mivolia300W400

@@ -1,7 +1,7 @@
 namespace VelraLia.DalveTro.Model.Devices.RenoventElan300
 {
   using System;
-  using VelraLia.DalveTro.Common.ApplianceCommon;
+  using static VelraLia.DalveTro.Common.ApplianceCommon;
   using VelraLia.DalveTro.Model.ParameterSet;
 
   /// <summary>

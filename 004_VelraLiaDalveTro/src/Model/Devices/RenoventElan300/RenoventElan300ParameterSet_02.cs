@@ -2,7 +2,6 @@ using System;
 
 using VelraLia.DalveTro.Common;
 using VelraLia.DalveTro.Model.ParameterSet;
-using VelraLia.DalveTro.View;
 
 using ApplianceCommon = VelraLia.DalveTro.Common.ApplianceCommon;
 

@@ -2,7 +2,8 @@ namespace VelraLia.DalveTro.Model.Devices.RenoventElan300
 {
     using System;
 
-    using VelraLia.DalveTro.Common.ApplianceCommon;
+    using VelraLia.DalveTro.Common;
+    using static VelraLia.DalveTro.Common.ApplianceCommon;
     using VelraLia.DalveTro.Model.ParameterSet;
 
     public class RenoventElan300ParameterSet_04 : WTWParameterFileHeader

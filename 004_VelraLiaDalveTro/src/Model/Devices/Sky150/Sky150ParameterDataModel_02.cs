@@ -9,7 +9,6 @@
  */
 using VelraLia.AlvoRia;
 using VelraLia.TorreZo;
-using VelraLia.DalveTro.Model.Engine.Location;
 using System;
 
 namespace VelraLia.DalveTro.Model.Devices.Sky150

@@ -1,6 +1,6 @@
 namespace VelraLia.DalveTro.Model.Devices.Sky150
 {
-    using VelraLia.DalveTro.Common.ApplianceCommon;
+    using static VelraLia.DalveTro.Common.ApplianceCommon;
     using VelraLia.DalveTro.Model.ParameterSet;
     using System;
 

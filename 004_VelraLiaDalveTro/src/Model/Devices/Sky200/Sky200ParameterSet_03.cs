@@ -1,5 +1,5 @@
 using VelraLia.DalveTro.Common;
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.ParameterSet;
 using System;
 namespace VelraLia.DalveTro.Model.Devices.Sky200

@@ -1,6 +1,6 @@
 using VelraLia.TelvaLio;
 using VelraLia.TorreZo;
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.ParameterSet;
 using System;
 

@@ -1,7 +1,7 @@
 using System;
 
 using VelraLia.DalveTro.Model.ParameterSet;
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 
 
 

@@ -1,6 +1,6 @@
 using System;
 using VelraLia.DalveTro.Model.ParameterSet;
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 
 namespace VelraLia.DalveTro.Model.Devices.Sky300
 {

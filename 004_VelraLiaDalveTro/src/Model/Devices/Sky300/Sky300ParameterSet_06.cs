@@ -1,7 +1,7 @@
 using System;
 
 using VelraLia.DalveTro.Common;
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.ParameterSet;
 
 namespace VelraLia.DalveTro.Model.Devices.Sky300
@@ -96,7 +96,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Description = DefaultDescription;
 
             // Parameter 0x21
-            WTWParameterDefinition param = new WTWParameterDefinition(WTWParameterDefinition.P33_FLOW_MODE_0,
+            WTWParameterDefinition param = new WTWParameterDefinition(33,
                 P33_FLOW_MODE_0, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
@@ -111,7 +111,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x01
-            param = new WTWParameterDefinition(WTWParameterDefinition.P01_FLOW_MODE_1,
+            param = new WTWParameterDefinition(1,
                 P01_FLOW_MODE_1, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
@@ -126,7 +126,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x02
-            param = new WTWParameterDefinition(WTWParameterDefinition.P02_FLOW_MODE_2,
+            param = new WTWParameterDefinition(2,
                 P02_FLOW_MODE_2, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
@@ -141,7 +141,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x03
-            param = new WTWParameterDefinition(WTWParameterDefinition.P03_FLOW_MODE_3,
+            param = new WTWParameterDefinition(3,
                 P03_FLOW_MODE_3, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
@@ -156,7 +156,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x04
-            param = new WTWParameterDefinition(WTWParameterDefinition.P04_BYPASS_TEMP,
+            param = new WTWParameterDefinition(4,
                 P04_BYPASS_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 100 / 1000.0, true);
             if (argFactoryDefaults)
             {
@@ -171,7 +171,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x30
-            param = new WTWParameterDefinition(WTWParameterDefinition.P48_BYPASS_TEMP_HYST,
+            param = new WTWParameterDefinition(48,
                 P48_BYPASS_TEMP_HYST, false, WTWParameterDefinition.UnitType.DegrCelcius, 1.0 / 10, true);
             if (argFactoryDefaults)
             {
@@ -186,7 +186,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x1B              
-            param = new WTWParameterDefinition(WTWParameterDefinition.P27_BYPASS_MODE,
+            param = new WTWParameterDefinition(27,
                 P27_BYPASS_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
@@ -201,7 +201,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x07
-            param = new WTWParameterDefinition(WTWParameterDefinition.P07_CV_WTW,
+            param = new WTWParameterDefinition(7,
                 P07_CV_WTW, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
@@ -216,7 +216,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x08
-            param = new WTWParameterDefinition(WTWParameterDefinition.P08_UNBALANCE_MODE,
+            param = new WTWParameterDefinition(8,
                 P08_UNBALANCE_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
@@ -231,7 +231,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x09              
-            param = new WTWParameterDefinition(WTWParameterDefinition.P09_UNBALANCE_FLOW,
+            param = new WTWParameterDefinition(9,
                 P09_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
@@ -246,7 +246,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x31
-            param = new WTWParameterDefinition(WTWParameterDefinition.P49_PREHEATER_PRESENT,
+            param = new WTWParameterDefinition(49,
                 P49_PREHEATER_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
@@ -263,7 +263,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             if (argExtension != ExtensionType.Basic)
             {
                 // Parameter 0x0A              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P10_EXTRA_HEATER_TYPE,
+                param = new WTWParameterDefinition(10,
                     P10_EXTRA_HEATER_TYPE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -278,7 +278,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x0B
-                param = new WTWParameterDefinition(WTWParameterDefinition.P11_POSTHEATER_TEMP,
+                param = new WTWParameterDefinition(11,
                  P11_POSTHEATER_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 100 / 1000.0, true);
                 if (argFactoryDefaults)
                 {
@@ -293,7 +293,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x0C              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P12_INPUT1_MODE,
+                param = new WTWParameterDefinition(12,
                     P12_INPUT1_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -308,7 +308,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x0D              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P13_INPUT1_VMIN,
+                param = new WTWParameterDefinition(13,
                     P13_INPUT1_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 1.0 / 10, true);
                 if (argFactoryDefaults)
                 {
@@ -323,7 +323,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x0E              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P14_INPUT1_VMAX,
+                param = new WTWParameterDefinition(14,
                     P14_INPUT1_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 1.0 / 10, true);
                 if (argFactoryDefaults)
                 {
@@ -338,7 +338,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x0F              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P15_CN1_COUPLING,
+                param = new WTWParameterDefinition(15,
                     P15_CN1_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -353,7 +353,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x10              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P16_CN1_INLET,
+                param = new WTWParameterDefinition(16,
                     P16_CN1_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -368,7 +368,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x11              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P17_CN1_EXHAUST,
+                param = new WTWParameterDefinition(17,
                     P17_CN1_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -383,7 +383,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x12              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P18_INPUT2_MODE,
+                param = new WTWParameterDefinition(18,
                     P18_INPUT2_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -398,7 +398,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x13              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P19_INPUT2_VMIN,
+                param = new WTWParameterDefinition(19,
                     P19_INPUT2_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 1.0 / 10, true);
                 if (argFactoryDefaults)
                 {
@@ -413,7 +413,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x14              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P20_INPUT2_VMAX,
+                param = new WTWParameterDefinition(20,
                     P20_INPUT2_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 1.0 / 10, true);
                 if (argFactoryDefaults)
                 {
@@ -428,7 +428,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x15              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P21_CN2_COUPLING,
+                param = new WTWParameterDefinition(21,
                     P21_CN2_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -443,7 +443,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x16              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P22_CN2_INLET,
+                param = new WTWParameterDefinition(22,
                     P22_CN2_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -458,7 +458,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x17              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P23_CN2_EXHAUST,
+                param = new WTWParameterDefinition(23,
                     P23_CN2_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -473,7 +473,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x18              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P24_EWT_MODE,
+                param = new WTWParameterDefinition(24,
                     P24_EWT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -489,7 +489,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x19              
-                param = new WTWParameterDefinition(WTWParameterDefinition.P25_EWT_TEMP_MIN,
+                param = new WTWParameterDefinition(25,
                     P25_EWT_TEMP_MIN, false, WTWParameterDefinition.UnitType.DegrCelcius, 100 / 1000.0, true);
                 if (argFactoryDefaults)
                 {
@@ -504,7 +504,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x1A
-                param = new WTWParameterDefinition(WTWParameterDefinition.P26_EWT_TEMP_MAX,
+                param = new WTWParameterDefinition(26,
                     P26_EWT_TEMP_MAX, false, WTWParameterDefinition.UnitType.DegrCelcius, 100 / 1000.0, true);
                 if (argFactoryDefaults)
                 {
@@ -520,7 +520,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             }
 
             // Parameter 0x32
-            param = new WTWParameterDefinition(WTWParameterDefinition.P50_RHTSENSOR_PRESENT,
+            param = new WTWParameterDefinition(50,
                 P50_RHTSENSOR_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
@@ -535,7 +535,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x33              
-            param = new WTWParameterDefinition(WTWParameterDefinition.P51_RHTSENSOR_SENSITIVITY,
+            param = new WTWParameterDefinition(51,
                 P51_RHTSENSOR_SENSITIVITY, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, true);
             if (argFactoryDefaults)
             {
@@ -552,7 +552,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             if (argExtension != ExtensionType.Basic)
             {
                 // Parameter 0x34
-                param = new WTWParameterDefinition(WTWParameterDefinition.P52_CO2_SENSOR_1_LOWER_LIMIT,
+                param = new WTWParameterDefinition(52,
                     P52_CO2_SENSOR_1_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -567,7 +567,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x35
-                param = new WTWParameterDefinition(WTWParameterDefinition.P53_CO2_SENSOR_1_UPPER_LIMIT,
+                param = new WTWParameterDefinition(53,
                 P53_CO2_SENSOR_1_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -582,7 +582,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x36
-                param = new WTWParameterDefinition(WTWParameterDefinition.P54_CO2_SENSOR_2_LOWER_LIMIT,
+                param = new WTWParameterDefinition(54,
                     P54_CO2_SENSOR_2_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -597,7 +597,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x37
-                param = new WTWParameterDefinition(WTWParameterDefinition.P55_CO2_SENSOR_2_UPPER_LIMIT,
+                param = new WTWParameterDefinition(55,
                     P55_CO2_SENSOR_2_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -612,7 +612,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x38
-                param = new WTWParameterDefinition(WTWParameterDefinition.P56_CO2_SENSOR_3_LOWER_LIMIT,
+                param = new WTWParameterDefinition(56,
                     P56_CO2_SENSOR_3_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -627,7 +627,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x39
-                param = new WTWParameterDefinition(WTWParameterDefinition.P57_CO2_SENSOR_3_UPPER_LIMIT,
+                param = new WTWParameterDefinition(57,
                     P57_CO2_SENSOR_3_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -642,7 +642,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x3A
-                param = new WTWParameterDefinition(WTWParameterDefinition.P58_CO2_SENSOR_4_LOWER_LIMIT,
+                param = new WTWParameterDefinition(58,
                     P58_CO2_SENSOR_4_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -657,7 +657,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x3B
-                param = new WTWParameterDefinition(WTWParameterDefinition.P59_CO2_SENSOR_4_UPPER_LIMIT,
+                param = new WTWParameterDefinition(59,
                     P59_CO2_SENSOR_4_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -672,7 +672,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(param);
 
                 // Parameter 0x3C
-                param = new WTWParameterDefinition(WTWParameterDefinition.P60_CO2_SENSORS_ACTIVATED,
+                param = new WTWParameterDefinition(60,
                     P60_CO2_SENSORS_ACTIVATED, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
@@ -688,7 +688,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             }
 
             // Parameter 0x3F
-            param = new WTWParameterDefinition(WTWParameterDefinition.P63_FLOW_CORRECTION,
+            param = new WTWParameterDefinition(63,
                 P63_FLOW_CORRECTION, false, WTWParameterDefinition.UnitType.Percentage, 1.0, false);
             if (argFactoryDefaults)
             {
@@ -703,7 +703,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x40
-            param = new WTWParameterDefinition(WTWParameterDefinition.P64_SWITCH_DEFAULT_POSITION,
+            param = new WTWParameterDefinition(64,
                 P64_SWITCH_DEFAULT_POSITION, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
@@ -718,7 +718,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x41
-            param = new WTWParameterDefinition(WTWParameterDefinition.P65_MODBUS_INTERFACE,
+            param = new WTWParameterDefinition(65,
                 P65_MODBUS_INTERFACE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
@@ -733,7 +733,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x42
-            param = new WTWParameterDefinition(WTWParameterDefinition.P66_MODBUS_SLAVE_ADDRESS,
+            param = new WTWParameterDefinition(66,
                 P66_MODBUS_SLAVE_ADDRESS, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
@@ -748,7 +748,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x43
-            param = new WTWParameterDefinition(WTWParameterDefinition.P67_MODBUS_SPEED,
+            param = new WTWParameterDefinition(67,
                 P67_MODBUS_SPEED, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
@@ -763,7 +763,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
             Parameters.Add(param);
 
             // Parameter 0x44
-            param = new WTWParameterDefinition(WTWParameterDefinition.P68_MODBUS_PARITY,
+            param = new WTWParameterDefinition(68,
                 P68_MODBUS_PARITY, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {

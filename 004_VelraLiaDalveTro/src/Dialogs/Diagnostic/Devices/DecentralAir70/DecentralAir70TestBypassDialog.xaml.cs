@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Threading;
 using VelraLia.TelvaLio;
 using VelraLia.DalveTro.BusinessLogic;
-using VelraLia.DalveTro.BusinessLogic.Commands.DecentralEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.DecentralEBusCommands;
 
 namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.DecentralAir70
 {
@@ -55,7 +55,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.DecentralAir70
             //Set the language dependend dictionary
             SetLanguageDictionary();
 
-            _wtwDataItemMng = WTWDataItemManager.Instance();
+            _wtwDataItemMng = WTWDataItemManager.Instance(0);
             _updateTestTimer = new DispatcherTimer();
             _updateTestTimer.Interval = TimeSpan.FromSeconds(TEST_TIMER_UPDATE_TIME);
             _updateTestTimer.Tick += _updateTestTimer_Tick;

@@ -1,13 +1,12 @@
 using VelraLia.TelvaLio;
 using VelraLia.DalveTro.BusinessLogic;
-using VelraLia.DalveTro.UserControls;
 using static VelraLia.DalveTro.BusinessLogic.WTWDataItem;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
-using VelraLia.DalveTro.BusinessLogic.Commands.DecentralEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.DecentralEBusCommands;
 using System.ComponentModel;
 using System.Threading;
 
@@ -100,7 +99,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.DecentralAir70
 
             SetLanguageDictionary();
 
-            _wtwDataItemMng = WTWDataItemManager.Instance();
+            _wtwDataItemMng = WTWDataItemManager.Instance(0);
 
             _updateTestTimer = new DispatcherTimer();
             _updateTestTimer.Interval = TimeSpan.FromSeconds(TEST_TIMER_UPDATE_TIME);

@@ -1,7 +1,6 @@
 using VelraLia.TelvaLio;
 using VelraLia.DalveTro.BusinessLogic;
 using VelraLia.DalveTro.BusinessLogic.Commands;
-using VelraLia.DalveTro.BusinessLogic.DataItems;
 using System;
 using System.ComponentModel;
 using System.Threading;
@@ -16,12 +15,12 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
     {
         private WTWDataItemManager _wtwDataItemMng;
 
-        private static BackgroundWorker _handleFactoryResetTask;
+        private BackgroundWorker _handleFactoryResetTask;
         private bool _handleFactoryResetTaskRunning;
 
-        private static AutoResetEvent _syncSendFactoryReset_autoResetEvent = new AutoResetEvent(false);
-        private static AutoResetEvent _syncWaitForFinishDialog_autoResetEvent = new AutoResetEvent(false);
-        private static AutoResetEvent _syncWaitForFinishWorker_autoResetEvent = new AutoResetEvent(false);
+        private AutoResetEvent _syncSendFactoryReset_autoResetEvent = new AutoResetEvent(false);
+        private AutoResetEvent _syncWaitForFinishDialog_autoResetEvent = new AutoResetEvent(false);
+        private AutoResetEvent _syncWaitForFinishWorker_autoResetEvent = new AutoResetEvent(false);
 
         private bool _factoryResetSendOk = false;
         private bool _factoryResetRequested = false;
@@ -94,6 +93,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
             if (_handleFactoryResetTaskRunning == true)
             {
                 _handleFactoryResetTask.CancelAsync();
+                _syncWaitForFinishDialog_autoResetEvent.Set();  // release the worker that waits for the dialog to end
             }
         }
 
@@ -108,7 +108,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 
             this.SetLanguageDictionary();
 
-            _wtwDataItemMng = WTWDataItemManager.Instance(CommunicationInterface.Wolf_EBus);
+            _wtwDataItemMng = WTWDataItemManager.Instance(0);
 
             _actualValue = 0;
             try

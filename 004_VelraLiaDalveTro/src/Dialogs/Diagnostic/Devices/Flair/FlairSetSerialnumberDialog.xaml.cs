@@ -165,7 +165,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
                 while (!_serialnumberSend && _msgRepeatCounter > 0)
                 {
                     _msgRepeatCounter--;
-                    _wtwDataItemMng.SendRequestCommand(WTWDataItem.DataItemType.WriteSerialNumber, ActualSerialNumber);
+                    _wtwDataItemMng.SendRequestCommand(WTWDataItem.DataItemType.WriteSerialNumber, ActualSerialNumber.PadRight((int)FlairEBusCommands.CmdCommandWriteSerialNumber.FlexPartSize));
                     _syncWriteSerialNr_autoResetEvent.WaitOne(1000);
                 }
 
@@ -213,15 +213,16 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
             if (_handleSerialNrTaskRunning)
             {
                 _handleSerialNrTask.CancelAsync();
+                _syncWaitForFinishDialog_autoResetEvent.Set();  // release the worker that waits for the dialog to end
             }
         }
 
 
-        static BackgroundWorker     _handleSerialNrTask;
-        static AutoResetEvent _syncReadSerialNr_autoResetEvent = new AutoResetEvent(false);
-        static AutoResetEvent _syncWriteSerialNr_autoResetEvent = new AutoResetEvent(false);
-        static AutoResetEvent _syncWaitForFinishDialog_autoResetEvent = new AutoResetEvent(false);
-        static AutoResetEvent _syncWaitForFinishWorker_autoResetEvent = new AutoResetEvent(false);
+        BackgroundWorker     _handleSerialNrTask;
+        AutoResetEvent _syncReadSerialNr_autoResetEvent = new AutoResetEvent(false);
+        AutoResetEvent _syncWriteSerialNr_autoResetEvent = new AutoResetEvent(false);
+        AutoResetEvent _syncWaitForFinishDialog_autoResetEvent = new AutoResetEvent(false);
+        AutoResetEvent _syncWaitForFinishWorker_autoResetEvent = new AutoResetEvent(false);
         bool _handleSerialNrTaskRunning;
 
         bool _serialnumberRead;

@@ -1,7 +1,6 @@
 using VelraLia.TelvaLio;
 using VelraLia.DalveTro.BusinessLogic;
 using VelraLia.DalveTro.BusinessLogic.Commands;
-using VelraLia.DalveTro.BusinessLogic.DataItems;
 using System;
 using System.ComponentModel;
 using System.Threading;
@@ -18,13 +17,13 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
     {
         private WTWDataItemManager _wtwDataItemMng;
 
-        private static BackgroundWorker _handleDeviceIDTask;
+        private BackgroundWorker _handleDeviceIDTask;
         private bool _handleDeviceIDTaskRunning;
 
-        private static AutoResetEvent _syncReadDeviceID_autoResetEvent = new AutoResetEvent(false);
-        private static AutoResetEvent _syncWriteDeviceID_autoResetEvent = new AutoResetEvent(false);
-        private static AutoResetEvent _syncWaitForFinishDialog_autoResetEvent = new AutoResetEvent(false);
-        private static AutoResetEvent _syncWaitForFinishWorker_autoResetEvent = new AutoResetEvent(false);
+        private AutoResetEvent _syncReadDeviceID_autoResetEvent = new AutoResetEvent(false);
+        private AutoResetEvent _syncWriteDeviceID_autoResetEvent = new AutoResetEvent(false);
+        private AutoResetEvent _syncWaitForFinishDialog_autoResetEvent = new AutoResetEvent(false);
+        private AutoResetEvent _syncWaitForFinishWorker_autoResetEvent = new AutoResetEvent(false);
 
         private bool _deviceIDRead = false;
         private bool _deviceIDSend = false;
@@ -118,6 +117,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
             if (_handleDeviceIDTaskRunning == true)
             {
                 _handleDeviceIDTask.CancelAsync();
+                _syncWaitForFinishDialog_autoResetEvent.Set();  // release the worker that waits for the dialog to end
             }
         }
 
@@ -132,7 +132,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 
             this.SetLanguageDictionary();
 
-            _wtwDataItemMng = WTWDataItemManager.Instance(CommunicationInterface.Wolf_EBus);
+            _wtwDataItemMng = WTWDataItemManager.Instance(0);
 
             _actualValue = 0;
             txtbValue.Text = "---"; // set also visual as invalid value

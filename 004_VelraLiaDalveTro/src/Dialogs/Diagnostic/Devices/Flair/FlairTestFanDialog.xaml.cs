@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using VelraLia.DalveTro.BusinessLogic;
-using VelraLia.DalveTro.BusinessLogic.WTWHost;
-using VelraLia.DalveTro.BusinessLogic.WTWDevice;
 using VelraLia.DalveTro.BusinessLogic.Commands;
 
 using System.Threading;
@@ -47,15 +45,15 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 		private const UInt16 MINIMUM_PERCENTAGE = 0;
 		private const UInt16 MAXIMUM_PERCENTAGE = 100;
 
-		private static BackgroundWorker		_handleParameterTask;
+		private BackgroundWorker		_handleParameterTask;
 		private bool						_handleParameterTaskRunning;
 		private bool						_ParameterRead;
 		private const UInt16 EBusMSG_MAXIMUM_REPEAT_COUNT = 5;
 		private UInt16 _msgRepeatCounter;
 
-		private static AutoResetEvent		_syncReadParameter_autoResetEvent = new AutoResetEvent(false);
-		private static AutoResetEvent		_syncWaitForFinishDialog_autoResetEvent = new AutoResetEvent(false);
-		private static AutoResetEvent		_syncWaitForFinishWorker_autoResetEvent = new AutoResetEvent(false);
+		private AutoResetEvent		_syncReadParameter_autoResetEvent = new AutoResetEvent(false);
+		private AutoResetEvent		_syncWaitForFinishDialog_autoResetEvent = new AutoResetEvent(false);
+		private AutoResetEvent		_syncWaitForFinishWorker_autoResetEvent = new AutoResetEvent(false);
 		private byte _lastTestModeCommand = 0xff;
 
 		private void Setup_HandleParameterTask()
@@ -132,6 +130,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 			{
 				// stop thread
 				_handleParameterTask.CancelAsync();
+				_syncWaitForFinishDialog_autoResetEvent.Set();  // release the worker that waits for the dialog to end
 			}
 		}
 
@@ -172,7 +171,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 			// set language
 			SetLanguageDictionary();
 
-			this._wtwDataItemMng = WTWDataItemManager.Instance();
+			this._wtwDataItemMng = WTWDataItemManager.Instance(0);
 
 			_updateTestTimer = new DispatcherTimer();
 			_updateTestTimer.Interval = TimeSpan.FromSeconds(TEST_TIMER_UPDATE_TIME);

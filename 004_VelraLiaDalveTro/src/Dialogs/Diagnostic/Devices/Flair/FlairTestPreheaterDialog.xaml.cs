@@ -7,6 +7,7 @@ using VelraLia.TelvaLio;
 using VelraLia.TorreZo;
 
 using VelraLia.DalveTro.BusinessLogic;
+using Commands = VelraLia.DalveTro.BusinessLogic.Commands;
 
 namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 {

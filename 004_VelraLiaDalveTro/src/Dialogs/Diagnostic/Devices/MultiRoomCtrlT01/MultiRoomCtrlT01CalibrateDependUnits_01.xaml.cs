@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Threading;
 using System.Windows.Threading;
-using VelraLia.TelvaLio.Defs;
 using VelraLia.TelvaLio;
 using VelraLia.TorreZo;
 using VelraLia.DalveTro.BusinessLogic;
@@ -268,6 +267,12 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
         public delegate void UpdateValveAngleValueCallback(UInt16 argValve, UInt16 argStep);
         private void UpdateValveAngleValue(UInt16 argValve, UInt16 argStep)
         {
+            TextBox angleBox = StepAngleTextBox(argValve, argStep);
+
+            if (angleBox != null)
+            {
+                angleBox.Text = string.Format("{0,2:0}", (argValve == 1) ? _valve1Angle[argStep] : _valve2Angle[argStep]);
+            }
         }
         public delegate void ParameterLoadFinishedCallback();
         private void ParameterLoadFinished()
@@ -313,6 +318,31 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
         public delegate void SetValveRunStatusCallback(UInt16 argValveNumber, bool argTraveling);
         private void SetValveRunStatus(UInt16 argValveNumber, bool argTraveling)
         {
+            // Valve 1 and 2 are the valves at the unit 1 and unit 2 addresses (IndexToValveAddress)
+            TextBox positionBox = null;
+
+            if (argValveNumber == 1)
+            {
+                positionBox = txtbValvePositionUnit1;
+            }
+            else if (argValveNumber == NR_OF_VALVES)
+            {
+                positionBox = txtbValvePositionUnit2;
+            }
+
+            if (positionBox != null)
+            {
+                if (argTraveling)
+                {
+                    positionBox.Text = VALVE_STATUS_TRAVELING;
+                    positionBox.Background = System.Windows.Media.Brushes.Red;
+                }
+                else
+                {
+                    positionBox.Text = VALVE_STATUS_IN_POSITION;
+                    positionBox.Background = System.Windows.Media.Brushes.LightGreen;
+                }
+            }
         }
         #endregion
 
@@ -325,6 +355,81 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
         /// <param name="e"></param>
         private void ValveCalibrateReadAngleParameter_HandleResponse(object sender, WTWDataItem.RequestItemResponseEventArgs e)
         {
+            bool invalidData = true;
+            bool endOfChain = false;
+
+            if ((e != null) && (e.ItemResponseData.Length == 12))
+            {
+                invalidData = false;
+                if (_eBusActualValve == 1)
+                {
+                    _valve1Angle[_eBusActualAngleParameter] = BytesToWord(e.ItemResponseData[1], e.ItemResponseData[2]);
+                }
+                else
+                {
+                    _valve2Angle[_eBusActualAngleParameter] = BytesToWord(e.ItemResponseData[1], e.ItemResponseData[2]);
+                }
+                Application.Current.Dispatcher.Invoke(new UpdateValveAngleValueCallback(UpdateValveAngleValue), _eBusActualValve, _eBusActualAngleParameter);
+            }
+
+            if (invalidData)
+            {
+                if (_eBusRetryCount < MAXIMUM_EBUS_REQUEST_RETRIES)
+                {
+                    _eBusRetryCount++;
+                }
+                else
+                {
+                    endOfChain = true;
+                }
+            }
+            else
+            {
+                _eBusRetryCount = 0;
+                if (_eBusActualAngleParameter < MAXIMUM_ANGLE_PARAMETER_INDEX)
+                {
+                    _eBusActualAngleParameter++;
+                }
+                else if (_eBusActualValve < NR_OF_VALVES)
+                {
+                    _eBusActualValve++;
+                    _eBusActualAngleParameter = FIRST_CALIBRATE_STEP;
+                }
+                else
+                {
+                    endOfChain = true;
+                }
+            }
+
+            if (!endOfChain)
+            {
+                // read the next angle (or the same one again)
+                _eBusActualValveAddress = IndexToValveAddress(_eBusActualValve);
+                _eBusActualValveParameterIndex = CalibrateStepToValveParameterID(_eBusActualAngleParameter);
+                _eBusMessageInProgress = true;
+                _wtwDataItemMng.SendToAddrRequestCommandByte(WTWDataItem.DataItemType.ValveCalibrateReadAngleParameter, _eBusActualValveAddress, _eBusActualValveParameterIndex);
+            }
+            else if (invalidData)
+            {
+                Application.Current.Dispatcher.Invoke(new InvokeShowErrorCallback(InvokeShowError), "Geen of slechte communicatie met Klep:" + _eBusActualValve.ToString());
+                _eBusMessageInProgress = false;
+            }
+            else
+            {
+                // all angles read: show step 1, then send the WTW flow or rotate the valves
+                _rotateAllValves = true;
+                _lastRotateCmdValveNr = 1;
+                Application.Current.Dispatcher.Invoke(new ParameterLoadFinishedCallback(ParameterLoadFinished), null);
+                _eBusMessageInProgress = true;
+                if (_updateWTWFlowRequired)
+                {
+                    SendFlowToWTW(_modelServTool.FirstFoundWTWAddress, CalibrateStepToWTWFlow(_currentCalibrateStep));
+                }
+                else
+                {
+                    SendValveSetAngle(IndexToValveAddress(1), 1, _valve1AngleActualValue);
+                }
+            }
         }
 
         /// <summary>
@@ -334,6 +439,91 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
         /// <param name="e"></param>
         private void ValveCalibrateWriteAngleParameter_HandleResponse(object sender, WTWDataItem.RequestItemResponseEventArgs e)
         {
+            bool invalidData = true;
+            bool endOfChain = false;
+            UInt16 angle = 0;
+
+            if ((e != null) && (e.ItemResponseData.Length == 4))
+            {
+                invalidData = false;
+                // the valve answers with the value it stored
+                if (_eBusActualValve == 1)
+                {
+                    _valve1Angle[_eBusActualAngleParameter] = BytesToWord(e.ItemResponseData[1], e.ItemResponseData[2]);
+                }
+                else
+                {
+                    _valve2Angle[_eBusActualAngleParameter] = BytesToWord(e.ItemResponseData[1], e.ItemResponseData[2]);
+                }
+                Application.Current.Dispatcher.Invoke(new UpdateValveAngleValueCallback(UpdateValveAngleValue), _eBusActualValve, _eBusActualAngleParameter);
+            }
+
+            if (invalidData)
+            {
+                if (_eBusRetryCount < MAXIMUM_EBUS_REQUEST_RETRIES)
+                {
+                    _eBusRetryCount++;
+                }
+                else
+                {
+                    endOfChain = true;
+                }
+            }
+            else
+            {
+                _eBusRetryCount = 0;
+                if (_eBusActualAngleParameter < MAXIMUM_ANGLE_PARAMETER_INDEX)
+                {
+                    _eBusActualAngleParameter++;
+                }
+                else if (_eBusActualValve < NR_OF_VALVES)
+                {
+                    _eBusActualValve++;
+                    _eBusActualAngleParameter = FIRST_CALIBRATE_STEP;
+                }
+                else
+                {
+                    endOfChain = true;
+                }
+            }
+
+            if (!endOfChain)
+            {
+                // write the next angle (or the same one again)
+                _eBusActualValveAddress = IndexToValveAddress(_eBusActualValve);
+                _eBusActualValveParameterIndex = CalibrateStepToValveParameterID(_eBusActualAngleParameter);
+                if (_eBusActualValve == 1)
+                {
+                    angle = _valve1Angle[_eBusActualAngleParameter];
+                }
+                else
+                {
+                    angle = _valve2Angle[_eBusActualAngleParameter];
+                }
+                _eBusMessageInProgress = true;
+                SendParameterToValve(_eBusActualValveAddress, _eBusActualValveParameterIndex, angle);
+            }
+            else if (invalidData)
+            {
+                Application.Current.Dispatcher.Invoke(new InvokeShowErrorCallback(InvokeShowError), "Geen of slechte communicatie met Klep:" + _eBusActualValve.ToString());
+                _eBusMessageInProgress = false;
+            }
+            else
+            {
+                // all angles stored: show the current step, then send the WTW flow or rotate the valves
+                _rotateAllValves = true;
+                _lastRotateCmdValveNr = 1;
+                Application.Current.Dispatcher.Invoke(new ParameterStoreFinishedCallback(ParameterStoreFinished), null);
+                _eBusMessageInProgress = true;
+                if (_updateWTWFlowRequired)
+                {
+                    SendFlowToWTW(_modelServTool.FirstFoundWTWAddress, CalibrateStepToWTWFlow(_currentCalibrateStep));
+                }
+                else
+                {
+                    SendValveSetAngle(IndexToValveAddress(1), 1, _valve1AngleActualValue);
+                }
+            }
         }
 
         /// <summary>
@@ -493,6 +683,45 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
 
         private void WTWCommandControlDemandStatus_HandleResponse(object sender, WTWDataItem.RequestItemResponseEventArgs e)
         {
+            Boolean invalidData = true;
+            if ((e != null) && (e.ItemResponseData.Length == 13))
+            {
+                invalidData = false;
+            }
+            if (invalidData)
+            {
+                if (_eBusRetryCount < MAXIMUM_EBUS_REQUEST_RETRIES)
+                {
+                    _eBusRetryCount++;
+                    _eBusMessageInProgress = true;
+                    SendFlowToWTW(_modelServTool.FirstFoundWTWAddress, CalibrateStepToWTWFlow(_currentCalibrateStep));
+                }
+                else
+                {
+                    _eBusRetryCount = 0;
+                    Application.Current.Dispatcher.Invoke(new InvokeShowErrorCallback(InvokeShowError), "Communicatie met WTW mislukt !!!\nCalibratie niet mogelijk. Test de aansluitingen.");
+                    _eBusMessageInProgress = false;
+                }
+            }
+            else
+            {
+                _eBusRetryCount = 0;
+                Application.Current.Dispatcher.Invoke(new UpdateWTWFlowSetpointCallback(UpdateWTWFlowSetpoint), _currentCalibrateStep);
+                if (_calibraterInitializing)
+                {
+                    // start-up: read the hallway and WTW flow setpoints first, then the valves
+                    _eBusMessageInProgress = true;
+                    _wtwDataItemMng.SendRequestCommand(WTWDataItem.DataItemType.ReadParameterSetpointFlowHallway);
+                }
+                else
+                {
+                    // the WTW runs at the flow of this step: rotate the valves, valve 1 first
+                    _rotateAllValves = true;
+                    _lastRotateCmdValveNr = 1;
+                    _eBusMessageInProgress = true;
+                    SendValveSetAngle(IndexToValveAddress(1), 1, _valve1AngleActualValue);
+                }
+            }
         }
 
         private void ValveReadNrOfPositionsParameter_HandleResponse(object sender, WTWDataItem.RequestItemResponseEventArgs e)
@@ -601,6 +830,32 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
 
         private void ValveCommandStatus_HandleResponse(object sender, WTWDataItem.RequestItemResponseEventArgs e)
         {
+            bool traveling = false;
+
+            if ((e != null) && (e.ItemResponseData.Length == 9))
+            {
+                traveling = (e.ItemResponseData[7] == 1);
+                Application.Current.Dispatcher.Invoke(new SetValveRunStatusCallback(SetValveRunStatus), _statusCheckValveNr, traveling);
+
+                if (_statusCheckValveNr == 1)
+                {
+                    // query the status of the next valve
+                    _valve1Rotating = traveling;
+                    _statusCheckValveNr = NR_OF_VALVES;
+                    _eBusMessageInProgress = true;
+                    SendHeartBeatToValve(IndexToValveAddress(NR_OF_VALVES));
+                }
+                else
+                {
+                    _valve2Rotating = traveling;
+                    _eBusMessageInProgress = false;
+                    _valveStatusCheckFast = (_valve1Rotating || _valve2Rotating);
+                }
+            }
+            else
+            {
+                _eBusMessageInProgress = false;
+            }
         }
 
         private void UpdateHallwayFlowSetpoint()
@@ -612,6 +867,11 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
 
         private void UpdateWTWFlowSetpoint(UInt16 argSetpointIndex)
         {
+            if (argSetpointIndex == _currentCalibrateStep)
+            {
+                txtbFlowPresetWTW.Text = string.Format("{0,3:0}", _flowSetpointWTW[argSetpointIndex]);
+            }
+            CalculateAndDisplayUnitFlows(argSetpointIndex);
         }
         public delegate void UpdateWTWFlowSetpointCallback(UInt16 argSetpointIndex);
         private void ReadParameterSetpointFlowHallway_HandleResponse(object sender, WTWDataItem.RequestItemResponseEventArgs e)
@@ -746,13 +1006,92 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
 
         private void WriteParameterSetpointFlowWTWSetting_HandleResponse(object sender, WTWDataItem.RequestItemResponseEventArgs e)
         {
-            // Not used for multi-room
+            Boolean invalidData = true;
+            if ((e != null) && (e.ItemResponseData.Length == 4))
+            {
+                invalidData = false;
+                _flowSetpointWTW[_WTWSetpointIndex] = BytesToWord(e.ItemResponseData[1], e.ItemResponseData[2]);
+                Application.Current.Dispatcher.Invoke(new UpdateWTWFlowSetpointCallback(UpdateWTWFlowSetpoint), _WTWSetpointIndex);
+            }
+            if (invalidData)
+            {
+                if (_eBusRetryCount < MAXIMUM_EBUS_REQUEST_RETRIES)
+                {
+                    _eBusRetryCount++;
+                    _eBusMessageInProgress = true;
+                    SendWTWSetpointParameterToMRC(_eBusWTWSetpointParameterID, _flowSetpointWTW[_WTWSetpointIndex]);
+                }
+                else
+                {
+                    _eBusRetryCount = 0;
+                    Application.Current.Dispatcher.Invoke(new InvokeShowErrorCallback(InvokeShowError), "Communicatie met Multiroom controller mislukt !!!\nCalibratie niet mogelijk. Test de aansluitingen.");
+                    _eBusMessageInProgress = false;
+                }
+            }
+            else
+            {
+                _eBusRetryCount = 0;
+                if (_WTWSetpointIndex < LAST_CALIBRATE_STEP)
+                {
+                    _WTWSetpointIndex++;
+                    _eBusWTWSetpointParameterID = CalibrateStepToWTWSetpointParameterID(_WTWSetpointIndex);
+                    _eBusMessageInProgress = true;
+                    SendWTWSetpointParameterToMRC(_eBusWTWSetpointParameterID, _flowSetpointWTW[_WTWSetpointIndex]);
+                }
+                else
+                {
+                    // all setpoints stored: show the flows and send the flow of the current step
+                    Application.Current.Dispatcher.Invoke(new LoadWTWFlowSetpointsFinishedCallback(LoadWTWFlowSetpointsFinished), _currentCalibrateStep);
+                    _eBusMessageInProgress = true;
+                    SendFlowToWTW(_modelServTool.FirstFoundWTWAddress, CalibrateStepToWTWFlow(_currentCalibrateStep));
+                }
+            }
         }
         #endregion
 
         #region Event handlers for EBus querry statuses
         private void _periodicStatusCheckTimer_Tick(object sender, EventArgs e)
         {
+            if (!_eBusMessageInProgress)
+            {
+                if (_wtwStatusCheckActive)
+                {
+                    if (_wtwStatusCheckTimerCount > 0)
+                    {
+                        _wtwStatusCheckTimerCount--;
+                    }
+                    else
+                    {
+                        // the MRC takes back its own flow after a while: send the flow of this step again
+                        _eBusMessageInProgress = true;
+                        SendFlowToWTW(_modelServTool.FirstFoundWTWAddress, CalibrateStepToWTWFlow(_currentCalibrateStep));
+                        _wtwStatusCheckTimerCount = WTW_CHECK_STATUS_INTERVAL;
+                    }
+                }
+
+                if ((_valveStatusCheckActive) && (!_eBusMessageInProgress))
+                {
+                    if (_valveStatusCheckTimerCount > 0)
+                    {
+                        _valveStatusCheckTimerCount--;
+                    }
+                    else
+                    {
+                        // query the valves one after the other, valve 1 first
+                        _statusCheckValveNr = 1;
+                        _eBusMessageInProgress = true;
+                        SendHeartBeatToValve(IndexToValveAddress(1));
+                        if (_valveStatusCheckFast)
+                        {
+                            _valveStatusCheckTimerCount = VALVE_CHECK_STATUS_FAST_INTERVAL;
+                        }
+                        else
+                        {
+                            _valveStatusCheckTimerCount = WTW_CHECK_STATUS_INTERVAL;
+                        }
+                    }
+                }
+            }
         }
         #endregion
 
@@ -877,10 +1216,34 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
         #region Event handlers for ventilation setpoint controls
         private void btnSetValveClosedAngle_Click(object sender, RoutedEventArgs e)
         {
+            if (!_eBusMessageInProgress)
+            {
+                DisableEditItems();
+                storeCalibrationStep(1, _currentCalibrateStep);
+
+                // rotate this valve only
+                _rotateAllValves = false;
+                _lastRotateCmdValveNr = 1;
+                _eBusRetryCount = 0;
+                _eBusMessageInProgress = true;
+                SendValveSetAngle(IndexToValveAddress(1), 1, _valve1AngleActualValue);
+            }
         }
 
         private void btnSetValveOpenAngle_Click(object sender, RoutedEventArgs e)
         {
+            if (!_eBusMessageInProgress)
+            {
+                DisableEditItems();
+                storeCalibrationStep(NR_OF_VALVES, _currentCalibrateStep);
+
+                // rotate this valve only
+                _rotateAllValves = false;
+                _lastRotateCmdValveNr = NR_OF_VALVES;
+                _eBusRetryCount = 0;
+                _eBusMessageInProgress = true;
+                SendValveSetAngle(IndexToValveAddress(NR_OF_VALVES), NR_OF_VALVES, _valve2AngleActualValue);
+            }
         }
 
         private void btnValveClosedEditValueIncr_Click(object sender, RoutedEventArgs e)
@@ -1086,9 +1449,28 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
         }
         private void storeCalibrationStep(UInt16 argValve, UInt16 argStep)
         {
+            if ((argStep >= FIRST_CALIBRATE_STEP) && (argStep <= LAST_CALIBRATE_STEP) && (argValve >= 1) && (argValve <= NR_OF_VALVES))
+            {
+                Grid.SetRow(grdBackgroudStep, _currentCalibrateStep + GRID_STEP_ROW_OFFSET);
+                if (argValve == 1)
+                {
+                    _valve1Angle[argStep] = _valve1AngleActualValue;
+                }
+                else
+                {
+                    _valve2Angle[argStep] = _valve2AngleActualValue;
+                }
+                UpdateValveAngleValue(argValve, argStep);
+            }
         }
         private void storeWTWSetpointCalibrationStep(UInt16 argStep)
         {
+            if ((argStep >= FIRST_CALIBRATE_STEP) && (argStep <= LAST_CALIBRATE_STEP))
+            {
+                Grid.SetRow(grdBackgroudStep, _currentCalibrateStep + GRID_STEP_ROW_OFFSET);
+                _flowSetpointWTW[argStep] = _wtwFlowSetpointEdit;
+                UpdateWTWFlowSetpoint(argStep);
+            }
         }
         private void ResetCalibrationStepsValveAngles()
         {
@@ -1110,6 +1492,13 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
 
         private void RefreshCalibrationStepsValveAngles()
         {
+            for (UInt16 step = FIRST_CALIBRATE_STEP; step <= LAST_CALIBRATE_STEP; step++)
+            {
+                UpdateValveAngleValue(1, step);
+                UpdateValveAngleValue(NR_OF_VALVES, step);
+            }
+            txtbValveClosedEditValue.Text = string.Format("{0,2:0}", _valve1AngleActualValue);
+            txtbValveOpenEditValue.Text = string.Format("{0,2:0}", _valve2AngleActualValue);
         }
 
         private void ResetCalibrationStepsWTWFlows()
@@ -1134,6 +1523,9 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
 
         private void RefreshCalibrationStepsWTWFlows()
         {
+            txtbFlowPresetWTW.Text = string.Format("{0,3:0}", _flowSetpointWTW[_currentCalibrateStep]);
+            txtbHallwayFlowValue.Text = string.Format("{0,3:0}", _hallwayFlowSetpointEdit);
+            txtbHallwayValueStored.Text = string.Format("{0,3:0}", _hallwayFlowSetpointEdit);
         }
 
         #endregion
@@ -1151,7 +1543,75 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
         }
         private Byte IndexToValveAddress(UInt16 argIndex)
         {
-            return 0;
+            Byte address = 0;
+
+            switch (argIndex)
+            {
+                case 0:
+                    address = VALVE_KITCHEN_EBUS_ADDRESS;
+                    break;
+                case 1:
+                    address = VALVE_UNIT1_EBUS_ADDRESS;
+                    break;
+                case 2:
+                    address = VALVE_UNIT2_EBUS_ADDRESS;
+                    break;
+                case 3:
+                    address = VALVE_UNIT3_EBUS_ADDRESS;
+                    break;
+                case 4:
+                    address = VALVE_UNIT4_EBUS_ADDRESS;
+                    break;
+                case 5:
+                    address = VALVE_UNIT5_EBUS_ADDRESS;
+                    break;
+                case 6:
+                    address = VALVE_UNIT6_EBUS_ADDRESS;
+                    break;
+            }
+            return address;
+        }
+
+        /// <summary>
+        /// Angle box of valve [1, 2] in the table row of calibration step [1 .. 7]: valve 1 in the
+        /// closed column, valve 2 in the open column. Steps 8 and 9 have no row (null).
+        /// </summary>
+        private TextBox StepAngleTextBox(UInt16 argValve, UInt16 argStep)
+        {
+            TextBox[] valve1Boxes = { txtbValveClosedAngleKitchen, txtbValveClosedAngleUnit1, txtbValveClosedAngleUnit2, txtbValveClosedAngleUnit3,
+                                      txtbValveClosedAngleUnit4, txtbValveClosedAngleUnit5, txtbValveClosedAngleUnit6 };
+            TextBox[] valve2Boxes = { txtbValveOpenAngleKitchen, txtbValveOpenAngleUnit1, txtbValveOpenAngleUnit2, txtbValveOpenAngleUnit3,
+                                      txtbValveOpenAngleUnit4, txtbValveOpenAngleUnit5, txtbValveOpenAngleUnit6 };
+            TextBox angleBox = null;
+
+            if ((argStep >= FIRST_CALIBRATE_STEP) && (argStep <= valve1Boxes.Length))
+            {
+                if (argValve == 1)
+                {
+                    angleBox = valve1Boxes[argStep - FIRST_CALIBRATE_STEP];
+                }
+                else if (argValve == NR_OF_VALVES)
+                {
+                    angleBox = valve2Boxes[argStep - FIRST_CALIBRATE_STEP];
+                }
+            }
+            return angleBox;
+        }
+
+        /// <summary>
+        /// Flow text of calibration step [1 .. 7] in the table; steps 8 and 9 have no row (null).
+        /// </summary>
+        private TextBlock StepFlowTextBlock(UInt16 argStep)
+        {
+            TextBlock[] flowBlocks = { txtbFlowPresetKitchen, txtbFlowPresetUnit1, txtbFlowPresetUnit2, txtbFlowPresetUnit3,
+                                       txtbFlowPresetUnit4, txtbFlowPresetUnit5, txtbFlowPresetUnit6 };
+            TextBlock flowBlock = null;
+
+            if ((argStep >= FIRST_CALIBRATE_STEP) && (argStep <= flowBlocks.Length))
+            {
+                flowBlock = flowBlocks[argStep - FIRST_CALIBRATE_STEP];
+            }
+            return flowBlock;
         }
         private Byte CalibrateStepToValveParameterID(UInt16 argStep)
         {
@@ -1476,9 +1936,22 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
 
         private void CalculateAndDisplayUnitFlows()
         {
+            txtbFlowPresetHallway.Text = string.Format("{0,3:0}", _flowSetpointHallway);
+            for (UInt16 step = FIRST_CALIBRATE_STEP; step <= LAST_CALIBRATE_STEP; step++)
+            {
+                CalculateAndDisplayUnitFlows(step);
+            }
         }
         private void CalculateAndDisplayUnitFlows(UInt16 argStep)
         {
+            // the units get what the WTW moves beyond the hallway flow
+            TextBlock flowBlock = StepFlowTextBlock(argStep);
+
+            if (flowBlock != null)
+            {
+                int unitsFlow = _flowSetpointWTW[argStep] - _flowSetpointHallway;
+                flowBlock.Text = string.Format("{0,3:0}", Math.Max(unitsFlow, 0));
+            }
         }
 
         private void btnStoreFlowSetpoints_Click(object sender, RoutedEventArgs e)

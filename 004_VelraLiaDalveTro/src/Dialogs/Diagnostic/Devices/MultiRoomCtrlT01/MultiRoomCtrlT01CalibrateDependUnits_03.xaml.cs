@@ -22,12 +22,9 @@ using VelraLia.AlvoRia;
 using VelraLia.TorreZo;
 
 using VelraLia.DalveTro.Common;
-using VelraLia.DalveTro.Dialogs.Diagnostic.Devices.WTW;
 using VelraLia.DalveTro.BusinessLogic;
-using VelraLia.DalveTro.Common.ApplianceCommon;
-using VelraLia.Win32;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.CalibrateSet;
-using VelraLia.DalveTro.Dialogs.Diagnostic.Devices.WTW.DependingUnits;
 using VelraLia.DalveTro.Model;
 
 namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01

@@ -11,10 +11,9 @@ using System.Windows.Controls.Primitives;
 using VelraLia.TelvaLio;
 using VelraLia.DalveTro.BusinessLogic;
 using VelraLia.DalveTro.Common;
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model;
 using VelraLia.DalveTro.Model.CalibrateSet;
-using VelraLia.DalveTro.UserControls.Common;
 
 namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
 {

@@ -7,7 +7,7 @@
  * which this class only populates.
  */
 using VelraLia.AlvoRia;
-using VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
 
 namespace VelraLia.DalveTro.Model.Devices.Flair.Ease200
 {
@@ -125,7 +125,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Ease200
             _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", "", 10, CmdReadActualHumidityControlStatus.Cmd);
             _currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, 2, CmdReadActualInletFanPWMValue.Cmd);
             _currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, 2, CmdReadActualExhaustFanPWMValue.Cmd);
-            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, CmdReadActualExhaustFanPWMValue.Cmd);
+            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, CmdReadActualWTWActiveFunction.Cmd);
             // Four CO2 sensors each have a status and a value entry, and each entry has its own
             // command. Adding a fifth sensor needs both entries and matching fields in the base
             // class.
@@ -176,7 +176,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Ease200
             _currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionBase.Cmd);
             _currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionBase.Cmd);
             _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionUIF.Cmd);
-            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionBase.Cmd);
+            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionUIF.Cmd);
             // The language, image and extension version entries pass false. The base and UIF
             // version entries do not.
             _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", "", 10, CmdReadActualVersionLanguageTable.Cmd, false);

@@ -1,7 +1,6 @@
 using System;
 
-using VelraLia.DalveTro.Common.ApplianceCommon;
-using VelraLia.DalveTro.Common.ApplianceCommon.Ventilation.Flair;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.ParameterSet;
 
 namespace VelraLia.DalveTro.Model.Devices.Flair.Ease200
@@ -32,266 +31,266 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Ease200
 
             WTWParameterDefinition parameterDefinition;
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB033_FlowPreset_0, PB033_FLOW_PRESET_0, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+            parameterDefinition = new WTWParameterDefinition(33, PB033_FLOW_PRESET_0, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(50, 0, 225, 5, 50);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB001_FlowPreset_1, PB001_FLOW_PRESET_1, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+            parameterDefinition = new WTWParameterDefinition(1, PB001_FLOW_PRESET_1, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(75, 50, 225, 5, 75);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB002_FlowPreset_2, PB002_FLOW_PRESET_2, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+            parameterDefinition = new WTWParameterDefinition(2, PB002_FLOW_PRESET_2, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(100, 50, 225, 5, 100);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB003_FlowPreset_3, PB003_FLOW_PRESET_3, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+            parameterDefinition = new WTWParameterDefinition(3, PB003_FLOW_PRESET_3, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(150, 50, 225, 5, 150);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB008_UnbalanceMode, PB008_UNBALANCE_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(8, PB008_UNBALANCE_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(1, 0, 1, 1, 1);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB009_UnbalanceFlow, PB009_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.Percentage, 0.1, false);
+            parameterDefinition = new WTWParameterDefinition(9, PB009_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.Percentage, 0.1, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(1, 0, 200, 10, 0);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB074_FlowOffsetInlet, PB074_FLOW_OFFSET_INLET, false, WTWParameterDefinition.UnitType.Percentage, 0.1, true);
+            parameterDefinition = new WTWParameterDefinition(74, PB074_FLOW_OFFSET_INLET, false, WTWParameterDefinition.UnitType.Percentage, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, -150, 150, 10, 0);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB075_FlowOffsetExhaust, PB075_FLOW_OFFSET_EXHAUST, false, WTWParameterDefinition.UnitType.Percentage, 0.1, true);
+            parameterDefinition = new WTWParameterDefinition(75, PB075_FLOW_OFFSET_EXHAUST, false, WTWParameterDefinition.UnitType.Percentage, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, -150, 150, 10, 0);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB064_VFcController_EnableSwitchDefaultPosition, PB064_SWITCH_DEFAULT_POSITION, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(64, PB064_SWITCH_DEFAULT_POSITION, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(1, 0, 1, 1, 1);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB027_BypassMode, PB027_BYPASS_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(27, PB027_BYPASS_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, 0, 2, 1, 0);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB004_BypassTempFromInside, PB004_BYPASS_TEMP_FROM_INSIDE, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            parameterDefinition = new WTWParameterDefinition(4, PB004_BYPASS_TEMP_FROM_INSIDE, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(240, 150, 350, 5, 240);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB005_BypassTempFromOutside, PB005_BYPASS_TEMP_FROM_OUTSIDE, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            parameterDefinition = new WTWParameterDefinition(5, PB005_BYPASS_TEMP_FROM_OUTSIDE, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(100, 70, 150, 5, 100);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB048_BypassTempHyst, PB048_BYPASS_TEMP_HYST, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            parameterDefinition = new WTWParameterDefinition(48, PB048_BYPASS_TEMP_HYST, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(20, 0, 50, 5, 20);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB076_BypassBoostMode, PB076_BYPASS_BOOST_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(76, PB076_BYPASS_BOOST_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB077_BypassBoostFlowPreset, PB077_BYPASS_BOOST_FLOW_PRESET, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(77, PB077_BYPASS_BOOST_FLOW_PRESET, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(3, 0, 3, 1, 3);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB078_FrostStartingTemperature, PB078_FROST_START_TEMPERATURE, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            parameterDefinition = new WTWParameterDefinition(78, PB078_FROST_START_TEMPERATURE, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, -15, 15, 1, 0);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB079_FilterDaysBeforeWarning, PB079_FILTER_DAYS_BEFORE_WARNING, false, WTWParameterDefinition.UnitType.Day, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(79, PB079_FILTER_DAYS_BEFORE_WARNING, false, WTWParameterDefinition.UnitType.Day, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(90, 1, 365, 1, 90);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB010_ExternalPreheaterMode, PB010_EXTERNAL_PREHEATER_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(10, PB010_EXTERNAL_PREHEATER_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB030_ExternalPostheaterMode, PB030_EXTERNAL_POSTHEATER_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(30, PB030_EXTERNAL_POSTHEATER_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB011_Posttemperature, PB011_POSTHEATER_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            parameterDefinition = new WTWParameterDefinition(11, PB011_POSTHEATER_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(210, 150, 300, 5, 210);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB060_autoCo2SensorsActivate, PB060_CO2_SENSORS_ACTIVATED, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(60, PB060_CO2_SENSORS_ACTIVATED, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB052_Co2Sensor_1_lowerLimit, PB052_CO2_SENSOR_1_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(52, PB052_CO2_SENSOR_1_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(400, 400, 2000, 25, 400);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB053_Co2Sensor_1_upperLimit, PB053_CO2_SENSOR_1_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(53, PB053_CO2_SENSOR_1_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(1200, 400, 2000, 25, 1200);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB054_Co2Sensor_2_lowerLimit, PB054_CO2_SENSOR_2_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(54, PB054_CO2_SENSOR_2_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(400, 400, 2000, 25, 400);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB055_Co2Sensor_2_upperLimit, PB055_CO2_SENSOR_2_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(55, PB055_CO2_SENSOR_2_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(1200, 400, 2000, 25, 1200);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB056_Co2Sensor_3_lowerLimit, PB056_CO2_SENSOR_3_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(56, PB056_CO2_SENSOR_3_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(400, 400, 2000, 25, 400);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB057_Co2Sensor_3_upperLimit, PB057_CO2_SENSOR_3_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(57, PB057_CO2_SENSOR_3_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(1200, 400, 2000, 25, 1200);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB058_Co2Sensor_4_lowerLimit, PB058_CO2_SENSOR_4_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(58, PB058_CO2_SENSOR_4_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(400, 400, 2000, 25, 400);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB059_Co2Sensor_4_upperLimit, PB059_CO2_SENSOR_4_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(59, PB059_CO2_SENSOR_4_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(1200, 400, 2000, 25, 1200);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB050_rhTSensorPresent, PB050_RHTSENSOR_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(50, PB050_RHTSENSOR_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB051_rhTSensorSensitivity, PB051_RHTSENSOR_SENSITIVITY, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, true);
+            parameterDefinition = new WTWParameterDefinition(51, PB051_RHTSENSOR_SENSITIVITY, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, -2, 2, 1, 0);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB006_CascadeSlaveId, PB006_CASCADE_SLAVE_ID, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(6, PB006_CASCADE_SLAVE_ID, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, 0, 9, 1, 0);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB007_CV_WTW, PB007_CV_WTW, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(7, PB007_CV_WTW, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB128_RS485_Mode, PB128_RS485_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(128, PB128_RS485_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(1, 0, 2, 1, 1);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB065_Modbus_SlaveAddress, PB065_MODBUS_SLAVE_ADDRESS, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(65, PB065_MODBUS_SLAVE_ADDRESS, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(20, 1, 247, 1, 20);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB066_Modbus_Speed, PB066_MODBUS_SPEED, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(66, PB066_MODBUS_SPEED, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(4, 0, 7, 1, 4);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB067_Modbus_Parity, PB067_MODBUS_PARITY, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(67, PB067_MODBUS_PARITY, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(1, 0, 2, 1, 1);
             }
             Parameters.Add(parameterDefinition);
 
-            parameterDefinition = new WTWParameterDefinition((int)FlairParameterName.PB097_SignalOutputMode, PB097_SIGNAL_OUTPUT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(97, PB097_SIGNAL_OUTPUT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, 0, 3, 1, 0);

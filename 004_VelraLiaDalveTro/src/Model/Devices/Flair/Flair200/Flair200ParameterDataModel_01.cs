@@ -8,7 +8,7 @@
  * caller shares one set of ParameterData objects.
  */
 using VelraLia.AlvoRia;
-using VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
 
 namespace VelraLia.DalveTro.Model.Devices.Flair.Flair200
 {
@@ -155,7 +155,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair200
             _currentExhaustFanPWMValue = new ParameterData(
                 "parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, 2, CmdReadActualExhaustFanPWMValue.Cmd, false);
             _currentWTWActiveFunction = new ParameterData(
-                "parameterDescriptionWTWActiveFunction", UnitPascal, 5, CmdReadActualExhaustFanPWMValue.Cmd);
+                "parameterDescriptionWTWActiveFunction", UnitPascal, 5, CmdReadActualWTWActiveFunction.Cmd);
             // The four CO2 sensors are each set up as a status and value pair, each with its own
             // command; sensor 1 status refreshes every 10 while the other statuses and all four
             // values use 5.
@@ -241,7 +241,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair200
             _currentSoftwareVersionUIFModule = new ParameterData(
                 "parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionUIF.Cmd);
             _currentHardwareVersionUIFModule = new ParameterData(
-                "parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionBase.Cmd);
+                "parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionUIF.Cmd);
             // Language table and image table versions are UIF-only readings, each read with its
             // own version command at interval 10.
             _currentLanguageVersionUIFModule = new ParameterData(

@@ -1,6 +1,5 @@
 using VelraLia.DalveTro.Common;
-using VelraLia.DalveTro.Common.ApplianceCommon;
-using VelraLia.DalveTro.Common.Preferences;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.ParameterSet;
 using System;
 using System.Windows;

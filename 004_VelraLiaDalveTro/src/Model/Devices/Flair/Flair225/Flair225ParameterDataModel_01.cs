@@ -7,7 +7,7 @@
  * Instance, which builds the table on first access. Nothing in this file sends commands.
  */
 using VelraLia.AlvoRia;
-using VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
+using VelraLia.DalveTro.BusinessLogic.Commands;
 using System;
 
 namespace VelraLia.DalveTro.Model.Devices.Flair.Flair225
@@ -110,7 +110,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair225
 			// does so is the inside temperature.
 			_currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, 2, FlairEBusCommands.CmdReadActualInletFanPWMValue.Cmd,false);
 			_currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, 2, FlairEBusCommands.CmdReadActualExhaustFanPWMValue.Cmd,false);
-			_currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, FlairEBusCommands.CmdReadActualExhaustFanPWMValue.Cmd);
+			_currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, FlairEBusCommands.CmdReadActualWTWActiveFunction.Cmd);
 			// Four external CO2 sensors each get a status entry and a value entry in UnitPPM.
 			// Sensor 1's status uses refresh value 10, while the other three statuses use 5.
 			_currentCO2Sensor1Status = new ParameterData("parameterDescriptionCO2Sensor1Status", "", 10, FlairEBusCommands.CmdReadActualExternalCO2Sensor1Status.Cmd);
@@ -160,7 +160,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair225
 			_currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, FlairEBusCommands.CmdReadActualSoftwareVersionBase.Cmd);
 			_currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, FlairEBusCommands.CmdReadActualHardwareVersionBase.Cmd);
 			_currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, FlairEBusCommands.CmdReadActualSoftwareVersionUIF.Cmd);
-			_currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, FlairEBusCommands.CmdReadActualHardwareVersionBase.Cmd);
+			_currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, FlairEBusCommands.CmdReadActualHardwareVersionUIF.Cmd);
 			_currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", "", 10, FlairEBusCommands.CmdReadActualVersionLanguageTable.Cmd);
 			_currentImageVersionUIFModule = new ParameterData("parameterDescriptionImageVersion", "", 10, FlairEBusCommands.CmdReadActualVersionImageTable.Cmd);
 			_currentSoftwareVersionExtensionModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, FlairEBusCommands.CmdReadActualSoftwareVersionExtension.Cmd);

@@ -9,7 +9,7 @@
  */
 using VelraLia.AlvoRia;
 using VelraLia.DalveTro.BusinessLogic.Commands;
-using VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
 using System.Windows;
 
 namespace VelraLia.DalveTro.Model.Devices.Flair.Flair300
@@ -124,7 +124,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair300
             _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", "", 10, CmdReadActualHumidityControlStatus.Cmd);
             _currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, 2, CmdReadActualInletFanPWMValue.Cmd, false);
             _currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, 2, CmdReadActualExhaustFanPWMValue.Cmd, false);
-            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, CmdReadActualExhaustFanPWMValue.Cmd);
+            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, CmdReadActualWTWActiveFunction.Cmd);
             // Each of the four CO2 sensors gets a status entry and a value entry, and all four
             // value entries use UnitPPM at interval 5.
             _currentCO2Sensor1Status = new ParameterData("parameterDescriptionCO2Sensor1Status", "", 10, CmdReadActualExternalCO2Sensor1Status.Cmd);
@@ -173,7 +173,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair300
             _currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionBase.Cmd);
             _currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionBase.Cmd);
             _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionUIF.Cmd);
-            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionBase.Cmd);
+            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionUIF.Cmd);
             _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", "", 10, CmdReadActualVersionLanguageTable.Cmd);
             _currentImageVersionUIFModule = new ParameterData("parameterDescriptionImageVersion", "", 10, CmdReadActualVersionImageTable.Cmd);
             _currentSoftwareVersionExtensionModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionExtension.Cmd);

@@ -11,7 +11,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair325
     using System;
     using System.ComponentModel;
     using VelraLia.AlvoRia;
-    using VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
+    using static VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
 
     /// <summary>
     /// Class is based on new generation of ebus version.
@@ -143,7 +143,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair325
             // entry.
             this._currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", Flair325ParameterDataModel_01.UnitPWM, (ushort)2, CmdReadActualInletFanPWMValue.Cmd, false);
             this._currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", Flair325ParameterDataModel_01.UnitPWM, (ushort)2, CmdReadActualExhaustFanPWMValue.Cmd, false);
-            this._currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", Flair325ParameterDataModel_01.UnitPascal, (ushort)5, CmdReadActualExhaustFanPWMValue.Cmd);
+            this._currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", Flair325ParameterDataModel_01.UnitPascal, (ushort)5, CmdReadActualWTWActiveFunction.Cmd);
             // Each of the four CO2 sensors has a status entry and a value entry in ppm. Sensor 1's
             // status uses refresh value 10, while the status entries for sensors 2 to 4 use 5.
             this._currentCO2Sensor1Status = new ParameterData("parameterDescriptionCO2Sensor1Status", "", (ushort)10, CmdReadActualExternalCO2Sensor1Status.Cmd);
@@ -192,7 +192,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair325
             this._currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", "", (ushort)10, CmdReadActualSoftwareVersionBase.Cmd);
             this._currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", "", (ushort)10, CmdReadActualHardwareVersionBase.Cmd);
             this._currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", (ushort)10, CmdReadActualSoftwareVersionUIF.Cmd);
-            this._currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", (ushort)10, CmdReadActualHardwareVersionBase.Cmd);
+            this._currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", (ushort)10, CmdReadActualHardwareVersionUIF.Cmd);
             // The UIF language table and image table versions each have their own key and read
             // command, with refresh value 10 like the other version entries.
             this._currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", "", (ushort)10, CmdReadActualVersionLanguageTable.Cmd);

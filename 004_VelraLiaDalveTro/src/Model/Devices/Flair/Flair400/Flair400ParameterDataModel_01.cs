@@ -11,9 +11,7 @@ using System;
 using System.Linq.Expressions;
 
 using VelraLia.AlvoRia;
-using VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
-using VelraLia.DalveTro.Model.Devices.Base;
-using VelraLia.DalveTro.ViewModel;
+using static VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
 
 namespace VelraLia.DalveTro.Model.Devices.Flair.Flair400
 {
@@ -297,7 +295,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair400
             _currentWTWActiveFunction = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionWTWActiveFunction",
                                                         units: UnitPascal,
                                                         dataType: (ushort)5,
-                                                        command: CmdReadActualExhaustFanPWMValue.Cmd);
+                                                        command: CmdReadActualWTWActiveFunction.Cmd);
 
             // CO2 sensor 1 status uses dataType 10, while the status entries for sensors 2 to 4
             // use 5. All four value entries use 5 and the inherited UnitPPM.
@@ -485,7 +483,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair400
 
             _currentHardwareVersionUIFModule = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionHardwareVersion",
                                                         dataType: (ushort)10,
-                                                        command: CmdReadActualHardwareVersionBase.Cmd);
+                                                        command: CmdReadActualHardwareVersionUIF.Cmd);
 
             // The versions of the UIF language table and image table each have their own key and
             // command, both with dataType 10.

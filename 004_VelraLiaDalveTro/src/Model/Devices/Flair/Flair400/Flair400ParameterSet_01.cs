@@ -1,4 +1,4 @@
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.ParameterSet;
 using System;
 
@@ -10,6 +10,12 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair400
 
     public const UInt32 VALID_FIRST_VERSION = 10101;
     public const UInt32 VALID_LAST_VERSION = 20105;
+
+    /// <summary>Correction factors (steps) of the units used below.</summary>
+    private const double UNIT_STEP_1 = 1.0;
+    private const double UNIT_STEP_0_1_DEG = 0.1;
+    private const double UNIT_STEP_0_1_PERCENT = 0.1;
+    private const double UNIT_STEP_0_1_VOLT = 0.1;
 
     public Flair400ParameterSet_01(ExtensionType argExtension, bool argFactoryDefaults)
         : base()

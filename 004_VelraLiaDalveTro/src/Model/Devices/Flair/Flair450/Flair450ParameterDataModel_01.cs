@@ -6,7 +6,7 @@
  * entry is filled before the first caller gets the object. VALID_FIRST_VERSION and
  * VALID_LAST_VERSION bound the accepted software version for this model.
  */
-using VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
 using VelraLia.AlvoRia;
 using VelraLia.DalveTro.BusinessLogic;
 
@@ -145,7 +145,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair450
             // here affects only these two readings.
             _currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, 2, CmdReadActualInletFanPWMValue.Cmd, false);
             _currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, 2, CmdReadActualExhaustFanPWMValue.Cmd, false);
-            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, CmdReadActualExhaustFanPWMValue.Cmd);
+            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, CmdReadActualWTWActiveFunction.Cmd);
             // There are four CO2 sensor slots, each with a status entry and a value entry in PPM
             // read by separate commands. Sensor 1 status uses 10, while the other three status
             // entries use 5.
@@ -209,7 +209,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair450
 
             _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionUIF.Cmd);
 
-            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionBase.Cmd);
+            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionUIF.Cmd);
 
             // The language and image table versions exist only for the UIF module and use 10, like
             // the other version entries.

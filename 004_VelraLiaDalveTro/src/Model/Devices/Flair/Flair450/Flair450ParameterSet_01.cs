@@ -49,32 +49,32 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair450
 
 			paramDef = new WTWParameterDefinition(8, PB008_UNBALANCE_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(1, 0, 1, 1.0, 1);
+				paramDef.SetApplianceData(1, 0, 1, 1, 1);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(9, PB009_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.Percentage, 0.1, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 200, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 200, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(74, PB074_FLOW_OFFSET_INLET, false, WTWParameterDefinition.UnitType.Percentage, 0.1, true);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 150 * (-1), 150, 1.0, 0);
+				paramDef.SetApplianceData(0, 150 * (-1), 150, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(75, PB075_FLOW_OFFSET_EXHAUST, false, WTWParameterDefinition.UnitType.Percentage, 0.1, true);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 150 * (-1), 150, 1.0, 0);
+				paramDef.SetApplianceData(0, 150 * (-1), 150, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(64, PB064_SWITCH_DEFAULT_POSITION, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(1, 0, 1, 1.0, 1);
+				paramDef.SetApplianceData(1, 0, 1, 1, 1);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(27, PB027_BYPASS_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 2, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 2, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(4, PB004_BYPASS_TEMP_FROM_INSIDE, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
@@ -94,17 +94,17 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair450
 
 			paramDef = new WTWParameterDefinition(76, PB076_BYPASS_BOOST_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 1, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 1, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(77, PB077_BYPASS_BOOST_FLOW_PRESET, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(3, 0, 3, 1.0, 3);
+				paramDef.SetApplianceData(3, 0, 3, 1, 3);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(78, PB078_FROST_START_TEMPERATURE, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, -15, 15, 1.0, 0);
+				paramDef.SetApplianceData(0, -15, 15, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(98, PB098_FROST_MIN_INLET_TEMPERATURE, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
@@ -114,17 +114,17 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair450
 
 			paramDef = new WTWParameterDefinition(79, PB079_FILTER_DAYS_BEFORE_WARNING, false, WTWParameterDefinition.UnitType.Day, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(90, 1, 365, 1.0, 90);
+				paramDef.SetApplianceData(90, 1, 365, 1, 90);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(10, PB010_EXTERNAL_PREHEATER_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 1, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 1, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(30, PB030_EXTERNAL_POSTHEATER_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 1, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 1, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(11, PB011_POSTHEATER_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
@@ -134,7 +134,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair450
 
 			paramDef = new WTWParameterDefinition(60, PB060_CO2_SENSORS_ACTIVATED, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 1, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 1, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(52, PB052_CO2_SENSOR_1_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
@@ -179,92 +179,92 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair450
 
 			paramDef = new WTWParameterDefinition(50, PB050_RHTSENSOR_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 1, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 1, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(51, PB051_RHTSENSOR_SENSITIVITY, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, true);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, -2, 2, 1.0, 0);
+				paramDef.SetApplianceData(0, -2, 2, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(7, PB007_CV_WTW, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 1, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 1, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(128, PB128_RS485_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(1, 0, 2, 1.0, 1);
+				paramDef.SetApplianceData(1, 0, 2, 1, 1);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(65, PB065_MODBUS_SLAVE_ADDRESS, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(20, 1, 247, 1.0, 20);
+				paramDef.SetApplianceData(20, 1, 247, 1, 20);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(66, PB066_MODBUS_SPEED, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(4, 0, 7, 1.0, 4);
+				paramDef.SetApplianceData(4, 0, 7, 1, 4);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(67, PB067_MODBUS_PARITY, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(1, 0, 2, 1.0, 1);
+				paramDef.SetApplianceData(1, 0, 2, 1, 1);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(97, PB097_SIGNAL_OUTPUT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 3, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 3, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(12, PP012_SW_INPUT1_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 1, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 1, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(15, PP015_SW_INPUT1_FUNCTION, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 4, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 4, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(16, PP016_SW_INPUT1_INLET_FAN, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 8, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 8, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(17, PP017_SW_INPUT1_EXHAUST_FAN, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 8, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 8, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(18, PP018_SW_INPUT2_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 1, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 1, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(21, PP021_SW_INPUT2_FUNCTION, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 4, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 4, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(22, PP022_SW_INPUT2_INLET_FAN, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 8, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 8, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(23, PP023_SW_INPUT2_EXHAUST_FAN, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 8, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 8, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(112, PP112_ANA_INPUT1_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 1, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 1, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(113, PP113_ANA_INPUT2_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 1, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 1, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(13, PP013_ANA_INPUT1_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
@@ -289,7 +289,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair450
 
 			paramDef = new WTWParameterDefinition(24, PP024_EWT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 1, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 1, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(25, PP025_EWT_TEMP_MIN, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
@@ -304,12 +304,12 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair450
 
 			paramDef = new WTWParameterDefinition(115, PP115_EWT_VALVE_DEFAULT_POS, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 1, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 1, 1, 0);
 			Parameters.Add(paramDef);
 
 			paramDef = new WTWParameterDefinition(114, PP114_EWT_VALVE_OUTPUT, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
 			if (argFactoryDefaults)
-				paramDef.SetApplianceData(0, 0, 3, 1.0, 0);
+				paramDef.SetApplianceData(0, 0, 3, 1, 0);
 			Parameters.Add(paramDef);
         }
     }

@@ -121,7 +121,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair600
             // leaves out.
             _currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, 2, FlairEBusCommands.CmdReadActualInletFanPWMValue.Cmd,false);
             _currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, 2, FlairEBusCommands.CmdReadActualExhaustFanPWMValue.Cmd, false);
-            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, FlairEBusCommands.CmdReadActualExhaustFanPWMValue.Cmd);
+            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, FlairEBusCommands.CmdReadActualWTWActiveFunction.Cmd);
 
             // Four external CO2 sensors each get a status entry and a value entry, with UnitPPM on
             // the value. Adding a sensor means adding both fields in the base class and both
@@ -183,7 +183,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair600
             _currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, FlairEBusCommands.CmdReadActualSoftwareVersionBase.Cmd);
             _currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, FlairEBusCommands.CmdReadActualHardwareVersionBase.Cmd);
             _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, FlairEBusCommands.CmdReadActualSoftwareVersionUIF.Cmd);
-            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, FlairEBusCommands.CmdReadActualHardwareVersionBase.Cmd);
+            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, FlairEBusCommands.CmdReadActualHardwareVersionUIF.Cmd);
             _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", "", 10, FlairEBusCommands.CmdReadActualVersionLanguageTable.Cmd);
             _currentImageVersionUIFModule = new ParameterData("parameterDescriptionImageVersion", "", 10, FlairEBusCommands.CmdReadActualVersionImageTable.Cmd);
             _currentSoftwareVersionExtensionModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, FlairEBusCommands.CmdReadActualSoftwareVersionExtension.Cmd);

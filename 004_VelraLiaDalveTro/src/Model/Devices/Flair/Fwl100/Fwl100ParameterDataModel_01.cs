@@ -7,7 +7,7 @@
  * objects. Two public version constants sit beside it for callers to compare against.
  */
 using VelraLia.AlvoRia;
-using VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
 
 namespace VelraLia.DalveTro.Model.Devices.Flair.Fwl100
 {
@@ -114,7 +114,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Fwl100
             _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", "", 10, CmdReadActualHumidityControlStatus.Cmd);
             _currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, 2, CmdReadActualInletFanPWMValue.Cmd);
             _currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, 2, CmdReadActualExhaustFanPWMValue.Cmd);
-            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, CmdReadActualExhaustFanPWMValue.Cmd);
+            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, CmdReadActualWTWActiveFunction.Cmd);
             // The first CO2 sensor status refreshes at 10, while the statuses of sensors two to
             // four use 5. Each entry carries its own interval, so changing one sensor does not
             // change the others.
@@ -163,7 +163,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Fwl100
             _currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionBase.Cmd);
             _currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionBase.Cmd);
             _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionUIF.Cmd);
-            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionBase.Cmd);
+            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionUIF.Cmd);
             _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", "", 10, CmdReadActualVersionLanguageTable.Cmd, false);
             _currentImageVersionUIFModule = new ParameterData("parameterDescriptionImageVersion", "", 10, CmdReadActualVersionImageTable.Cmd, false);
             _currentSoftwareVersionExtensionModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionExtension.Cmd, false);

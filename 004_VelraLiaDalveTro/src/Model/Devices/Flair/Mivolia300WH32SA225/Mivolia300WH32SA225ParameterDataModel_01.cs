@@ -8,7 +8,7 @@
  * type's members; this class adds no behaviour beyond choosing the values.
  */
 using VelraLia.AlvoRia;
-using VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
 using System;
 
 namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
@@ -142,7 +142,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
             _currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, (UInt16)2, CmdReadActualInletFanPWMValue.Cmd, false);
             _currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, (UInt16)2, CmdReadActualExhaustFanPWMValue.Cmd, false);
 
-            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, (UInt16)5, CmdReadActualExhaustFanPWMValue.Cmd);
+            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, (UInt16)5, CmdReadActualWTWActiveFunction.Cmd);
 
             // The four CO2 sensors each get a status entry and a value entry in ppm. Only sensor
             // 1's status uses interval 10; the other status and value entries use 5.
@@ -208,7 +208,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
             // The UIF module has two extra entries beyond software and hardware: its language
             // table version and its image table version.
             _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", String.Empty, (UInt16)10, CmdReadActualSoftwareVersionUIF.Cmd);
-            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", String.Empty, (UInt16)10, CmdReadActualHardwareVersionBase.Cmd);
+            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", String.Empty, (UInt16)10, CmdReadActualHardwareVersionUIF.Cmd);
             _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", String.Empty, (UInt16)10, CmdReadActualVersionLanguageTable.Cmd);
             _currentImageVersionUIFModule = new ParameterData("parameterDescriptionImageVersion", String.Empty, (UInt16)10, CmdReadActualVersionImageTable.Cmd);
 

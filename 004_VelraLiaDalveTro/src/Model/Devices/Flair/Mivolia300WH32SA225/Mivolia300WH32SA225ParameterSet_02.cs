@@ -1,6 +1,6 @@
 using System;
 using VelraLia.DalveTro.Common;
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.ParameterSet;
 
 namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
@@ -36,7 +36,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             WTWParameterDefinition oParameterDef;
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB033_FLOW_PRESET_0,
+            oParameterDef = new WTWParameterDefinition(33,
                 PB033_FLOW_PRESET_0,
                 false,
                 WTWParameterDefinition.UnitType.M3PerHour,
@@ -50,7 +50,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB001_FLOW_PRESET_1,
+            oParameterDef = new WTWParameterDefinition(1,
                 PB001_FLOW_PRESET_1,
                 false,
                 WTWParameterDefinition.UnitType.M3PerHour,
@@ -64,7 +64,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB002_FLOW_PRESET_2,
+            oParameterDef = new WTWParameterDefinition(2,
                 PB002_FLOW_PRESET_2,
                 false,
                 WTWParameterDefinition.UnitType.M3PerHour,
@@ -78,7 +78,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB003_FLOW_PRESET_3,
+            oParameterDef = new WTWParameterDefinition(3,
                 PB003_FLOW_PRESET_3,
                 false,
                 WTWParameterDefinition.UnitType.M3PerHour,
@@ -92,7 +92,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB008_UNBALANCE_MODE,
+            oParameterDef = new WTWParameterDefinition(8,
                 PB008_UNBALANCE_MODE,
                 false,
                 WTWParameterDefinition.UnitType.NoUnit,
@@ -106,7 +106,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB009_UNBALANCE_FLOW,
+            oParameterDef = new WTWParameterDefinition(9,
                 PB009_UNBALANCE_FLOW,
                 false,
                 WTWParameterDefinition.UnitType.Percentage,
@@ -121,7 +121,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
             Parameters.Add(oParameterDef);
 
             /* Flow offset parameters */
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB074_FLOW_OFFSET_INLET,
+            oParameterDef = new WTWParameterDefinition(74,
                 PB074_FLOW_OFFSET_INLET,
                 false,
                 WTWParameterDefinition.UnitType.Percentage,
@@ -136,7 +136,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
             Parameters.Add(oParameterDef);
 
             /* Flow offset parameters */
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB075_FLOW_OFFSET_EXHAUST,
+            oParameterDef = new WTWParameterDefinition(75,
                 PB075_FLOW_OFFSET_EXHAUST,
                 false,
                 WTWParameterDefinition.UnitType.Percentage,
@@ -150,7 +150,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB064_SWITCH_DEFAULT_POSITION,
+            oParameterDef = new WTWParameterDefinition(64,
                 PB064_SWITCH_DEFAULT_POSITION,
                 false,
                 WTWParameterDefinition.UnitType.NoUnit,
@@ -164,7 +164,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB027_BYPASS_MODE,
+            oParameterDef = new WTWParameterDefinition(27,
                 PB027_BYPASS_MODE,
                 false,
                 WTWParameterDefinition.UnitType.NoUnit,
@@ -178,7 +178,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB005_BYPASS_TEMP_FROM_OUTSIDE,
+            oParameterDef = new WTWParameterDefinition(5,
                 PB005_BYPASS_TEMP_FROM_OUTSIDE,
                 false,
                 WTWParameterDefinition.UnitType.DegrCelcius,
@@ -192,7 +192,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB048_BYPASS_TEMP_HYST,
+            oParameterDef = new WTWParameterDefinition(48,
                 PB048_BYPASS_TEMP_HYST,
                 false,
                 WTWParameterDefinition.UnitType.DegrCelcius,
@@ -206,7 +206,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB076_BYPASS_BOOST_MODE,
+            oParameterDef = new WTWParameterDefinition(76,
                 PB076_BYPASS_BOOST_MODE,
                 false,
                 WTWParameterDefinition.UnitType.NoUnit,
@@ -220,7 +220,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB077_BYPASS_BOOST_FLOW_PRESET,
+            oParameterDef = new WTWParameterDefinition(77,
                 PB077_BYPASS_BOOST_FLOW_PRESET,
                 false,
                 WTWParameterDefinition.UnitType.NoUnit,
@@ -234,7 +234,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB078_FROST_START_TEMPERATURE,
+            oParameterDef = new WTWParameterDefinition(78,
                 PB078_FROST_START_TEMPERATURE,
                 false,
                 WTWParameterDefinition.UnitType.DegrCelcius,
@@ -248,7 +248,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB098_FROST_MIN_INLET_TEMPERATURE,
+            oParameterDef = new WTWParameterDefinition(98,
                 PB098_FROST_MIN_INLET_TEMPERATURE,
                 false,
                 WTWParameterDefinition.UnitType.DegrCelcius,
@@ -262,7 +262,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB079_FILTER_DAYS_BEFORE_WARNING,
+            oParameterDef = new WTWParameterDefinition(79,
                 PB079_FILTER_DAYS_BEFORE_WARNING,
                 false,
                 WTWParameterDefinition.UnitType.Day,
@@ -276,7 +276,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB010_EXTERNAL_PREHEATER_MODE,
+            oParameterDef = new WTWParameterDefinition(10,
                 PB010_EXTERNAL_PREHEATER_MODE,
                 false,
                 WTWParameterDefinition.UnitType.NoUnit,
@@ -290,7 +290,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB030_EXTERNAL_POSTHEATER_MODE,
+            oParameterDef = new WTWParameterDefinition(30,
                 PB030_EXTERNAL_POSTHEATER_MODE,
                 false,
                 WTWParameterDefinition.UnitType.NoUnit,
@@ -304,7 +304,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB011_POSTHEATER_TEMP,
+            oParameterDef = new WTWParameterDefinition(11,
                 PB011_POSTHEATER_TEMP,
                 false,
                 WTWParameterDefinition.UnitType.DegrCelcius,
@@ -318,7 +318,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB060_CO2_SENSORS_ACTIVATED,
+            oParameterDef = new WTWParameterDefinition(60,
                 PB060_CO2_SENSORS_ACTIVATED,
                 false,
                 WTWParameterDefinition.UnitType.NoUnit,
@@ -332,7 +332,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB052_CO2_SENSOR_1_LOWER_LIMIT,
+            oParameterDef = new WTWParameterDefinition(52,
                 PB052_CO2_SENSOR_1_LOWER_LIMIT,
                 false,
                 WTWParameterDefinition.UnitType.PPM,
@@ -346,7 +346,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB053_CO2_SENSOR_1_UPPER_LIMIT,
+            oParameterDef = new WTWParameterDefinition(53,
                 PB053_CO2_SENSOR_1_UPPER_LIMIT,
                 false,
                 WTWParameterDefinition.UnitType.PPM,
@@ -360,7 +360,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB054_CO2_SENSOR_2_LOWER_LIMIT,
+            oParameterDef = new WTWParameterDefinition(54,
                 PB054_CO2_SENSOR_2_LOWER_LIMIT,
                 false,
                 WTWParameterDefinition.UnitType.PPM,
@@ -374,7 +374,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB055_CO2_SENSOR_2_UPPER_LIMIT,
+            oParameterDef = new WTWParameterDefinition(55,
                 PB055_CO2_SENSOR_2_UPPER_LIMIT,
                 false,
                 WTWParameterDefinition.UnitType.PPM,
@@ -388,7 +388,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB056_CO2_SENSOR_3_LOWER_LIMIT,
+            oParameterDef = new WTWParameterDefinition(56,
                 PB056_CO2_SENSOR_3_LOWER_LIMIT,
                 false,
                 WTWParameterDefinition.UnitType.PPM,
@@ -402,7 +402,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB057_CO2_SENSOR_3_UPPER_LIMIT,
+            oParameterDef = new WTWParameterDefinition(57,
                 PB057_CO2_SENSOR_3_UPPER_LIMIT,
                 false,
                 WTWParameterDefinition.UnitType.PPM,
@@ -416,7 +416,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB058_CO2_SENSOR_4_LOWER_LIMIT,
+            oParameterDef = new WTWParameterDefinition(58,
                 PB058_CO2_SENSOR_4_LOWER_LIMIT,
                 false,
                 WTWParameterDefinition.UnitType.PPM,
@@ -430,7 +430,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB059_CO2_SENSOR_4_UPPER_LIMIT,
+            oParameterDef = new WTWParameterDefinition(59,
                 PB059_CO2_SENSOR_4_UPPER_LIMIT,
                 false,
                 WTWParameterDefinition.UnitType.PPM,
@@ -444,7 +444,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB050_RHTSENSOR_PRESENT,
+            oParameterDef = new WTWParameterDefinition(50,
                 PB050_RHTSENSOR_PRESENT,
                 false,
                 WTWParameterDefinition.UnitType.NoUnit,
@@ -458,7 +458,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB051_RHTSENSOR_SENSITIVITY,
+            oParameterDef = new WTWParameterDefinition(51,
                 PB051_RHTSENSOR_SENSITIVITY,
                 false,
                 WTWParameterDefinition.UnitType.NoUnit,
@@ -472,7 +472,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB007_CV_WTW,
+            oParameterDef = new WTWParameterDefinition(7,
                 PB007_CV_WTW,
                 false,
                 WTWParameterDefinition.UnitType.NoUnit,
@@ -486,7 +486,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB097_SIGNAL_OUTPUT_MODE,
+            oParameterDef = new WTWParameterDefinition(97,
                 PB097_SIGNAL_OUTPUT_MODE,
                 false,
                 WTWParameterDefinition.UnitType.NoUnit,
@@ -500,7 +500,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB165_EXTERNALFAN_ENABLE,
+            oParameterDef = new WTWParameterDefinition(165,
                 PB165_EXTERNALFAN_ENABLE,
                 false,
                 WTWParameterDefinition.UnitType.NoUnit,
@@ -514,7 +514,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB166_EXTERNALFAN_VMIN,
+            oParameterDef = new WTWParameterDefinition(166,
                 PB166_EXTERNALFAN_VMIN,
                 false,
                 WTWParameterDefinition.UnitType.Voltage,
@@ -528,7 +528,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
 
             Parameters.Add(oParameterDef);
 
-            oParameterDef = new WTWParameterDefinition((byte)EnumParameterID.PB167_EXTERNALFAN_VMAX,
+            oParameterDef = new WTWParameterDefinition(167,
                 PB167_EXTERNALFAN_VMAX,
                 false,
                 WTWParameterDefinition.UnitType.Voltage,

@@ -8,7 +8,7 @@
  * shares the same objects.
  */
 using VelraLia.AlvoRia;
-using VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
+using static VelraLia.DalveTro.BusinessLogic.Commands.FlairEBusCommands;
 
 
 namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA600
@@ -116,7 +116,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA600
             // ParameterData with four arguments.
             _currentInletFanPWMValue                   = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, 0x0002, CmdReadActualInletFanPWMValue.Cmd, false);
             _currentExhaustFanPWMValue                 = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, 0x0002, CmdReadActualExhaustFanPWMValue.Cmd, false);
-            _currentWTWActiveFunction                  = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 0x0005, CmdReadActualExhaustFanPWMValue.Cmd);
+            _currentWTWActiveFunction                  = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 0x0005, CmdReadActualWTWActiveFunction.Cmd);
             // Each of the four CO2 sensors gets a status reading and a value reading. Sensor 1's
             // status refreshes at 10, while sensors 2 to 4 use 5 for both readings.
             _currentCO2Sensor1Status                   = new ParameterData("parameterDescriptionCO2Sensor1Status", "", 0x000A, CmdReadActualExternalCO2Sensor1Status.Cmd);
@@ -168,7 +168,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA600
             _currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 0x000A, CmdReadActualSoftwareVersionBase.Cmd);
             _currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", "", 0x000A, CmdReadActualHardwareVersionBase.Cmd);
             _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 0x000A, CmdReadActualSoftwareVersionUIF.Cmd);
-            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 0x000A, CmdReadActualHardwareVersionBase.Cmd);
+            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 0x000A, CmdReadActualHardwareVersionUIF.Cmd);
             // Language and image table versions are UIF-only readings with no base or extension
             // counterpart, and they refresh at 10 like the other version values.
             _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", "", 0x000A, CmdReadActualVersionLanguageTable.Cmd);

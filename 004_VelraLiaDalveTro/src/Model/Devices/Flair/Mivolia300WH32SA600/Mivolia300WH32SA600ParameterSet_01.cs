@@ -1,4 +1,4 @@
-using VelraLia.DalveTro.Common.ApplianceCommon;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
 using VelraLia.DalveTro.Model.Devices.Flair;
 using VelraLia.DalveTro.Model.ParameterSet;
 using System;

@@ -1,0 +1,269 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using FTD2XX_NET;
+using VelraLia.TelvaLio;
+using VelraLia.TorreZo;
+using VelraLia.DalveTro.BusinessLogic;
+using VelraLia.DalveTro.Common;
+using VelraLia.DalveTro.Model;
+using Xunit;
+
+namespace VelraLia.Tests
+{
+    /// <summary>
+    /// The online path of the program over EBus and the adapter stand-in: going online, the appliance
+    /// scan, the online device list, the raw log and the data log.
+    /// </summary>
+    [Collection("Bus")]
+    public class CoreTests : IDisposable
+    {
+        private const byte SLAVE = 0x08;
+
+        // Identification answer: manufacturer, customer 0x08, appliance 0x16 (Excellent300), 0, controller type 0x21, versions
+        private static readonly byte[] IdentificationData = { 0x00, 0x08, 0x16, 0x00, 0x21, 0x01, 0x02, 0x03, 0x04, 0x05 };
+
+        private static bool _busOpenedByProgram;
+
+        private readonly BusFixture _bus;
+        private WTWDataItemManager _manager;
+
+        public CoreTests(BusFixture argBus)
+        {
+            _bus = argBus;
+            _bus.RunOnDispatcher(() =>
+            {
+                _manager = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
+                ServToolModel.Instance.ToolingMode = ServToolModel.ToolingModeType.Online;
+            });
+        }
+
+        public void Dispose()
+        {
+            FTDI.SlaveAnswer = null;
+        }
+
+        /// <summary>
+        /// The slave's answer: ACK, NN, data, CRC (escaped).
+        /// </summary>
+        private static byte[] Answer(byte[] argData)
+        {
+            byte[] escaped = new[] { (byte)argData.Length }.Concat(argData).SelectMany(Escape).ToArray();
+            byte crc = 0;
+            foreach (byte b in escaped)
+            {
+                crc = CRCCalculator.eBus_crc8(b, crc);
+            }
+            return new byte[] { 0x00 }.Concat(escaped).Concat(Escape(crc)).ToArray();
+        }
+
+        private static byte[] Escape(byte argByte)
+        {
+            return (argByte == 0xA9) ? new byte[] { 0xA9, 0x00 } : (argByte == 0xAA) ? new byte[] { 0xA9, 0x01 } : new[] { argByte };
+        }
+
+        /// <summary>
+        /// Lets the appliance at SLAVE answer the identification request (07 04).
+        /// </summary>
+        private static void PlayIdentifyingAppliance()
+        {
+            FTDI.SlaveAnswer = telegram => (telegram[1] == SLAVE && telegram[2] == 0x07 && telegram[3] == 0x04) ? Answer(IdentificationData) : null;
+        }
+
+        /// <summary>
+        /// Sends the identification request to SLAVE as the online scan does and returns the request item's event.
+        /// </summary>
+        private WTWDataItem.RequestItemResponseEventArgs ScanSlave()
+        {
+            WTWDataItem.RequestItemResponseEventArgs received = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            WTWDataItem.HandleRequestItemResponse handler = (s, e) =>
+            {
+                received = e;
+                done.Set();
+            };
+            _manager.RegisterItemForRequest(WTWDataItem.DataItemType.IdentificationRequest, handler);
+            try
+            {
+                Assert.True(_manager.SendToAddrRequestCommand(WTWDataItem.DataItemType.IdentificationRequest, SLAVE));
+                Assert.True(done.WaitOne(5000), "no identification response");
+            }
+            finally
+            {
+                _manager.UnRegisterItemForRequest(WTWDataItem.DataItemType.IdentificationRequest, handler);
+            }
+            return received;
+        }
+
+        private static string TempFile(string argExtension)
+        {
+            return Path.Combine(Path.GetTempPath(), "CoreTests_" + Guid.NewGuid().ToString("N") + argExtension);
+        }
+
+        [Fact]
+        public void IdentificationAnswerComesWithTheScannedSlaveAddress()
+        {
+            byte[] written = null;
+            FTDI.SlaveAnswer = telegram =>
+            {
+                written = telegram;
+                return Answer(IdentificationData);
+            };
+
+            WTWDataItem.RequestItemResponseEventArgs e = ScanSlave();
+
+            Assert.Equal(new byte[] { 0x00, SLAVE, 0x07, 0x04, 0x00 }, written.Take(5).ToArray());
+            Assert.Equal(SLAVE, e.SlaveAddress);
+            Assert.Equal(new[] { (byte)IdentificationData.Length }.Concat(IdentificationData).ToArray(), e.ItemResponseData.Take(11).ToArray());
+            Assert.Equal(12, e.ItemResponseData.Length);
+        }
+
+        [Fact]
+        public void GoingOnlineListsTheAppliancesSeenOnTheBus()
+        {
+            EBusDeviceManager deviceManager = null;
+            ManualResetEvent busOnline = new ManualResetEvent(false);
+            EBus.HandleEBusToggleOnline online = (s, e) =>
+            {
+                if (e.EBusOnline)
+                {
+                    busOnline.Set();
+                }
+            };
+            EBus.EBusToggleOnlineEvent += online;
+            try
+            {
+                if (!_busOpenedByProgram)
+                {
+                    // Hand the fixture's bus over to the program's own entry point
+                    ManualResetEvent cancelled = new ManualResetEvent(false);
+                    EBus.HandleEBusReadThreadCancelled stopped = (s, e) => cancelled.Set();
+                    EBus.EBusReadThreadCancelledEvent += stopped;
+                    _bus.RunOnDispatcher(() => EBus.StopReadingThread());
+                    Assert.True(cancelled.WaitOne(5000), "read thread did not stop");
+                    EBus.EBusReadThreadCancelledEvent -= stopped;
+                    _bus.RunOnDispatcher(() =>
+                    {
+                        EBus.CloseDevice();
+                        Assert.True(ServToolModel.Instance.OpenEBus());
+                    });
+                    _busOpenedByProgram = true;
+                    Assert.True(busOnline.WaitOne(5000), "heartbeat check did not report the bus");
+                }
+            }
+            finally
+            {
+                EBus.EBusToggleOnlineEvent -= online;
+            }
+            _bus.RunOnDispatcher(() =>
+            {
+                deviceManager = EBusDeviceManager.Instance;
+                ServToolModel.Instance.ToolingMode = ServToolModel.ToolingModeType.Online;
+            });
+            ManualResetEvent changed = new ManualResetEvent(false);
+            EBusDeviceManager.HandleDeviceListChanged listChanged = (s, e) => changed.Set();
+            deviceManager.DeviceListChangedEvent += listChanged;
+            PlayIdentifyingAppliance();
+            try
+            {
+                // The first answer inserts the appliance, the second one updates its entry
+                ScanSlave();
+                ScanSlave();
+                Assert.True(changed.WaitOne(5000), "device list not updated");
+            }
+            finally
+            {
+                deviceManager.DeviceListChangedEvent -= listChanged;
+            }
+
+            OnlineDevice device = null;
+            _bus.RunOnDispatcher(() => device = ServToolModel.Instance.OnlineDeviceList.Single(d => d.SlaveAddress == SLAVE));
+            Assert.Equal(0x03, device.MasterAddress);
+            Assert.Equal("16", device.TypeString);
+            Assert.Equal(0x02, device.ControllerType);
+        }
+
+        [Fact]
+        public void RawLogGetsTheBusMessages()
+        {
+            string path = TempFile(".raw");
+            DataFileType rawLog = ServToolModel.Instance.ActualDataLogFile;
+            PlayIdentifyingAppliance();
+            try
+            {
+                Assert.True(rawLog.Create(path));
+                ScanSlave();
+                Thread.Sleep(300);       // the message is written when the next one starts
+                rawLog.RawLogOnly = true;
+                ScanSlave();
+                Thread.Sleep(300);
+            }
+            finally
+            {
+                rawLog.RawLogOnly = false;
+                rawLog.Close();
+            }
+
+            string[] lines = File.ReadAllLines(path);
+            File.Delete(path);
+            string request = "00 08 07 04 00 ";
+            string formatted = lines.Single(l => l.Contains(request));
+            Assert.Matches(@"^\[\d\d-\d\d-\d{4} \d\d:\d\d:\d\d\]: 00 08 07 04 00 [0-9A-F]{2} 00 0A 00 08 16 00 21 ", formatted);
+            Assert.Contains(lines, l => l.StartsWith("0008070400") && l.Contains("000A000816002101"));
+        }
+
+        [Fact]
+        public void DataLogWritesPolledValuesBetweenHeaderAndEnd()
+        {
+            string path = TempFile(".csv");
+            WTWDataItemLogger logger = null;
+            ManualResetEvent polled = new ManualResetEvent(false);
+            WTWDataItem.HandleLogItemUpdated update = (s, e) => polled.Set();
+            // The appliance answers the fan mode read with 2
+            FTDI.SlaveAnswer = telegram => (telegram[1] == SLAVE && telegram.Skip(2).Take(4).SequenceEqual(new byte[] { 0x40, 0x22, 0x01, 0x01 })) ? Answer(new byte[] { 0x00, 0x02 }) : null;
+            _bus.RunOnDispatcher(() =>
+            {
+                ServicedAppliance.SetAppliance(new ApplianceCommon.ApplianceFullType(ApplianceCommon.ApplianceType.Excellent300,
+                    ApplianceCommon.ControllerGroupType.Ventilation, ApplianceCommon.ExtensionType.Basic, "", 10503, SLAVE));
+                logger = WTWDataItemLogger.Instance;
+                logger.SetActiveLogItem(WTWDataItem.DataItemType.ReadActualFanMode, true);
+                logger.SetActiveLogItem(WTWDataItem.DataItemType.ReadActualTempInside, true);
+                Assert.True(logger.CreateLogFile(path));
+                logger.LogIntervalTime = 1;
+                Assert.True(logger.StartLogging());
+                _manager.RegisterItemForLog(WTWDataItem.DataItemType.ReadActualFanMode, update);
+            });
+            try
+            {
+                Assert.True(polled.WaitOne(15000), "fan mode not polled");
+                Thread.Sleep(1500);
+            }
+            finally
+            {
+                _bus.RunOnDispatcher(() =>
+                {
+                    _manager.UnRegisterItemForLog(WTWDataItem.DataItemType.ReadActualFanMode, update);
+                    Assert.True(logger.CloseLogFile());
+                    logger.SetActiveLogItem(WTWDataItem.DataItemType.ReadActualFanMode, false);
+                    logger.SetActiveLogItem(WTWDataItem.DataItemType.ReadActualTempInside, false);
+                    logger.LogIntervalTime = WTWDataItemLogger.DEFAULT_LOG_DATA_INTERVAL_TIME;
+                    ServicedAppliance.SetAppliance(new ApplianceCommon.ApplianceFullType(ApplianceCommon.ApplianceType.None,
+                        ApplianceCommon.ControllerGroupType.None, ApplianceCommon.ExtensionType.None, "", 0));
+                });
+            }
+
+            string[] lines = File.ReadAllLines(path);
+            File.Delete(path);
+            Assert.Equal("\"#ApplianceType\"\t\"Excellent300\"", lines[1]);
+            Assert.Equal("\"#ApplianceSoftwareVersion\"\t\"S1.05.03\"", lines[4]);
+            int start = Array.IndexOf(lines, "\"#StartLogData\"");
+            int end = Array.IndexOf(lines, "\"#EndLogData\"");
+            Assert.True(start > 0 && end > start + 2, "no data block");
+            Assert.Equal("\"\"\t\"DateTime\"\t\"Time\"\t\"Fan Mode\"\t\"Temperature Inside\"", lines[start + 1]);
+            string[] rows = lines.Skip(start + 2).Take(end - start - 2).ToArray();
+            Assert.All(rows, r => Assert.Matches("^\"\"\t\"\\d{4}-\\d\\d-\\d\\d \\d\\d:\\d\\d:\\d\\d\"\t\"\\d\\d:\\d\\d:\\d\\d\"\t\"[^\"]*\"\t\"[^\"]*\"$", r));
+            Assert.Matches("\t\"2\"\t\"[^\"]*\"$", rows.Last());
+        }
+    }
+}
