@@ -39,6 +39,23 @@ namespace VelraLia.DalveTro.ViewModel.Devices
         private View.Devices.Decentral.DecentralAir70ActualStateView_01 _decentralAir70ActualStateView_01;
         private View.Devices.DecentralAir70.DecentralAir70ActualStateView_02 _decentralAir70ActualStateView_02;
         private View.Devices.Flair.FlairActualStateView_01 _flairActualStateView_01;
+        private View.Allure.AllureActualStateView _allureActualStateView;
+        private View.Devices.ValveT01.ValveT01ActualStateView_01 _valveT01ActualStateView_01;
+        private View.Devices.MultiRoomCtrlT01.MultiRoomCtrlT01ActualStateView_01 _multiRoomCtrlT01ActualStateView_01;
+        private View.Devices.MultiRoomCtrlT01.MultiRoomCtrlT01ActualStateView_02 _multiRoomCtrlT01ActualStateView_02;
+        private View.Devices.MultiRoomCtrlT01.MultiRoomCtrlT01ActualStateView_03 _multiRoomCtrlT01ActualStateView_03;
+        private View.Devices.Elan4.Elan4ActualStateView_01 _elan4ActualStateView_01;
+        private View.Devices.Elan10.Elan10ActualStateView_01 _elan10ActualStateView_01;
+        private View.Devices.LorviNo.LorviNoActualStateView_01 _lorviNoActualStateView_01;
+        private View.Devices.LorviNo.LorviNoActualStateView_02 _lorviNoActualStateView_02;
+        private View.Devices.Mivolia300C.Mivolia300CActualStateView_01 _mivolia300CActualStateView_01;
+        private View.Devices.Mivolia300W300.Mivolia300W300ActualStateView_01 _mivolia300W300ActualStateView_01;
+        private View.Devices.Mivolia300W400.Mivolia300W400ActualStateView_01 _mivolia300W400ActualStateView_01;
+        private View.Devices.Mivolia300WH32S.Mivolia300WH32SActualStateView_01 _mivolia300WH32SActualStateView_01;
+        private View.Devices.Nather.Nather300ActualStateView_01 _nather300ActualStateView_01;
+        private View.Devices.RenoventElan300.RenoventElan300ActualStateView_01 _renoventElan300ActualStateView_01;
+        private View.Devices.Excellent450.Excellent450ActualStateView_01 _excellent450ActualStateView_01;
+        private View.Devices.ConstantRPM400.ConstantRPM400ActualStateView_01 _constantRPM400ActualStateView_01;
         #endregion
 
         #region Public
@@ -100,6 +117,24 @@ namespace VelraLia.DalveTro.ViewModel.Devices
             _decentralAir70ActualStateView_02 = new View.Devices.DecentralAir70.DecentralAir70ActualStateView_02();
 
             _flairActualStateView_01 = new View.Devices.Flair.FlairActualStateView_01();
+
+            _allureActualStateView = new View.Allure.AllureActualStateView();
+            _valveT01ActualStateView_01 = new View.Devices.ValveT01.ValveT01ActualStateView_01();
+            _multiRoomCtrlT01ActualStateView_01 = new View.Devices.MultiRoomCtrlT01.MultiRoomCtrlT01ActualStateView_01();
+            _multiRoomCtrlT01ActualStateView_02 = new View.Devices.MultiRoomCtrlT01.MultiRoomCtrlT01ActualStateView_02();
+            _multiRoomCtrlT01ActualStateView_03 = new View.Devices.MultiRoomCtrlT01.MultiRoomCtrlT01ActualStateView_03();
+            _elan4ActualStateView_01 = new View.Devices.Elan4.Elan4ActualStateView_01();
+            _elan10ActualStateView_01 = new View.Devices.Elan10.Elan10ActualStateView_01();
+            _lorviNoActualStateView_01 = new View.Devices.LorviNo.LorviNoActualStateView_01();
+            _lorviNoActualStateView_02 = new View.Devices.LorviNo.LorviNoActualStateView_02();
+            _mivolia300CActualStateView_01 = new View.Devices.Mivolia300C.Mivolia300CActualStateView_01();
+            _mivolia300W300ActualStateView_01 = new View.Devices.Mivolia300W300.Mivolia300W300ActualStateView_01();
+            _mivolia300W400ActualStateView_01 = new View.Devices.Mivolia300W400.Mivolia300W400ActualStateView_01();
+            _mivolia300WH32SActualStateView_01 = new View.Devices.Mivolia300WH32S.Mivolia300WH32SActualStateView_01();
+            _nather300ActualStateView_01 = new View.Devices.Nather.Nather300ActualStateView_01();
+            _renoventElan300ActualStateView_01 = new View.Devices.RenoventElan300.RenoventElan300ActualStateView_01();
+            _excellent450ActualStateView_01 = new View.Devices.Excellent450.Excellent450ActualStateView_01();
+            _constantRPM400ActualStateView_01 = new View.Devices.ConstantRPM400.ConstantRPM400ActualStateView_01();
 
 
             // Automatically show the version of the ActualState Screen which is compatible to the SW of the attached (and online) appliance.
@@ -319,10 +354,12 @@ namespace VelraLia.DalveTro.ViewModel.Devices
                 }
                 #endregion
 
-                #region Fwl100/Ease200/Flair225/325/400/450/600
+                #region Fwl100/Ease200/Flair200/225/300/325/400/450/600
                 case ApplianceCommon.ApplianceType.Fwl100:
                 case ApplianceCommon.ApplianceType.Ease200:
+                case ApplianceCommon.ApplianceType.Flair200:
                 case ApplianceCommon.ApplianceType.Flair225:
+                case ApplianceCommon.ApplianceType.Flair300:
                 case ApplianceCommon.ApplianceType.Flair325:
                 case ApplianceCommon.ApplianceType.Flair400:
                 case ApplianceCommon.ApplianceType.Flair450:
@@ -344,7 +381,7 @@ namespace VelraLia.DalveTro.ViewModel.Devices
 
                 default:
                 {
-                    CurrentActualStateView = null;
+                    CurrentActualStateView = SelectFurtherActualStateView();
                     break;
                 }
             }
@@ -604,10 +641,12 @@ namespace VelraLia.DalveTro.ViewModel.Devices
                 }
                 #endregion
 
-                #region Fwl100/Ease200/Flair225/325/400/450/600
+                #region Fwl100/Ease200/Flair200/225/300/325/400/450/600
                 case ApplianceCommon.ApplianceType.Fwl100:
                 case ApplianceCommon.ApplianceType.Ease200:
+                case ApplianceCommon.ApplianceType.Flair200:
                 case ApplianceCommon.ApplianceType.Flair225:
+                case ApplianceCommon.ApplianceType.Flair300:
                 case ApplianceCommon.ApplianceType.Flair325:
                 case ApplianceCommon.ApplianceType.Flair400:
                 case ApplianceCommon.ApplianceType.Flair450:
@@ -629,12 +668,79 @@ namespace VelraLia.DalveTro.ViewModel.Devices
 
                 default:
                 {
-                    CurrentActualStateView = null;
+                    CurrentActualStateView = SelectFurtherActualStateView();
                     break;
                 }
             }
 
         }
+        #endregion
+
+        #region Further appliances
+
+        /// <summary>
+        /// The Actual-State view of the appliances and software versions the switches above don't list (null when none fits)
+        /// </summary>
+        private System.Windows.UIElement SelectFurtherActualStateView()
+        {
+            switch (ServicedAppliance.CurrentAppliance)
+            {
+                case ApplianceCommon.ApplianceType.Allure:
+                    return _allureActualStateView;
+                case ApplianceCommon.ApplianceType.Valve:
+                    return IsCurrentVersionIn(View.Devices.ValveT01.ValveT01ActualStateView_01.VALID_FIRST_VERSION, View.Devices.ValveT01.ValveT01ActualStateView_01.VALID_LAST_VERSION) ? _valveT01ActualStateView_01 : null;
+                case ApplianceCommon.ApplianceType.MultiRoomCtrl:
+                    if (IsCurrentVersionIn(View.Devices.MultiRoomCtrlT01.MultiRoomCtrlT01ActualStateView_01.VALID_FIRST_VERSION, View.Devices.MultiRoomCtrlT01.MultiRoomCtrlT01ActualStateView_01.VALID_LAST_VERSION))
+                    {
+                        return _multiRoomCtrlT01ActualStateView_01;
+                    }
+                    if (IsCurrentVersionIn(View.Devices.MultiRoomCtrlT01.MultiRoomCtrlT01ActualStateView_02.VALID_FIRST_VERSION, View.Devices.MultiRoomCtrlT01.MultiRoomCtrlT01ActualStateView_02.VALID_LAST_VERSION))
+                    {
+                        return _multiRoomCtrlT01ActualStateView_02;
+                    }
+                    return IsCurrentVersionIn(View.Devices.MultiRoomCtrlT01.MultiRoomCtrlT01ActualStateView_03.VALID_FIRST_VERSION, View.Devices.MultiRoomCtrlT01.MultiRoomCtrlT01ActualStateView_03.VALID_LAST_VERSION) ? _multiRoomCtrlT01ActualStateView_03 : null;
+                case ApplianceCommon.ApplianceType.Elan4:
+                    return IsCurrentVersionIn(View.Devices.Elan4.Elan4ActualStateView_01.VALID_FIRST_VERSION, View.Devices.Elan4.Elan4ActualStateView_01.VALID_LAST_VERSION) ? _elan4ActualStateView_01 : null;
+                case ApplianceCommon.ApplianceType.Elan10:
+                    return IsCurrentVersionIn(View.Devices.Elan10.Elan10ActualStateView_01.VALID_FIRST_VERSION, View.Devices.Elan10.Elan10ActualStateView_01.VALID_LAST_VERSION) ? _elan10ActualStateView_01 : null;
+                case ApplianceCommon.ApplianceType.LorviNo:
+                    if (IsCurrentVersionIn(View.Devices.LorviNo.LorviNoActualStateView_01.VALID_FIRST_VERSION, View.Devices.LorviNo.LorviNoActualStateView_01.VALID_LAST_VERSION))
+                    {
+                        return _lorviNoActualStateView_01;
+                    }
+                    return IsCurrentVersionIn(View.Devices.LorviNo.LorviNoActualStateView_02.VALID_FIRST_VERSION, View.Devices.LorviNo.LorviNoActualStateView_02.VALID_LAST_VERSION) ? _lorviNoActualStateView_02 : null;
+                case ApplianceCommon.ApplianceType.Mivolia300C:
+                    return IsCurrentVersionIn(View.Devices.Mivolia300C.Mivolia300CActualStateView_01.VALID_FIRST_VERSION, View.Devices.Mivolia300C.Mivolia300CActualStateView_01.VALID_LAST_VERSION) ? _mivolia300CActualStateView_01 : null;
+                case ApplianceCommon.ApplianceType.Mivolia300W300:
+                    return IsCurrentVersionIn(View.Devices.Mivolia300W300.Mivolia300W300ActualStateView_01.VALID_FIRST_VERSION, View.Devices.Mivolia300W300.Mivolia300W300ActualStateView_01.VALID_LAST_VERSION) ? _mivolia300W300ActualStateView_01 : null;
+                case ApplianceCommon.ApplianceType.Mivolia300W400:
+                    return IsCurrentVersionIn(View.Devices.Mivolia300W400.Mivolia300W400ActualStateView_01.VALID_FIRST_VERSION, View.Devices.Mivolia300W400.Mivolia300W400ActualStateView_01.VALID_LAST_VERSION) ? _mivolia300W400ActualStateView_01 : null;
+                case ApplianceCommon.ApplianceType.Mivolia300WH32SA225:
+                case ApplianceCommon.ApplianceType.Mivolia300WH32SA600:
+                case ApplianceCommon.ApplianceType.Mivolia300WH32SC325:
+                case ApplianceCommon.ApplianceType.Mivolia300WH32SC400:
+                    return IsCurrentVersionIn(View.Devices.Mivolia300WH32S.Mivolia300WH32SActualStateView_01.VALID_FIRST_VERSION, View.Devices.Mivolia300WH32S.Mivolia300WH32SActualStateView_01.VALID_LAST_VERSION) ? _mivolia300WH32SActualStateView_01 : null;
+                case ApplianceCommon.ApplianceType.Nather300:
+                    return IsCurrentVersionIn(View.Devices.Nather.Nather300ActualStateView_01.VALID_FIRST_VERSION, View.Devices.Nather.Nather300ActualStateView_01.VALID_LAST_VERSION) ? _nather300ActualStateView_01 : null;
+                case ApplianceCommon.ApplianceType.RenoventElan300:
+                    return IsCurrentVersionIn(View.Devices.RenoventElan300.RenoventElan300ActualStateView_01.VALID_FIRST_VERSION, View.Devices.RenoventElan300.RenoventElan300ActualStateView_01.VALID_LAST_VERSION) ? _renoventElan300ActualStateView_01 : null;
+                case ApplianceCommon.ApplianceType.Excellent450:
+                    return IsCurrentVersionIn(View.Devices.Excellent450.Excellent450ActualStateView_01.VALID_FIRST_VERSION, View.Devices.Excellent450.Excellent450ActualStateView_01.VALID_LAST_VERSION) ? _excellent450ActualStateView_01 : null;
+                case ApplianceCommon.ApplianceType.ConstantRPM400:
+                    return IsCurrentVersionIn(View.Devices.ConstantRPM400.ConstantRPM400ActualStateView_01.VALID_FIRST_VERSION, View.Devices.ConstantRPM400.ConstantRPM400ActualStateView_01.VALID_LAST_VERSION) ? _constantRPM400ActualStateView_01 : null;
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// True when the software version of the attached appliance lies in argFirstVersion..argLastVersion
+        /// </summary>
+        private static bool IsCurrentVersionIn(uint argFirstVersion, uint argLastVersion)
+        {
+            return (argFirstVersion <= ServicedAppliance.CurrentSoftwareVersionNumber) && (ServicedAppliance.CurrentSoftwareVersionNumber <= argLastVersion);
+        }
+
         #endregion
 
         #region ServToolModel_OnlineTabControlChangedEvent

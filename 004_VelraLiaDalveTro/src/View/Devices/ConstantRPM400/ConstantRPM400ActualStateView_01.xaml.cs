@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using VelraLia.TelvaLio;
-using VelraLia.DalveTro.Common.General;
-using VelraLia.DalveTro.Devices.ConstantRPM400;
 using VelraLia.DalveTro.ViewModel.Devices.ConstantRPM400;
 
 

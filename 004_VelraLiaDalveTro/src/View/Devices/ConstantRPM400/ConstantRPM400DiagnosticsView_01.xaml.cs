@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using VelraLia.DalveTro.Common.General;
 using VelraLia.DalveTro.ViewModel.Devices.ConstantRPM400;
 
 namespace VelraLia.DalveTro.View.Devices.ConstantRPM400

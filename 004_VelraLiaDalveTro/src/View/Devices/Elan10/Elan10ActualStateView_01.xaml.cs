@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using VelraLia.TelvaLio;
-using VelraLia.TelvaLio.Dto;
 using VelraLia.AlvoRia;
 using VelraLia.DalveTro.ViewModel.Devices.Elan10;
 

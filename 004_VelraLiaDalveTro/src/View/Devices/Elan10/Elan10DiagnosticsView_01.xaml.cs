@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using VelraLia.TelvaLio;
-using VelraLia.TelvaLio.Dto;
 using VelraLia.AlvoRia;
 using VelraLia.DalveTro.ViewModel.Devices.Elan10;
 
@@ -74,7 +73,7 @@ namespace VelraLia.DalveTro.View.Devices.Elan10
 
         private void btnTestBacklight_Click(object sender, RoutedEventArgs e)
         {
-
+            this._viewModel.ExcecuteBacklightTest();
         }
 
         private void btnSetTestMode_Click(object sender, RoutedEventArgs e)

@@ -60,7 +60,7 @@ namespace VelraLia.DalveTro.View.Devices.Elan4
 
         private void btnTestBacklight_Click(object sender, RoutedEventArgs e)
         {
-
+            _viewModel.ExcecuteBacklightTest();
         }
 
         private void btnSetTestMode_Click(object sender, RoutedEventArgs e)

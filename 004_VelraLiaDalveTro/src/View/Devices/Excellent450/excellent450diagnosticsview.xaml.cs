@@ -4,11 +4,7 @@ using System.Windows.Threading;
 using VelraLia.DalveTro.ViewModel.Devices.Excellent450;
 using VelraLia.TelvaLio;
 using VelraLia.AlvoRia;
-using VelraLia.FENRATRADataTypes;
-using VelraLia.DalveTro.ViewModel.Common;
-using VelraLia.DalveTro.ViewModel.ECA;
 using System.ComponentModel.Design.Serialization;
-using VelraLia.DalveTro.ViewModel.Data;
 
 namespace VelraLia.DalveTro.View.Devices.Excellent450
 {

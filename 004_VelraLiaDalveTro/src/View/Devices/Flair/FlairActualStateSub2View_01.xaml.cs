@@ -110,13 +110,13 @@ namespace VelraLia.DalveTro.View.Devices.Flair
 
             //CO2 sensor information
             this.paramCO2Sensor1Status.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor1Status.Unit;
-            this.paramCO2Sensor1Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Unit;
+            this.paramCO2Sensor1Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor1Value.Unit;
             this.paramCO2Sensor2Status.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Status.Unit;
             this.paramCO2Sensor2Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Unit;
             this.paramCO2Sensor3Status.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor3Status.Unit;
-            this.paramCO2Sensor3Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Unit;
+            this.paramCO2Sensor3Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor3Value.Unit;
             this.paramCO2Sensor4Status.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor4Status.Unit;
-            this.paramCO2Sensor4Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Unit;
+            this.paramCO2Sensor4Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor4Value.Unit;
 
         }
 
@@ -138,13 +138,13 @@ namespace VelraLia.DalveTro.View.Devices.Flair
 
             //CO2 sensor information
             this.paramCO2Sensor1Status.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor1Status.Visibility;
-            this.paramCO2Sensor1Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Visibility;
+            this.paramCO2Sensor1Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor1Value.Visibility;
             this.paramCO2Sensor2Status.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Status.Visibility;
             this.paramCO2Sensor2Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Visibility;
             this.paramCO2Sensor3Status.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor3Status.Visibility;
-            this.paramCO2Sensor3Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Visibility;
+            this.paramCO2Sensor3Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor3Value.Visibility;
             this.paramCO2Sensor4Status.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor4Status.Visibility;
-            this.paramCO2Sensor4Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Visibility;
+            this.paramCO2Sensor4Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor4Value.Visibility;
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using VelraLia.TelvaLio;
 using VelraLia.DalveTro;
 using VelraLia.DalveTro.Common;
 using VelraLia.DalveTro.ViewModel.Devices.Flair;
-using VelraLia.DalveTro.View.Common;
 
 namespace VelraLia.DalveTro.View.Devices.Flair
 {

@@ -78,13 +78,13 @@ namespace VelraLia.DalveTro.View.Devices.Mivolia300WH32S
             paramExternalHeaterStatus.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentExtHeaterStatus.Unit;
             paramExternalHeaterPower.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentExtHeaterPower.Unit;
             paramCO2Sensor1Status.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor1Status.Unit;
-            paramCO2Sensor1Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Unit;
+            paramCO2Sensor1Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor1Value.Unit;
             paramCO2Sensor2Status.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Status.Unit;
             paramCO2Sensor2Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Unit;
             paramCO2Sensor3Status.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor3Status.Unit;
-            paramCO2Sensor3Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Unit;
+            paramCO2Sensor3Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor3Value.Unit;
             paramCO2Sensor4Status.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor4Status.Unit;
-            paramCO2Sensor4Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Unit;
+            paramCO2Sensor4Value.ParameterUnit = _viewModel.ModelFlairParameterData.CurrentCO2Sensor4Value.Unit;
         }
         private void SetUIFAttributes()
         {
@@ -97,13 +97,13 @@ namespace VelraLia.DalveTro.View.Devices.Mivolia300WH32S
             paramExternalHeaterStatus.Visibility = _viewModel.ModelFlairParameterData.CurrentExtHeaterStatus.Visibility;
             paramExternalHeaterPower.Visibility = _viewModel.ModelFlairParameterData.CurrentExtHeaterPower.Visibility;
             paramCO2Sensor1Status.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor1Status.Visibility;
-            paramCO2Sensor1Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Visibility;
+            paramCO2Sensor1Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor1Value.Visibility;
             paramCO2Sensor2Status.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Status.Visibility;
             paramCO2Sensor2Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Visibility;
             paramCO2Sensor3Status.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor3Status.Visibility;
-            paramCO2Sensor3Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Visibility;
+            paramCO2Sensor3Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor3Value.Visibility;
             paramCO2Sensor4Status.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor4Status.Visibility;
-            paramCO2Sensor4Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor2Value.Visibility;
+            paramCO2Sensor4Value.Visibility = _viewModel.ModelFlairParameterData.CurrentCO2Sensor4Value.Visibility;
         }
         private void Mivolia300WH32SActualStateSub2View_01_Loaded(object sender, RoutedEventArgs e)
         {

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Threading;
 
 using VelraLia.TelvaLio;
-using VelraLia.TelvaLio.Enumerates;
 using VelraLia.DalveTro.ViewModel.Devices.Sky200;
 
 namespace VelraLia.DalveTro.View.Devices.Sky200

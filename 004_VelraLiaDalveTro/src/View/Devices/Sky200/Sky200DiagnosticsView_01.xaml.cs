@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using VelraLia.TelvaLio;
-using VelraLia.TelvaLio.Enumerates;
 using VelraLia.DalveTro.ViewModel.Devices.Sky200;
 
 namespace VelraLia.DalveTro.View.Devices.Sky200

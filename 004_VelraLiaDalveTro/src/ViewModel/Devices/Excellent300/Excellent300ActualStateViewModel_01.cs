@@ -1,0 +1,42 @@
+using VelraLia.DalveTro.Model.Devices.Excellent300;
+using static VelraLia.DalveTro.Common.ApplianceCommon;
+
+namespace VelraLia.DalveTro.ViewModel.Devices.Excellent300
+{
+    /// <summary>
+    /// View model of the Excellent300ActualStateView_01 actual-state view: the live values of Excellent300ParameterDataModel_01,
+    /// polled while the view is shown (Excellent300 attached, firmware in the model's range)
+    /// </summary>
+    public class Excellent300ActualStateViewModel_01 : BaseViewModel
+    {
+        #region Fields
+
+        private ParameterDataPoller _poller;
+
+        #endregion
+
+        #region Constructor
+
+        /// <summary>
+        /// Joins the model's entries to the bus while the view is the one shown
+        /// </summary>
+        public Excellent300ActualStateViewModel_01()
+        {
+            _poller = ParameterDataPoller.ForActualState(ModelParameterData, Excellent300ParameterDataModel_01.VALID_FIRST_VERSION, Excellent300ParameterDataModel_01.VALID_LAST_VERSION, ApplianceType.Excellent300);
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// The entries the view shows (names, units, live values)
+        /// </summary>
+        public Excellent300ParameterDataModel_01 ModelParameterData
+        {
+            get { return Excellent300ParameterDataModel_01.Instance; }
+        }
+
+        #endregion
+    }
+}

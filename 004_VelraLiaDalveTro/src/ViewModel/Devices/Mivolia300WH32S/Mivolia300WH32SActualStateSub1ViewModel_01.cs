@@ -1,0 +1,96 @@
+using System.Collections.Generic;
+using VelraLia.AlvoRia;
+using VelraLia.DalveTro.Common;
+using VelraLia.DalveTro.Model;
+using VelraLia.DalveTro.Model.Devices.Flair;
+using VelraLia.DalveTro.ViewModel.Devices.Flair;
+
+namespace VelraLia.DalveTro.ViewModel.Devices.Mivolia300WH32S
+{
+    /// <summary>
+    /// View model of Mivolia300WH32SActualStateSub1View_01: the live values of the appliance attached now, polled while the sub view's tab is selected
+    /// </summary>
+    public class Mivolia300WH32SActualStateSub1ViewModel_01 : BaseViewModel
+    {
+        #region Fields
+
+        private ParameterDataPoller _poller;
+
+        #endregion
+
+        #region Constructor
+
+        /// <summary>
+        /// Joins the entries of the sub view to the bus while its tab is the one shown
+        /// </summary>
+        public Mivolia300WH32SActualStateSub1ViewModel_01()
+        {
+            ServicedAppliance.ApplianceAttachEvent += ServicedAppliance_ApplianceAttachEvent;
+            _poller = new ParameterDataPoller(ShownEntries, () => Mivolia300WH32SActualStateViewModel_01.IsSubViewShown(ServToolModel.MivoliaH32SActualStateTabItemType.StateSubView1));
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// The data model of the appliance attached now (names, units, visibility, live values)
+        /// </summary>
+        public FlairBaseParameterDataModel_01 ModelFlairParameterData
+        {
+            get { return FlairActualStateViewModel_01.AttachedParameterData(); }
+        }
+
+        #endregion
+
+        #region Private Methods
+
+        /// <summary>
+        /// The entries the sub view shows
+        /// </summary>
+        private IEnumerable<ParameterData> ShownEntries()
+        {
+            FlairBaseParameterDataModel_01 model = ModelFlairParameterData;
+            return new ParameterData[]
+            {
+                model.CurrentVentilationMode,
+                model.CurrentFlowSwitchPosition,
+                model.CurrentFanControlType,
+                model.CurrentFilterStatus,
+                model.CurrentBypassStatus,
+                model.CurrentBypassSenseLevel,
+                model.CurrentBypassStepPosition,
+                model.CurrentOutsideTemperature,
+                model.CurrentRelativeHumidity,
+                model.CurrentSignalOutput,
+                model.CurrentFrostStatus,
+                model.CurrentHumidityBoostState,
+                model.CurrentWTWActiveFunction,
+                model.CurrentInletFanStatus,
+                model.CurrentSettingInletFlow,
+                model.CurrentInletFlow,
+                model.CurrentInletFanSpeed,
+                model.CurrentInletFanSensorTemperature,
+                model.CurrentInletFanSensorHumidity,
+                model.CurrentInletPressure,
+                model.CurrentExhaustFanStatus,
+                model.CurrentSettingExhaustFlow,
+                model.CurrentExhaustFlow,
+                model.CurrentExhaustFanSpeed,
+                model.CurrentExhaustFanSensorTemperature,
+                model.CurrentExhaustFanSensorHumidity,
+                model.CurrentExhaustPressure
+            };
+        }
+
+        /// <summary>
+        /// Another appliance: the sub view shows the entries of its model
+        /// </summary>
+        private void ServicedAppliance_ApplianceAttachEvent(object sender, ServicedAppliance.ApplianceAttachEventArgs e)
+        {
+            OnPropertyChanged("ModelFlairParameterData");
+        }
+
+        #endregion
+    }
+}
