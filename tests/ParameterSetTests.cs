@@ -17,6 +17,7 @@ namespace VelraLia.Tests
     /// open a Microsoft.Win32 file dialog (WPF, absent under Mono), so the tests take the steps that
     /// follow it: the set's own copy methods and the XmlSerializer on a file of the given path.
     /// </summary>
+    [Collection("Bus")]
     public class ParameterSetTests
     {
         /// <summary>Writes the open set to argPath as WriteParametersToFile does.</summary>

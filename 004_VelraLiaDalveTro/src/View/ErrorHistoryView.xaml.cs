@@ -70,7 +70,7 @@ namespace VelraLia.DalveTro.View
         {
 
             _viewModel.ResetErrorList(FindResource("ResetNotificationDialogTitle").ToString(),
-                FindResource("ResetNotificationDialogDescriptionErrorList").ToString(), (byte)tabControlErrorHistoryItems.SelectedIndex);
+                FindResource("ResetNotificationDialogDescriptionErrorList").ToString(), SelectedSlaveNumber());
 
             // refresh gegevens na reset
             _viewModel.RefreshErrorOverview();
@@ -81,7 +81,7 @@ namespace VelraLia.DalveTro.View
         {
 
             _viewModel.ResetFilterWarning(FindResource("ResetNotificationDialogTitle").ToString(),
-                FindResource("ResetNotificationDialogDescriptionFilter").ToString(), (byte)tabControlErrorHistoryItems.SelectedIndex);
+                FindResource("ResetNotificationDialogDescriptionFilter").ToString(), SelectedSlaveNumber());
 
             // refresh gegevens na reset
             _viewModel.RefreshErrorOverview();
@@ -91,6 +91,14 @@ namespace VelraLia.DalveTro.View
         private void tabControlErrorHistoryItems_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             _viewModel.SlaveTabControlChange(tabControlErrorHistoryItems.SelectedIndex);
+        }
+
+        /// <summary>
+        /// Slave number of the selected tab (0: master, also when there is no tab: 255 would reset all)
+        /// </summary>
+        private byte SelectedSlaveNumber()
+        {
+            return (byte)((tabControlErrorHistoryItems.SelectedIndex < 0) ? 0 : tabControlErrorHistoryItems.SelectedIndex);
         }
 
         private void SetLanguageDictionary()

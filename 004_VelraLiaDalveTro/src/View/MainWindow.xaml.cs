@@ -221,7 +221,7 @@ namespace VelraLia.DalveTro.View
 		{
 			switch (Settings.Default.StartupLanguage)
 			{
-				case InterfaceLanguageType.Nederlands:
+				case InterfaceLanguageType.Dutch:
 					{
 						CultureInfo cultureInfo = new CultureInfo("nl-NL");
 						Thread.CurrentThread.CurrentCulture = cultureInfo;
@@ -731,7 +731,7 @@ namespace VelraLia.DalveTro.View
 			CultureInfo cultureInfo = new CultureInfo("nl-NL");
 			Thread.CurrentThread.CurrentCulture = cultureInfo;
 			InterfaceLanguage.LanguageChanged();
-			Settings.Default.StartupLanguage = InterfaceLanguageType.Nederlands;
+			Settings.Default.StartupLanguage = InterfaceLanguageType.Dutch;
 			Settings.Default.Save();
 		}
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using VelraLia.TelvaLio;
-using VelraLia.TelvaLio.SyratorEBus.Common;
 using VelraLia.DalveTro.ViewModel;
 using VelraLia.DalveTro.Common;
 

@@ -4,9 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using VelraLia.TelvaLio;
-using VelraLia.TelvaLio.SyratorEBus.Common;
-using VelraLia.TelvaLio.SyratorEBus.Common.MicTable;
-using VelraLia.TelvaLio.SyratorEBus.Common.MbusTable;
 
 using VelraLia.DalveTro.ViewModel;
 using VelraLia.DalveTro.Model;

@@ -234,7 +234,7 @@ namespace VelraLia.DalveTro.ViewModel
 
         private void ServicedAppliance_ApplianceAttachEvent(object sender, ServicedAppliance.ApplianceAttachEventArgs e)
         {
-            TabCtrlOnlineItemsEnabled = e.Appliance != ApplianceCommon.ApplianceType.Unknown;
+            TabCtrlOnlineItemsEnabled = e.Appliance != ApplianceCommon.ApplianceType.None;
             if (e.Appliance == ApplianceCommon.ApplianceType.Allure)
             {
                 StopEBusAddressScanner();
@@ -304,7 +304,7 @@ namespace VelraLia.DalveTro.ViewModel
             }
             if (e == null)
             {
-                Application.Current.Dispatcher.BeginInvoke(new UpdateInfoMesssageListCallback(UpdateInfoMesssageList), new object[] { "Invalid identification response received. No e-argument" });
+                PostInfoMessage("Invalid identification response received. No e-argument");
             }
             else if (e.ItemResponseData.Length == 12)
             {
@@ -312,7 +312,7 @@ namespace VelraLia.DalveTro.ViewModel
                 ApplianceCommon.ApplianceType appliance = ApplianceCommon.ConvertApplianceByteToApplianceType(e.ItemResponseData[2], e.ItemResponseData[3]);
                 ApplianceCommon.ExtensionType extension = ApplianceCommon.ConvertControllerTypeByteToExtension(e.ItemResponseData[5]);
                 ApplianceCommon.ControllerGroupType group = ApplianceCommon.ConvertControllerTypeByteToGroup(e.ItemResponseData[5]);
-                if (appliance != ApplianceCommon.ApplianceType.Unknown)
+                if (appliance != ApplianceCommon.ApplianceType.None)
                 {
                     //Appliance recognized, continue with the device ID.
                     _foundAppliance = new ApplianceCommon.ApplianceFullType(appliance, group, extension, "", 0u);
@@ -339,7 +339,7 @@ namespace VelraLia.DalveTro.ViewModel
             }
             if (e == null)
             {
-                Application.Current.Dispatcher.BeginInvoke(new UpdateInfoMesssageListCallback(UpdateInfoMesssageList), new object[] { "Invalid Device ID response received" });
+                PostInfoMessage("Invalid Device ID response received");
             }
             else
             {
@@ -364,7 +364,7 @@ namespace VelraLia.DalveTro.ViewModel
                     _wtwDataItemMng.SendToAddrRequestCommand(WTWDataItem.DataItemType.ReadActualSoftwareVersion, EBusAddressTable.GetSlaveAddressFromSyratorPool(_eBusAddressPoolIndex, 0).Value);
                     return;
                 }
-                Application.Current.Dispatcher.BeginInvoke(new UpdateInfoMesssageListCallback(UpdateInfoMesssageList), new object[] { "Invalid Device ID response length received: " + e.ItemResponseData.Length.ToString() });
+                PostInfoMessage("Invalid Device ID response length received: " + e.ItemResponseData.Length.ToString());
             }
             _eBusAddressPoolIndex++;
             if (_eBusAddressPoolIndex < 8)
@@ -387,11 +387,11 @@ namespace VelraLia.DalveTro.ViewModel
             }
             if (e == null)
             {
-                Application.Current.Dispatcher.BeginInvoke(new UpdateInfoMesssageListCallback(UpdateInfoMesssageList), new object[] { "Invalid SW response received. No e-argument" });
+                PostInfoMessage("Invalid SW response received. No e-argument");
             }
             else if (e.ItemResponseData.Length != 15)
             {
-                Application.Current.Dispatcher.BeginInvoke(new UpdateInfoMesssageListCallback(UpdateInfoMesssageList), new object[] { "Invalid SW response received." });
+                PostInfoMessage("Invalid SW response received.");
             }
             else
             {
@@ -404,7 +404,7 @@ namespace VelraLia.DalveTro.ViewModel
                 }
                 else
                 {
-                    versionDigits = response.WordString.Substring(2, 1);
+                    versionDigits += response.WordString.Substring(2, 1);
                     versionDigits += response.WordString.Substring(4, 2);
                     versionDigits += response.WordString.Substring(7, 2);
                 }
@@ -430,6 +430,14 @@ namespace VelraLia.DalveTro.ViewModel
         private void UpdateInfoMesssageList(string newMessage)
         {
             _modelServTool.InfoMessages.Add(new InfoMessage(newMessage));
+        }
+
+        /// <summary>
+        /// Adds an info message from the eBus read thread (on the UI thread).
+        /// </summary>
+        private void PostInfoMessage(string argMessage)
+        {
+            Application.Current.Dispatcher.BeginInvoke(new UpdateInfoMesssageListCallback(UpdateInfoMesssageList), new object[] { argMessage });
         }
 
         private static void CreateApplianceFoundEvent(ApplianceCommon.ApplianceType argAppliance, ApplianceCommon.ApplianceFullType argFullAppliance)
@@ -551,7 +559,7 @@ namespace VelraLia.DalveTro.ViewModel
         public class ApplianceFoundEventArgs : EventArgs
         {
             #region Public Members
-            public ApplianceCommon.ApplianceType Appliance = ApplianceCommon.ApplianceType.Unknown;
+            public ApplianceCommon.ApplianceType Appliance = ApplianceCommon.ApplianceType.None;
             public ApplianceCommon.ApplianceFullType FullAppliance = null;
             #endregion
             #region CONSTRUCTORS
