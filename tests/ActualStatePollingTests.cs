@@ -11,6 +11,7 @@ using VelraLia.DalveTro.Model;
 using VelraLia.DalveTro.Model.Devices.Flair.Flair300;
 using VelraLia.DalveTro.ViewModel.Devices.Excellent300;
 using VelraLia.DalveTro.ViewModel.Devices.Flair;
+using VelraLia.DalveTro.ViewModel.Devices.Mivolia300WH32S;
 using Xunit;
 using static VelraLia.DalveTro.Common.ApplianceCommon;
 
@@ -39,6 +40,7 @@ namespace VelraLia.Tests
             {
                 ServToolModel.Instance.SelectedOnlineTabItem = ServToolModel.OnlineTabItemType.Offline;
                 ServToolModel.Instance.SelectedFlairActualStateTabItem = ServToolModel.FlairActualStateTabItemType.Offline;
+                ServToolModel.Instance.SelectedMivoliaH32SActualStateTabItem = ServToolModel.MivoliaH32SActualStateTabItemType.Offline;
                 ServicedAppliance.SetAppliance(new ApplianceFullType(ApplianceType.None, ControllerGroupType.None, ExtensionType.None, "", 0));
             });
             FTDI.SlaveAnswer = null;
@@ -168,6 +170,28 @@ namespace VelraLia.Tests
             Assert.True(WaitFor(() => heaters.ModelFlairParameterData.CurrentPreheaterStatus.Value == "2", 15000), "the shown sub view was not polled");
             Thread.Sleep(1000);     // the rest of the turn
             Assert.Equal("----", ventilation.ModelFlairParameterData.CurrentVentilationMode.Value);
+        }
+
+        /// <summary>
+        /// The Mivolia300WH32S view shows the Flair's fourth sub view on its third tab: that tab polls the base module
+        /// entries, not the UIF module ones the Mivolia view leaves out.
+        /// </summary>
+        [Fact]
+        public void MivoliaThirdTabPollsTheBaseModuleEntriesOfTheFourthSubView()
+        {
+            Mivolia300WH32SActualStateSub4ViewModel_01 info = null;
+            _bus.RunOnDispatcher(() =>
+            {
+                info = new Mivolia300WH32SActualStateSub4ViewModel_01();
+                ServToolModel.Instance.SelectedMivoliaH32SActualStateTabItem = ServToolModel.MivoliaH32SActualStateTabItemType.StateSubView3;
+            });
+            FTDI.SlaveAnswer = Appliance(item => (item == 0x83) ? (ushort)1234 : (ushort)0x0007);
+
+            Attach(ApplianceType.Mivolia300WH32SC400, 10101);
+
+            Assert.True(WaitFor(() => info.ModelFlairParameterData.CurrentOperatingTime.Value == "1234", 15000), "the third tab was not polled");
+            Thread.Sleep(1000);     // the rest of the turn
+            Assert.Equal("----", info.ModelFlairParameterData.CurrentSoftwareVersionUIFModule.Value);
         }
     }
 }

@@ -73,5 +73,26 @@ namespace VelraLia.Tests
                 File.Delete(path);
             }
         }
+
+        /// <summary>
+        /// A calibration file whose sub-function has no set here (F02 below firmware 10103) is refused,
+        /// which ReadParametersFromFile turns into its invalid-file message.
+        /// </summary>
+        [Fact]
+        public void FileWithoutCalibrationSetIsRefused()
+        {
+            MultiCalibrateSet set = MultiCalibrateSet.Instance;
+            set.Close(false);
+            Assert.True(set.CreateNew(new ApplianceFullType(ApplianceType.MultiRoomCtrl, ControllerGroupType.Controller, ExtensionType.Basic, "", 10102u), ApplianceSubFunctionType.SubFunction_F01, true));
+            MultiCalibrateSetFile file = new MultiCalibrateSetFile();
+            Call("CopyDataToParameterSetFile", file);
+            set.Close(false);
+            file.SubFunction = ApplianceSubFunctionType.SubFunction_F02;
+            typeof(MultiCalibrateSet).GetField("_calibrateSetFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(set, new MultiCalibrateSetFile());
+
+            TargetInvocationException e = Assert.Throws<TargetInvocationException>(() => Call("CopyDataFromParameterSetFile", file));
+            Assert.IsType<InvalidDataException>(e.InnerException);
+            set.Close(false);
+        }
     }
 }

@@ -119,10 +119,11 @@ namespace VelraLia.Tests
             Assert.Equal(12, e.ItemResponseData.Length);
         }
 
-        [Fact]
-        public void GoingOnlineListsTheAppliancesSeenOnTheBus()
+        /// <summary>
+        /// Once: hands the fixture's bus over to the program's own entry point (ServToolModel.OpenEBus).
+        /// </summary>
+        private void OpenBusByProgram()
         {
-            EBusDeviceManager deviceManager = null;
             ManualResetEvent busOnline = new ManualResetEvent(false);
             EBus.HandleEBusToggleOnline online = (s, e) =>
             {
@@ -156,6 +157,13 @@ namespace VelraLia.Tests
             {
                 EBus.EBusToggleOnlineEvent -= online;
             }
+        }
+
+        [Fact]
+        public void GoingOnlineListsTheAppliancesSeenOnTheBus()
+        {
+            EBusDeviceManager deviceManager = null;
+            OpenBusByProgram();
             _bus.RunOnDispatcher(() =>
             {
                 deviceManager = EBusDeviceManager.Instance;
@@ -182,6 +190,41 @@ namespace VelraLia.Tests
             Assert.Equal(0x03, device.MasterAddress);
             Assert.Equal("16", device.TypeString);
             Assert.Equal(0x02, device.ControllerType);
+        }
+
+        [Fact]
+        public void GoingOfflineClosesTheAdapterAndOnlineAgainAnswers()
+        {
+            OpenBusByProgram();
+            ManualResetEvent stopped = new ManualResetEvent(false);
+            EBus.HandleEBusReadThreadCancelled cancelled = (s, e) => stopped.Set();
+            EBus.EBusReadThreadCancelledEvent += cancelled;
+            try
+            {
+                // Main ▸ Offline: the offline view (tooling mode), then the bus
+                _bus.RunOnDispatcher(() =>
+                {
+                    ServToolModel.Instance.ToolingMode = ServToolModel.ToolingModeType.Offline;
+                    ServToolModel.Instance.CloseEBus();
+                });
+                Assert.True(stopped.WaitOne(5000), "read thread did not stop");
+            }
+            finally
+            {
+                EBus.EBusReadThreadCancelledEvent -= cancelled;
+            }
+            _bus.RunOnDispatcher(() => { });
+            Thread.Sleep(500);      // the workers end
+            Assert.Equal(EBus.EBUS_RETURN_STATUS.CLOSE_DEVICE_FAILED, EBus.CloseDevice());
+
+            // Main ▸ Online again
+            _bus.RunOnDispatcher(() =>
+            {
+                Assert.True(ServToolModel.Instance.OpenEBus());
+                ServToolModel.Instance.ToolingMode = ServToolModel.ToolingModeType.Online;
+            });
+            PlayIdentifyingAppliance();
+            Assert.Equal(SLAVE, ScanSlave().SlaveAddress);
         }
 
         [Fact]

@@ -81,8 +81,9 @@ namespace VelraLia.Tests
         /// SetResourceReference / ResourceKey / AddTabControlItem keys; Dynamic/StaticResource keys in XAML not
         /// defined in a XAML file of the program; the description keys of new ParameterData(...) and
         /// WTWParameterDefinition(...) and the const strings of the *ParameterSet_* classes (PREFIX + "suffix"
-        /// resolved); the literal title/text keys handed to FENRATRADialog.Show* and to the constructors that take
-        /// argTitle/argMessage/argQuestion (only identifiers: other strings are shown as they are).
+        /// resolved); the title/text keys handed to FENRATRADialog.Show* and to the constructors and methods that
+        /// take argTitle/argMessage/argQuestion (only identifiers: other strings are shown as they are); keys handed
+        /// to FindResource or to those calls as string constants.
         /// </summary>
         private static Dictionary<string, SortedSet<string>> ScanUsedKeys()
         {
@@ -130,6 +131,10 @@ namespace VelraLia.Tests
             {
                 constants[m.Groups[1].Value] = m.Groups[2].Value;
             }
+            ILookup<string, string> constantValues = cs.Values.SelectMany(t => Regex.Matches(t, @"const\s+string\s+(\w+)\s*=\s*@?""([^""]*)""\s*;").Cast<Match>())
+                .ToLookup(m => m.Groups[1].Value, m => m.Groups[2].Value);
+            found["lookup"].UnionWith(cs.Values.SelectMany(t => Regex.Matches(t, @"FindResource\(\s*(?:\w+\.)*(\w+)\s*\)").Cast<Match>())
+                .SelectMany(m => constantValues[m.Groups[1].Value]));
             SortedSet<string> setKeys = new SortedSet<string>(StringComparer.Ordinal);
             foreach (KeyValuePair<string, string> file in cs.Where(f => Regex.IsMatch(Path.GetFileName(f.Key), @"ParameterSet_\d+\.cs$")))
             {
@@ -146,15 +151,15 @@ namespace VelraLia.Tests
             found["parameter set"] = setKeys;
             add("parameter set", cs.Values, @"new\s+WTWParameterDefinition\(\s*[^,()]+,\s*@?""([^""]*)""");
 
-            List<string> dialogs = cs.Values.SelectMany(t => Regex.Matches(t, @"public\s+(\w+)\(\s*[Ss]tring\s+arg(?:Title|Message|Question)\b")
+            List<string> dialogs = cs.Values.SelectMany(t => Regex.Matches(t, @"public\s+(?:static\s+)?(?:[\w.<>?]+\s+)?(\w+)\(\s*[Ss]tring\s+arg(?:Title|Message|Question)\b")
                 .Cast<Match>().Select(m => m.Groups[1].Value)).Distinct().ToList();
-            string call = @"(?:FENRATRADialog\.Show\w*|new\s+(?:[\w.]+\.)?(?:" + string.Join("|", dialogs) + @"))"
-                + @"\(\s*@?""([^""]*)""(?:\s*,\s*@?""([^""]*)"")?";
+            string call = @"(?:FENRATRADialog\.Show\w*|(?:new\s+(?:[\w.]+\.)?|\.)(?:" + string.Join("|", dialogs) + @"))"
+                + @"\(\s*(?:@?""([^""]*)""|(\w+))(?:\s*,\s*(?:@?""([^""]*)""|(\w+)))?";
             found["dialog"] = new SortedSet<string>(cs.Values
                 .SelectMany(t => Regex.Matches(t, call).Cast<Match>())
-                .SelectMany(m => new[] { m.Groups[1], m.Groups[2] })
-                .Where(g => g.Success && Identifier.IsMatch(g.Value))
-                .Select(g => g.Value), StringComparer.Ordinal);
+                .SelectMany(m => new[] { m.Groups[1], m.Groups[3] }.Where(g => g.Success).Select(g => g.Value)
+                    .Concat(new[] { m.Groups[2], m.Groups[4] }.Where(g => g.Success).SelectMany(g => constantValues[g.Value])))
+                .Where(k => Identifier.IsMatch(k)), StringComparer.Ordinal);
 
             return found;
         }

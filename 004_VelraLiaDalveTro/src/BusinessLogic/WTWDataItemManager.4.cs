@@ -195,9 +195,9 @@ namespace VelraLia.DalveTro.BusinessLogic
                                     _requestCommandPending = false;     // Sending was not allowed within the wait: the item stays pending for the next pass
                                     continue;
                                 }
+                                dataItem.CommandPending = false;    // Before sending: the answer's handler may request the item again
                                 EBus.SendCommand(command);
                             }
-                            dataItem.CommandPending = false;
                         }
                     }
                 }

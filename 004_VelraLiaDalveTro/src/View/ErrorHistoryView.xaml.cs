@@ -69,8 +69,7 @@ namespace VelraLia.DalveTro.View
         private void btnResetErrorList_Click(object sender, RoutedEventArgs e)
         {
 
-            _viewModel.ResetErrorList(FindResource("ResetNotificationDialogTitle").ToString(),
-                FindResource("ResetNotificationDialogDescriptionErrorList").ToString(), SelectedSlaveNumber());
+            _viewModel.ResetErrorList("ResetNotificationDialogTitle", "ResetNotificationDialogDescriptionErrorList", SelectedSlaveNumber());
 
             // refresh gegevens na reset
             _viewModel.RefreshErrorOverview();
@@ -80,8 +79,7 @@ namespace VelraLia.DalveTro.View
         private void btnResetFilterWarning_Click(object sender, RoutedEventArgs e)
         {
 
-            _viewModel.ResetFilterWarning(FindResource("ResetNotificationDialogTitle").ToString(),
-                FindResource("ResetNotificationDialogDescriptionFilter").ToString(), SelectedSlaveNumber());
+            _viewModel.ResetFilterWarning("ResetNotificationDialogTitle", "ResetNotificationDialogDescriptionFilter", SelectedSlaveNumber());
 
             // refresh gegevens na reset
             _viewModel.RefreshErrorOverview();

@@ -711,8 +711,12 @@ namespace VelraLia.DalveTro.Model.CalibrateSet
             _mrcFunction = _calibrateSetFile.SubFunction;
 
             // Passes argSetFactoryValues as true, the same flag that CreateNew uses to mark a set
-            // as file-bound.
-            CreateNewCalibrateSet(argSource.Appliance, argSource.ApplianceExtension,argSource.SubFunction, argSource.ApplianceVersion, true);
+            // as file-bound. A file of an appliance, function or version without a set is refused:
+            // the exception ends in the invalid-file dialog of ReadParametersFromFile.
+            if (false == CreateNewCalibrateSet(argSource.Appliance, argSource.ApplianceExtension,argSource.SubFunction, argSource.ApplianceVersion, true))
+            {
+                throw new InvalidDataException("No calibration set for the appliance, function and version of this file.");
+            }
 
             //move data to header file 
             _calibrateSetFileHeader.Description = argSource.Description;

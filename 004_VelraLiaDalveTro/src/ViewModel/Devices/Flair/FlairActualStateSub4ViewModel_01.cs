@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using VelraLia.AlvoRia;
 using VelraLia.DalveTro.Common;
@@ -23,9 +24,17 @@ namespace VelraLia.DalveTro.ViewModel.Devices.Flair
         /// Joins the entries of the sub view to the bus while its tab is the one shown
         /// </summary>
         public FlairActualStateSub4ViewModel_01()
+            : this(() => FlairActualStateViewModel_01.IsSubViewShown(ServToolModel.FlairActualStateTabItemType.StateSubView4))
+        {
+        }
+
+        /// <summary>
+        /// Joins the entries of the sub view to the bus while argIsShown is true (the sub view in another tab host)
+        /// </summary>
+        protected FlairActualStateSub4ViewModel_01(Func<bool> argIsShown)
         {
             ServicedAppliance.ApplianceAttachEvent += ServicedAppliance_ApplianceAttachEvent;
-            _poller = new ParameterDataPoller(ShownEntries, () => FlairActualStateViewModel_01.IsSubViewShown(ServToolModel.FlairActualStateTabItemType.StateSubView4));
+            _poller = new ParameterDataPoller(ShownEntries, argIsShown);
         }
 
         #endregion
@@ -47,7 +56,7 @@ namespace VelraLia.DalveTro.ViewModel.Devices.Flair
         /// <summary>
         /// The entries the sub view shows
         /// </summary>
-        private IEnumerable<ParameterData> ShownEntries()
+        protected virtual IEnumerable<ParameterData> ShownEntries()
         {
             FlairBaseParameterDataModel_01 model = ModelFlairParameterData;
             return new ParameterData[]

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
 using VelraLia.AlvoRia;
-using VelraLia.DalveTro.Common;
 using VelraLia.DalveTro.Model;
 using VelraLia.DalveTro.Model.Devices.Flair;
 using VelraLia.DalveTro.ViewModel.Devices.Flair;
@@ -8,87 +8,39 @@ using VelraLia.DalveTro.ViewModel.Devices.Flair;
 namespace VelraLia.DalveTro.ViewModel.Devices.Mivolia300WH32S
 {
     /// <summary>
-    /// View model of Mivolia300WH32SActualStateSub1View_01: the live values of the appliance attached now, polled while the sub view's tab is selected
+    /// View model of Mivolia300WH32SActualStateSub1View_01: the live values of FlairActualStateSub1ViewModel_01, polled
+    /// while the sub view's tab of the Mivolia300WH32S actual-state view is selected
     /// </summary>
-    public class Mivolia300WH32SActualStateSub1ViewModel_01 : BaseViewModel
+    public class Mivolia300WH32SActualStateSub1ViewModel_01 : FlairActualStateSub1ViewModel_01
     {
-        #region Fields
-
-        private ParameterDataPoller _poller;
-
-        #endregion
-
         #region Constructor
 
         /// <summary>
         /// Joins the entries of the sub view to the bus while its tab is the one shown
         /// </summary>
         public Mivolia300WH32SActualStateSub1ViewModel_01()
+            : base(() => Mivolia300WH32SActualStateViewModel_01.IsSubViewShown(ServToolModel.MivoliaH32SActualStateTabItemType.StateSubView1))
         {
-            ServicedAppliance.ApplianceAttachEvent += ServicedAppliance_ApplianceAttachEvent;
-            _poller = new ParameterDataPoller(ShownEntries, () => Mivolia300WH32SActualStateViewModel_01.IsSubViewShown(ServToolModel.MivoliaH32SActualStateTabItemType.StateSubView1));
         }
 
         #endregion
 
-        #region Properties
+        #region Protected Methods
 
         /// <summary>
-        /// The data model of the appliance attached now (names, units, visibility, live values)
+        /// The entries the sub view shows: those of the Flair sub view but the local UIF switch, the inside and extension temperatures and the fan PWMs
         /// </summary>
-        public FlairBaseParameterDataModel_01 ModelFlairParameterData
-        {
-            get { return FlairActualStateViewModel_01.AttachedParameterData(); }
-        }
-
-        #endregion
-
-        #region Private Methods
-
-        /// <summary>
-        /// The entries the sub view shows
-        /// </summary>
-        private IEnumerable<ParameterData> ShownEntries()
+        protected override IEnumerable<ParameterData> ShownEntries()
         {
             FlairBaseParameterDataModel_01 model = ModelFlairParameterData;
-            return new ParameterData[]
+            return base.ShownEntries().Except(new ParameterData[]
             {
-                model.CurrentVentilationMode,
-                model.CurrentFlowSwitchPosition,
-                model.CurrentFanControlType,
-                model.CurrentFilterStatus,
-                model.CurrentBypassStatus,
-                model.CurrentBypassSenseLevel,
-                model.CurrentBypassStepPosition,
-                model.CurrentOutsideTemperature,
-                model.CurrentRelativeHumidity,
-                model.CurrentSignalOutput,
-                model.CurrentFrostStatus,
-                model.CurrentHumidityBoostState,
-                model.CurrentWTWActiveFunction,
-                model.CurrentInletFanStatus,
-                model.CurrentSettingInletFlow,
-                model.CurrentInletFlow,
-                model.CurrentInletFanSpeed,
-                model.CurrentInletFanSensorTemperature,
-                model.CurrentInletFanSensorHumidity,
-                model.CurrentInletPressure,
-                model.CurrentExhaustFanStatus,
-                model.CurrentSettingExhaustFlow,
-                model.CurrentExhaustFlow,
-                model.CurrentExhaustFanSpeed,
-                model.CurrentExhaustFanSensorTemperature,
-                model.CurrentExhaustFanSensorHumidity,
-                model.CurrentExhaustPressure
-            };
-        }
-
-        /// <summary>
-        /// Another appliance: the sub view shows the entries of its model
-        /// </summary>
-        private void ServicedAppliance_ApplianceAttachEvent(object sender, ServicedAppliance.ApplianceAttachEventArgs e)
-        {
-            OnPropertyChanged("ModelFlairParameterData");
+                model.CurrentLocalUIFSwitchPosition,
+                model.CurrentInsideTemperature,
+                model.CurrentExtTemperature,
+                model.CurrentInletPwm,
+                model.CurrentExhaustPwm
+            });
         }
 
         #endregion

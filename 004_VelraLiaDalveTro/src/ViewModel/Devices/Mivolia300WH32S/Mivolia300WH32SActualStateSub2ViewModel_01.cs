@@ -1,83 +1,22 @@
-using System.Collections.Generic;
-using VelraLia.AlvoRia;
-using VelraLia.DalveTro.Common;
 using VelraLia.DalveTro.Model;
-using VelraLia.DalveTro.Model.Devices.Flair;
 using VelraLia.DalveTro.ViewModel.Devices.Flair;
 
 namespace VelraLia.DalveTro.ViewModel.Devices.Mivolia300WH32S
 {
     /// <summary>
-    /// View model of Mivolia300WH32SActualStateSub2View_01: the live values of the appliance attached now, polled while the sub view's tab is selected
+    /// View model of Mivolia300WH32SActualStateSub2View_01: the live values of FlairActualStateSub2ViewModel_01, polled
+    /// while the sub view's tab of the Mivolia300WH32S actual-state view is selected
     /// </summary>
-    public class Mivolia300WH32SActualStateSub2ViewModel_01 : BaseViewModel
+    public class Mivolia300WH32SActualStateSub2ViewModel_01 : FlairActualStateSub2ViewModel_01
     {
-        #region Fields
-
-        private ParameterDataPoller _poller;
-
-        #endregion
-
         #region Constructor
 
         /// <summary>
         /// Joins the entries of the sub view to the bus while its tab is the one shown
         /// </summary>
         public Mivolia300WH32SActualStateSub2ViewModel_01()
+            : base(() => Mivolia300WH32SActualStateViewModel_01.IsSubViewShown(ServToolModel.MivoliaH32SActualStateTabItemType.StateSubView2))
         {
-            ServicedAppliance.ApplianceAttachEvent += ServicedAppliance_ApplianceAttachEvent;
-            _poller = new ParameterDataPoller(ShownEntries, () => Mivolia300WH32SActualStateViewModel_01.IsSubViewShown(ServToolModel.MivoliaH32SActualStateTabItemType.StateSubView2));
-        }
-
-        #endregion
-
-        #region Properties
-
-        /// <summary>
-        /// The data model of the appliance attached now (names, units, visibility, live values)
-        /// </summary>
-        public FlairBaseParameterDataModel_01 ModelFlairParameterData
-        {
-            get { return FlairActualStateViewModel_01.AttachedParameterData(); }
-        }
-
-        #endregion
-
-        #region Private Methods
-
-        /// <summary>
-        /// The entries the sub view shows
-        /// </summary>
-        private IEnumerable<ParameterData> ShownEntries()
-        {
-            FlairBaseParameterDataModel_01 model = ModelFlairParameterData;
-            return new ParameterData[]
-            {
-                model.CurrentFrostStatus,
-                model.CurrentOutsideTemperature,
-                model.CurrentPreheaterStatus,
-                model.CurrentPreheaterPower,
-                model.CurrentFanFrostReduction,
-                model.CurrentInletFlow,
-                model.CurrentExtHeaterStatus,
-                model.CurrentExtHeaterPower,
-                model.CurrentCO2Sensor1Status,
-                model.CurrentCO2Sensor1Value,
-                model.CurrentCO2Sensor2Status,
-                model.CurrentCO2Sensor2Value,
-                model.CurrentCO2Sensor3Status,
-                model.CurrentCO2Sensor3Value,
-                model.CurrentCO2Sensor4Status,
-                model.CurrentCO2Sensor4Value
-            };
-        }
-
-        /// <summary>
-        /// Another appliance: the sub view shows the entries of its model
-        /// </summary>
-        private void ServicedAppliance_ApplianceAttachEvent(object sender, ServicedAppliance.ApplianceAttachEventArgs e)
-        {
-            OnPropertyChanged("ModelFlairParameterData");
         }
 
         #endregion

@@ -1525,7 +1525,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
         {
             txtbFlowPresetWTW.Text = string.Format("{0,3:0}", _flowSetpointWTW[_currentCalibrateStep]);
             txtbHallwayFlowValue.Text = string.Format("{0,3:0}", _hallwayFlowSetpointEdit);
-            txtbHallwayValueStored.Text = string.Format("{0,3:0}", _hallwayFlowSetpointEdit);
+            txtbHallwayValueStored.Text = string.Format("{0,3:0}", _flowSetpointHallway);
         }
 
         #endregion
@@ -1768,7 +1768,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
             if (applType != null)
             {
                 // create a new file overwrites existing file
-                if (_modelMultiCalibrateSet.CreateNew(applType,   VelraLia.DalveTro.Common.ApplianceCommon.ApplianceSubFunctionType.SubFunction_F02, true))
+                if (_modelMultiCalibrateSet.CreateNew(applType,   VelraLia.DalveTro.Common.ApplianceCommon.ApplianceSubFunctionType.SubFunction_F01, true))
                 {
                     modelOpened = true;
                 }
@@ -1818,7 +1818,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
                     if (_modelMultiCalibrateSet.CurrentAppliance.Appliance != VelraLia.DalveTro.Common.ServicedAppliance.FullCurrent.Appliance ||
                         _modelMultiCalibrateSet.CurrentAppliance.ApplianceExtension != VelraLia.DalveTro.Common.ServicedAppliance.FullCurrent.ApplianceExtension ||
                         _modelMultiCalibrateSet.CurrentAppliance.ApplianceGroup != VelraLia.DalveTro.Common.ServicedAppliance.FullCurrent.ApplianceGroup||
-                        _modelMultiCalibrateSet.MRCFunction != VelraLia.DalveTro.Common.ApplianceCommon.ApplianceSubFunctionType.SubFunction_F02)
+                        _modelMultiCalibrateSet.MRCFunction != VelraLia.DalveTro.Common.ApplianceCommon.ApplianceSubFunctionType.SubFunction_F01)
                     {
                         _modelMultiCalibrateSet.Close(false);
                         activeFileValid = false;
