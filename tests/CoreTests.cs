@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -213,6 +214,7 @@ namespace VelraLia.Tests
             {
                 EBus.EBusReadThreadCancelledEvent -= cancelled;
             }
+            Assert.Equal("Offline", ServToolModel.Instance.BusLightState);
             _bus.RunOnDispatcher(() => { });
             Thread.Sleep(500);      // the workers end
             Assert.Equal(EBus.EBUS_RETURN_STATUS.CLOSE_DEVICE_FAILED, EBus.CloseDevice());
@@ -225,6 +227,51 @@ namespace VelraLia.Tests
             });
             PlayIdentifyingAppliance();
             Assert.Equal(SLAVE, ScanSlave().SlaveAddress);
+        }
+
+        [Fact]
+        public void HeartBeatSetsTheBusLightAndWithDebugOnTheDebugValues()
+        {
+            Dictionary<string, string> lightOfHeartBeat = new Dictionary<string, string>
+            {
+                { "NoSignal", "OnlineNoSync" }, { "SyncDetected", "OnlineSync" }, { "DataDetected", "OnlineData" }, { "ErrorsDetected", "OnlineDataBad" }
+            };
+            OpenBusByProgram();
+            List<int> debugValues = new List<int>();
+            string lightState = null, heartBeat = null, shownLight = null;
+            ManualResetEvent ticked = new ManualResetEvent(false);
+            ServToolModel.HandleBusLightStateChanged light = (s, e) => shownLight = e.BusLightState;
+            ServToolModel.HandleDebugValueChanged debug = (s, e) =>
+            {
+                debugValues.Add(e.debugValueNumber);
+                if (e.debugValueNumber == 3)
+                {
+                    ticked.Set();
+                }
+            };
+            ServToolModel.BusLightStateChangedEvent += light;
+            ServToolModel.DebugValueEvent += debug;
+            try
+            {
+                // Help ▸ Debug eBus
+                _bus.RunOnDispatcher(() => ServToolModel.Instance.DebugMessagesOn = true);
+                Assert.True(ticked.WaitOne(5000), "no heartbeat tick with debug on");
+                _bus.RunOnDispatcher(() =>
+                {
+                    lightState = ServToolModel.Instance.BusLightState;
+                    heartBeat = ServToolModel.Instance.InfoMessages.Last().Message;
+                    ServToolModel.Instance.DebugMessagesOn = false;
+                });
+            }
+            finally
+            {
+                ServToolModel.BusLightStateChangedEvent -= light;
+                ServToolModel.DebugValueEvent -= debug;
+            }
+            Assert.Equal(new[] { 1, 2, 3 }, debugValues.Take(3));
+            Assert.Equal(lightOfHeartBeat[heartBeat], lightState);
+            Assert.Equal(lightState, shownLight);
+            Assert.Contains(lightState, new[] { "OnlineSync", "OnlineData" });
         }
 
         [Fact]

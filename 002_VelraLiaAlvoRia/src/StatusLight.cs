@@ -1,7 +1,7 @@
 /*
  * Shows a round light filled with a two-stop radial gradient, and declares five connection states
  * in a BlinkStates group in XAML. LightState holds a string that callers can set or bind; its
- * default is "Stopped".
+ * default is "Stopped". Whenever it changes, the light goes to the visual state of that name.
  */
 using System.Windows;
 using System.Windows.Controls;
@@ -21,7 +21,15 @@ namespace VelraLia.AlvoRia
         /// Light state property
         /// </summary>
         public static readonly DependencyProperty StatusLightLightStateProperty =
-            DependencyProperty.Register("LightState", typeof(string), typeof(StatusLight), new FrameworkPropertyMetadata((string)("Stopped")));
+            DependencyProperty.Register("LightState", typeof(string), typeof(StatusLight), new FrameworkPropertyMetadata((string)("Stopped"), OnLightStateChanged));
+
+        /// <summary>
+        /// Goes to the visual state named by the new light state.
+        /// </summary>
+        private static void OnLightStateChanged(DependencyObject argLight, DependencyPropertyChangedEventArgs e)
+        {
+            VisualStateManager.GoToState((StatusLight)argLight, (string)e.NewValue, true);
+        }
 
         /// <summary>
         /// Backed by StatusLightLightStateProperty under this same name, so styles and bindings in

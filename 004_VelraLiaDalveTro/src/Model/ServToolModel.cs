@@ -219,6 +219,7 @@ namespace VelraLia.DalveTro.Model
             {
                 _eBusOpen = false;
                 _eBusHeartBeatTimer.Stop();
+                BusLightState = BUS_LIGHT_STATE_OFFLINE;
                 EBusMessageDecoder.Instance.StopMessageDecoder();
                 EBus.EBusReadThreadCancelledEvent += HandleEBusReadThreadCancelled;
                 if (EBus.StopReadingThread() != EBus.EBUS_RETURN_STATUS.OK)
@@ -229,9 +230,21 @@ namespace VelraLia.DalveTro.Model
             }
         }
 
+        /// <summary>
+        /// Shows the heartbeat's result on the bus light and, while the debug messages are on, the read and
+        /// write locations of EBus in DebugValue1 to 3 and the result in the info list.
+        /// </summary>
         private void HandleEBusHeartBeatTimer_Tick(object sender, EventArgs e)
         {
-            EBus.EBusHeartBeatCheck();
+            EBus.EBusHeartBeatType heartBeat = EBus.EBusHeartBeatCheck();
+            BusLightState = BUS_LIGHT_STATES[(int)heartBeat];
+            if (DebugMessagesOn)
+            {
+                DebugValue1 = EBus.DEBUGReadThreadLocation;
+                DebugValue2 = EBus.DEBUGWriteLocation;
+                DebugValue3 = EBus.DEBUGErrorReadThread;
+                DebugMessage(heartBeat.ToString());
+            }
         }
 
         private void HandleEBusReadThreadCancelled(object sender, EBus.EBusReadThreadCancelledEventArgs e)
@@ -240,6 +253,60 @@ namespace VelraLia.DalveTro.Model
             EBus.CloseDevice();
         }
 
+        #endregion
+
+        #region BusLightState
+
+        /// <summary>
+        /// The visual states of the bus light (AlvoRia's StatusLight): Offline while the eBus is closed, else the
+        /// one of the last heartbeat check, in the order of EBus.EBusHeartBeatType.
+        /// </summary>
+        private const string BUS_LIGHT_STATE_OFFLINE = "Offline";
+        private static readonly string[] BUS_LIGHT_STATES = { "OnlineNoSync", "OnlineSync", "OnlineData", "OnlineDataBad" };
+
+        private string _busLightState = BUS_LIGHT_STATE_OFFLINE;
+
+        /// <summary>
+        /// EventArgs to transport the new bus light state through an event
+        /// </summary>
+        public class BusLightStateChangedEventArgs : EventArgs
+        {
+            public string BusLightState;
+
+            public BusLightStateChangedEventArgs(string argBusLightState)
+            {
+                BusLightState = argBusLightState;
+            }
+        }
+
+        /// <summary>
+        /// Location where to register the HandleBusLightStateChanged delegate
+        /// </summary>
+        public delegate void HandleBusLightStateChanged(object sender, BusLightStateChangedEventArgs e);
+
+        /// <summary>
+        /// Event that the bus light state was set
+        /// </summary>
+        public static event HandleBusLightStateChanged BusLightStateChangedEvent;
+
+        /// <summary>
+        /// The state the bus light shows; every assignment raises BusLightStateChangedEvent.
+        /// </summary>
+        public string BusLightState
+        {
+            get
+            {
+                return _busLightState;
+            }
+            private set
+            {
+                _busLightState = value;
+                if (BusLightStateChangedEvent != null)
+                {
+                    BusLightStateChangedEvent(null, new BusLightStateChangedEventArgs(value));
+                }
+            }
+        }
         #endregion
 
         #region OfflineTabItem

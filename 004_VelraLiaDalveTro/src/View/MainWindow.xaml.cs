@@ -68,6 +68,9 @@ namespace VelraLia.DalveTro.View
 			_contentImage = new Image();
 
 			ServicedAppliance.ApplianceAttachEvent += new ServicedAppliance.HandleApplianceAttach(ServicedAppliance_ApplianceAttachEvent);
+			ServicedAppliance.ApplianceDetachEvent += new ServicedAppliance.HandleApplianceDetach(ServicedAppliance_ApplianceDetachEvent);
+			ServToolModel.BusLightStateChangedEvent += new ServToolModel.HandleBusLightStateChanged(ServToolModel_BusLightStateChangedEvent);
+			ServToolModel.DebugValueEvent += new ServToolModel.HandleDebugValueChanged(ServToolModel_DebugValueEvent);
 			OnlineOperationViewModel.ApplianceFoundEvent += new OnlineOperationViewModel.HandleApplianceFound(OnlineOperationViewModel_ApplianceFoundEvent);
 		}
 
@@ -88,8 +91,27 @@ namespace VelraLia.DalveTro.View
 			}
 		}
 
+		void ServicedAppliance_ApplianceDetachEvent(object sender, ServicedAppliance.ApplianceDetachEventArgs e)
+		{
+			txtbSelectedDevice.Text = String.Empty;
+		}
+
+		void ServToolModel_BusLightStateChangedEvent(object sender, ServToolModel.BusLightStateChangedEventArgs e)
+		{
+			statusLight1.LightState = e.BusLightState;
+		}
+
+		void ServToolModel_DebugValueEvent(object sender, ServToolModel.DebugValueEventArgs e)
+		{
+			ServToolModel model = ServToolModel.Instance;
+			int[] values = { model.DebugValue1, model.DebugValue2, model.DebugValue3, model.DebugValue4 };
+			TextBlock[] textBlocks = { txtbDebugValue1, txtbDebugValue2, txtbDebugValue3, txtbDebugValue4 };
+			textBlocks[e.debugValueNumber - 1].Text = values[e.debugValueNumber - 1].ToString();
+		}
+
 		void ServicedAppliance_ApplianceAttachEvent(object sender, ServicedAppliance.ApplianceAttachEventArgs e)
 		{
+			txtbSelectedDevice.Text = e.Appliance.ToString() + " " + e.FullAppliance.SoftwareVersionString;
             if (ServicedAppliance.CurrentAppliance == ApplianceCommon.ApplianceType.Allure)
 			{
 				_viewModel.BlockAutoSelect = true;
@@ -455,6 +477,7 @@ namespace VelraLia.DalveTro.View
 			dataGridInfoMessages.DataContext = _viewModel.InfoMessageList;
 			_viewModel.InfoMessageList.CollectionChanged += new NotifyCollectionChangedEventHandler(InfoMessageList_CollectionChanged);
 			_viewModel.MainViewChangeEvent += new MainWindowViewModel.HandleMainViewChange(ViewChangeEventHandler);
+			statusLight1.LightState = ServToolModel.Instance.BusLightState;
 			//set up main view
 			_viewModel.RefreshMainView();
 			_viewModel.MainWindowLoaded = true;
@@ -582,6 +605,7 @@ namespace VelraLia.DalveTro.View
 					}
 					break;
 			}
+			txtbToolingMode.Text = _viewModel.ToolingMode.ToString();
 		}
 
 		void InfoMessageList_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
