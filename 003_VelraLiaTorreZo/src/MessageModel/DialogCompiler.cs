@@ -311,7 +311,10 @@ namespace VelraLia.TorreZo.MessageModel
                                     switch (_typeOfDialog)
                                     {
                                         case DialogType.Broadcast:
+                                            _dataBufferLength = _dataBufferIndex;
+                                            _dataRawBufferLength = _dataRawBufferIndex;
                                             _compileStep = CompileStepType.MessageIsComplete;
+                                            result = CompileResultType.MsgComplete;
                                             break;
                                         case DialogType.MasterMaster:
                                             _compileStep = CompileStepType.WaitForMasterAck;
@@ -415,7 +418,10 @@ namespace VelraLia.TorreZo.MessageModel
                                 }
                                 else
                                 {
+                                    _dataBufferLength = _dataBufferIndex;
+                                    _dataRawBufferLength = _dataRawBufferIndex;
                                     _compileStep = CompileStepType.MessageIsComplete;
+                                    result = CompileResultType.MsgComplete;
                                 }
                                 break;
                             #endregion
