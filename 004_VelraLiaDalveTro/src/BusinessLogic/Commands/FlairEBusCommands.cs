@@ -271,8 +271,8 @@ namespace VelraLia.DalveTro.BusinessLogic.Commands
         public static CommandEBus CmdWriteParameterSyratorBusSpeed = new CommandEBus( "40800381FFFF", 0x02, 0x04 );
         public static CommandEBus CmdWriteParameterSyratorBusParity = new CommandEBus( "40800382FFFF", 0x02, 0x04 );
         public static CommandEBus CmdWriteParameterSyratorBusAddress = new CommandEBus( "40800383FFFF", 0x02, 0x04 );
-        public static CommandEBus CmdWriteParameterInternalRhSensorLowLevel = new CommandEBus( "40800391FFFF", 0x00, 0x04 );
-        public static CommandEBus CmdWriteParameterInternalRhSensorHighLevel = new CommandEBus( "40800392FFFF", 0x00, 0x04 );
+        public static CommandEBus CmdWriteParameterInternalRhSensorLowLevel = new CommandEBus( "40800391FFFF", 0x02, 0x04 );
+        public static CommandEBus CmdWriteParameterInternalRhSensorHighLevel = new CommandEBus( "40800392FFFF", 0x02, 0x04 );
         public static CommandEBus CmdWriteParameterLanguage = new CommandEBus( "408003A0FFFF", 0x02, 0x04 );
         public static CommandEBus CmdWriteParameterDateFormat = new CommandEBus( "408003A1FFFF", 0x02, 0x04 );
         public static CommandEBus CmdWriteParameterTimeNotation = new CommandEBus( "408003A2FFFF", 0x02, 0x04 );
