@@ -3,7 +3,7 @@
  * check messages on a background worker. EBusDataChangeEventHandler appends incoming fragments.
  * When a fragment is flagged as starting a new message, it queues the text gathered so far and
  * signals the message-complete event. The worker waits on that event and on the abort event, and
- * each message-complete wake dequeues one message and passes it to VerifyMessageFound of every
+ * each message-complete wake dequeues every queued message and passes each to VerifyMessageFound of every
  * registered check message. StartMessageDecoder subscribes to EBus data and starts the worker;
  * StopMessageDecoder unsubscribes, requests cancellation and wakes the worker through the abort
  * event.
@@ -162,11 +162,25 @@ namespace VelraLia.DalveTro.BusinessLogic
                         throw new WaitHandleAbortException();
                     }
 
-                    // Each wake dequeues exactly one message.
-                    string message = _messagesForDecode.Dequeue();
-                    foreach (EBusCheckMessage checkMessage in _checkMessageList)
+                    // Each wake dequeues every queued message, since several signals can coalesce into one wake.
+                    while (true)
                     {
-                        checkMessage.VerifyMessageFound(message);
+                        string message;
+                        lock (_messagesForDecode)
+                        {
+                            if (_messagesForDecode.Count == 0)
+                                break;
+                            message = _messagesForDecode.Dequeue();
+                        }
+                        EBusCheckMessage[] checkMessages;
+                        lock (_checkMessageList)
+                        {
+                            checkMessages = _checkMessageList.ToArray();
+                        }
+                        foreach (EBusCheckMessage checkMessage in checkMessages)
+                        {
+                            checkMessage.VerifyMessageFound(message);
+                        }
                     }
                 }
                 catch (Exception)
@@ -205,7 +219,10 @@ namespace VelraLia.DalveTro.BusinessLogic
                     if (_readMessage.Length > 0)
                     {
                         // finish old message first
-                        _messagesForDecode.Enqueue(_readMessage.ToString());
+                        lock (_messagesForDecode)
+                        {
+                            _messagesForDecode.Enqueue(_readMessage.ToString());
+                        }
                         _readMessage.Clear();
                         // Set message complete event.
                         MsgDecoderSync.waitForMessageComplete[MsgDecoderSync.MESSAGE_COMPLETE_EVENT].Set();
@@ -229,7 +246,10 @@ namespace VelraLia.DalveTro.BusinessLogic
         {
             if (argCheckMessage != null)
             {
-                _checkMessageList.Add(argCheckMessage);
+                lock (_checkMessageList)
+                {
+                    _checkMessageList.Add(argCheckMessage);
+                }
                 argCheckMessage.MessageDetectedEvent += argHandler;
             }
         }
@@ -242,7 +262,10 @@ namespace VelraLia.DalveTro.BusinessLogic
             if (argCheckMessage != null)
             {
                 argCheckMessage.MessageDetectedEvent -= argHandler;
-                _checkMessageList.Remove(argCheckMessage);
+                lock (_checkMessageList)
+                {
+                    _checkMessageList.Remove(argCheckMessage);
+                }
             }
         }
         #endregion
