@@ -510,25 +510,25 @@ namespace VelraLia.DalveTro.BusinessLogic
 
         public const string CmdWriteParameterPPMThresholdUnit01 = "408003A1FFFF";
 
-        public const string CmdReadParameterPPMThresholdUnit02 = "405001A1";
+        public const string CmdReadParameterPPMThresholdUnit02 = "405001A2";
 
-        public const string CmdWriteParameterPPMThresholdUnit02 = "408003A1FFFF";
+        public const string CmdWriteParameterPPMThresholdUnit02 = "408003A2FFFF";
 
-        public const string CmdReadParameterPPMThresholdUnit03 = "405001A1";
+        public const string CmdReadParameterPPMThresholdUnit03 = "405001A3";
 
-        public const string CmdWriteParameterPPMThresholdUnit03 = "408003A1FFFF";
+        public const string CmdWriteParameterPPMThresholdUnit03 = "408003A3FFFF";
 
-        public const string CmdReadParameterPPMThresholdUnit04 = "405001A1";
+        public const string CmdReadParameterPPMThresholdUnit04 = "405001A4";
 
-        public const string CmdWriteParameterPPMThresholdUnit04 = "408003A1FFFF";
+        public const string CmdWriteParameterPPMThresholdUnit04 = "408003A4FFFF";
 
-        public const string CmdReadParameterPPMThresholdUnit05 = "405001A1";
+        public const string CmdReadParameterPPMThresholdUnit05 = "405001A5";
 
-        public const string CmdWriteParameterPPMThresholdUnit05 = "408003A1FFFF";
+        public const string CmdWriteParameterPPMThresholdUnit05 = "408003A5FFFF";
 
-        public const string CmdReadParameterPPMThresholdUnit06 = "405001A1";
+        public const string CmdReadParameterPPMThresholdUnit06 = "405001A6";
 
-        public const string CmdWriteParameterPPMThresholdUnit06 = "408003A1FFFF";
+        public const string CmdWriteParameterPPMThresholdUnit06 = "408003A6FFFF";
 
         public const string CmdReadParameterBathroomStartDelay = "405001AB";
 
