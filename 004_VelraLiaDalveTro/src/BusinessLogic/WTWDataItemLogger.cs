@@ -38,6 +38,7 @@ namespace VelraLia.DalveTro.BusinessLogic
             private WTWDataItem.DataItemType _dataItem;
             private string _name;
             private bool _active;
+            private bool _registered;
             private string _data;
             /// <summary>
             /// The same stored delegate is passed to both RegisterItemForLog and
@@ -72,15 +73,20 @@ namespace VelraLia.DalveTro.BusinessLogic
             }
 
             /// <summary>
-            /// Written by SetActiveLogItem. The header, RegisterLogItems, every tick and
-            /// UnregisterLogItems each read this flag at their own moment, so leaving it unchanged
-            /// while a file is open keeps columns, registrations, row values and unregistrations
-            /// the same set.
+            /// Written by SetActiveLogItem. The header and RegisterLogItems read this flag when a
+            /// file is created; ticks and UnregisterLogItems read Registered, so a change while a
+            /// file is open takes effect at the next CreateLogFile.
             /// </summary>
             public bool Active
             {
                 get { return _active; }
                 set { _active = value; }
+            }
+
+            public bool Registered
+            {
+                get { return _registered; }
+                set { _registered = value; }
             }
 
             /// <summary>
@@ -550,22 +556,23 @@ namespace VelraLia.DalveTro.BusinessLogic
         {
             foreach (LogInfoRecord logInfo in _WTWLogDataItems)
             {
-                if (logInfo.Active)
+                logInfo.Registered = logInfo.Active;
+                if (logInfo.Registered)
                     _wtwDataItemMng.RegisterItemForLog(logInfo.DataItem, logInfo.DataUpdateHandler);
             }
         }
 
         /// <summary>
-        /// Called from CloseLogFile after the file is closed; it re-reads the Active flags, so it
-        /// removes the same registrations only when those flags are unchanged since the file was
-        /// created.
+        /// Called from CloseLogFile after the file is closed; it removes exactly the registrations
+        /// RegisterLogItems made, whatever the Active flags are now.
         /// </summary>
         private void UnregisterLogItems()
         {
             foreach (LogInfoRecord logInfo in _WTWLogDataItems)
             {
-                if (logInfo.Active)
+                if (logInfo.Registered)
                     _wtwDataItemMng.UnRegisterItemForLog(logInfo.DataItem, logInfo.DataUpdateHandler);
+                logInfo.Registered = false;
             }
         }
 
@@ -741,8 +748,7 @@ namespace VelraLia.DalveTro.BusinessLogic
 
         /// <summary>
         /// A null flag switches the item off and a type missing from the table is ignored silently.
-        /// Tick rows read the flag at once, while header columns and registrations only pick it up
-        /// at the next CreateLogFile.
+        /// Header columns, registrations and tick rows only pick it up at the next CreateLogFile.
         /// </summary>
         public void SetActiveLogItem(WTWDataItem.DataItemType argDataItem, bool? argActive)
         {
@@ -889,8 +895,8 @@ namespace VelraLia.DalveTro.BusinessLogic
             LogData = "\"\"" + "\t" + "\"DateTime\"" + "\t" + "\"Time\"";
             foreach (LogInfoRecord currInfo in _WTWLogDataItems)
             {
-                // Same Active filter as RegisterLogItems and the tick handler; an inactive item
-                // gets no column at all.
+                // Same Active filter as RegisterLogItems, whose Registered flags the tick handler
+                // reads; an inactive item gets no column at all.
                 if (currInfo.Active)
                 {
                     LogData += "\t" + "\"" + currInfo.Name + "\"";
@@ -917,7 +923,7 @@ namespace VelraLia.DalveTro.BusinessLogic
             LogData = "";
             foreach (LogInfoRecord currInfo in _WTWLogDataItems)
             {
-                if (currInfo.Active)
+                if (currInfo.Registered)
                 {
                     // Each value cell is a tab plus the quoted Data; with two active items holding
                     // "300" and "21.5" the string is tab, "300", tab, "21.5", starting with a
