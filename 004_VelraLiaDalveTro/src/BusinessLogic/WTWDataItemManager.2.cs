@@ -181,8 +181,8 @@ namespace VelraLia.DalveTro.BusinessLogic
             _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.WriteParameterV2OnOff, argApplianceId, false, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "40800312FFFF", 2));
             _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.WriteParameterV2Vmax, argApplianceId, false, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "40800314FFFF", 2));
             _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.WriteParameterV2Vmin, argApplianceId, false, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "40800313FFFF", 2));
-            _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.WriteParameterInternalRhSensorLowLevel, argApplianceId, true, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "40800391FFFF", 0));
-            _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.WriteParameterInternalRhSensorHighLevel, argApplianceId, true, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "40800392FFFF", 0));
+            _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.WriteParameterInternalRhSensorLowLevel, argApplianceId, true, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "40800391FFFF", 2));
+            _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.WriteParameterInternalRhSensorHighLevel, argApplianceId, true, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "40800392FFFF", 2));
 
             _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.AllureActualStateDataBlock1, argApplianceId, true, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "402300", 0));
             _WTWDataItems.Add(WTWDataItem.Instance(WTWDataItem.DataItemType.AllureActualStateDataBlock2, argApplianceId, true, WTWDataItem.EBusMessageKindType.MasterSlave, WTWDataItem.DataUpdateType.OnRequest, "402400", 0));
