@@ -165,8 +165,11 @@ namespace VelraLia.DalveTro.Common
         {
             if (_fileName != null)
             {
-                _dataFile.Flush();
-                _dataFile.Close();
+                if (_dataFile != null)
+                {
+                    _dataFile.Flush();
+                    _dataFile.Close();
+                }
                 _isFileOpen = false;
                 _fileName = null;
                 _shortFileName = "";
