@@ -33,6 +33,8 @@ namespace VelraLia.DalveTro.Common
         {
             var returnValue = false;
 
+            if (_isFileOpen) Close();
+
             var sfdlg = new SaveFileDialog();
             sfdlg.DefaultExt = "csv";
             sfdlg.Filter = "Log files (*.csv)|*.csv";
