@@ -42,13 +42,13 @@ namespace VelraLia.DalveTro.Common
         public byte MasterAddress
         {
             get { return _masterAddress; }
-            set { _masterAddress = value; }
+            set { _masterAddress = value; _masterAddressString = Conversions.HexByteToSmallString(value); }
         }
 
         public byte SlaveAddress
         {
             get { return _slaveAddress; }
-            set { _slaveAddress = value; }
+            set { _slaveAddress = value; _slaveAddressString = Conversions.HexByteToSmallString(value); }
         }
 
         public string MasterAddressString
