@@ -34,12 +34,12 @@ namespace VelraLia.DalveTro.Converters
         {
             switch (value.ToString())
             {
-                case Error: return 0;
-                case NotInitialized: return 1;
-                case NotCalibrated: return 2;
-                case Traveling: return 3;
-                case InPosition: return 4;
-                case Calibrating: return 5;
+                case Error: return (UInt16)0;
+                case NotInitialized: return (UInt16)1;
+                case NotCalibrated: return (UInt16)2;
+                case Traveling: return (UInt16)3;
+                case InPosition: return (UInt16)4;
+                case Calibrating: return (UInt16)5;
 
                 default: return UInt16.MaxValue;
             }
