@@ -409,7 +409,7 @@ namespace VelraLia.DalveTro.Dialogs.Devices
 
         private void btnSecondsIncrementValue_Click(object sender, RoutedEventArgs e)
         {
-            if (_actualSecondsValue < MAXIMUM_SECONDS)
+            if (_actualSecondsValue + 1 < MAXIMUM_SECONDS)
             {
                 ++_actualSecondsValue;
                 txtbSecondsValue.Text = String.Format("{0,2:00}", _actualSecondsValue);
