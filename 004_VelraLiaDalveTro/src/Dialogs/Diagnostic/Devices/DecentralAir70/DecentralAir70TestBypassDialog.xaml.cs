@@ -127,7 +127,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.DecentralAir70
                 if (e.ItemResponseData.Length == (ushort)CmdCommandTestMode.RspSize)
                 {
                     byte testMode = e.ItemResponseData[1];
-                    if (_lastSendTestMode == START_TEST_COMMAND)
+                    if (_lastSendTestMode == START_TEST_COMMAND && testMode == 0) // answer 0: command accepted
                     {
 
                         _isInTestMode = true;
