@@ -230,7 +230,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.DecentralAir70
                 {
                     byte testmode = e.ItemResponseData[1];
 
-                    if (_lastSendTestMode == START_TEST_COMMAND)
+                    if (_lastSendTestMode == START_TEST_COMMAND && testmode == 0) // answer 0: command accepted
                     {
                         _isInTestMode = true;
 
