@@ -246,7 +246,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.DecentralAir70
                 {
                     byte responseData = e.ItemResponseData[1];
 
-                    if (_lastSendTestMode == START_TEST_COMMAND)
+                    if ((_lastSendTestMode == START_TEST_COMMAND) && (responseData == 0))
                     {
                         _isInTestMode = true;
                         if (!_updateTimerRunning)
@@ -338,7 +338,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.DecentralAir70
                 Application.Current.Dispatcher.Invoke(new UpdateResponseTempOutsideCallback(this.SetResponseTempOutside),
                                                       tempValue);
 
-                if (!_updateTimerRunning)
+                if (!_updateTimerRunning && _isInTestMode && (_lastSendTestMode == START_TEST_COMMAND))
                 {
                     _updateTestTimer.Start();
                     _updateTimerRunning = true;
