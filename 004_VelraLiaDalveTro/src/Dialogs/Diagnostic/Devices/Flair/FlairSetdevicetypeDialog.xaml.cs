@@ -144,7 +144,8 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
             }
             catch (ResourceReferenceKeyNotFoundException)
             {
-                this.Title = argTitle;
+                if (this.TryFindResource(argTitle) == null)
+                    this.Title = argTitle;
                 this.txtbDescription.Text = argDescription;
             }
             catch (Exception exp)
@@ -228,6 +229,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
         private void btnOk_Click(object sender, RoutedEventArgs e)
         {
             UInt16 tmpValue;
+            UInt16 previousValue = _actualValue;
 
             if (UInt16.TryParse(this.txtbValue.Text.ToString(), out tmpValue))
             {
@@ -244,6 +246,9 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
             if (_changeDeviceIDFailed)
             {
                 FENRATRADialog.ShowError("ErrorDialogTitleSetDeviceID", "ErrorDialogChangingDeviceIDFailed");
+                _actualValue = previousValue;
+                this.DialogResult = false;
+                return;
             }
 
             this.DialogResult = true;
