@@ -49,6 +49,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
     private DispatcherTimer _updateTestTimer = null;
 
     private bool _setBypassModeChanged = false;
+    private bool _sentBypassMode = false;
 
     private bool _isInTestMode = false;
     private bool _updateTimerRunning = false;
@@ -127,6 +128,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
         {
           testData[0] = BYPASS_TEST_EXECUTE;
           testData[2] = BYPASS_SPEEDMODE_NORMAL;
+          _sentBypassMode = _actualBypassMode;
 
           if (_actualBypassMode)
           {
@@ -184,7 +186,8 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
       {
         if (e.ItemResponseData.Length == FlairEBusCommands.CmdTestCommandBypass.RspSize)
         {
-          _setBypassModeChanged = false;
+          if (_sentBypassMode == _actualBypassMode)
+            _setBypassModeChanged = false;
         }
         else
         { // Do nothing
