@@ -146,6 +146,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 		private FanType _fan;
 
 		private UInt16	_actualFlowValue;
+		private UInt16	_sentFlowValue;
 		private UInt16	_minFlowValue;
 		private UInt16	_maxFlowValue;
 
@@ -239,8 +240,9 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 				else
 					testFanCommand[1] = FAN_SUBTEST_INLET_SETFLOW;
 
-				testFanCommand[2] = (byte)(_actualFlowValue >> 8);
-				testFanCommand[3] = (byte)(_actualFlowValue & 0xFF);
+				_sentFlowValue = _actualFlowValue;
+				testFanCommand[2] = (byte)(_sentFlowValue >> 8);
+				testFanCommand[3] = (byte)(_sentFlowValue & 0xFF);
 
 				this._wtwDataItemMng.SendRequestCommand(WTWDataItem.DataItemType.FlairTestFan, testFanCommand);
 			};
@@ -312,7 +314,8 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 			{
 				if (e.ItemResponseData.Length == FlairEBusCommands.CmdTestCommandFan.RspSize)
 				{
-					this._setValueChanged = false;
+					if (this._actualFlowValue == this._sentFlowValue)
+						this._setValueChanged = false;
 				};
 			}
 		}
