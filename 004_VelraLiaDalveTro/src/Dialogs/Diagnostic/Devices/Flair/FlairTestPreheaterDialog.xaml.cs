@@ -28,6 +28,8 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
         private bool _isInTestMode;
         private ushort _actualHeaterPower;
         private bool _actualHeaterMode;
+        private ushort _sentHeaterPower;
+        private bool _sentHeaterMode;
         private ushort _minValue;
         private ushort _maxValue;
         private const byte ACTION_LEAVE_TEST_MODE = 0x00;
@@ -182,6 +184,8 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
                     {
                         controlHeater[1] = HEATER_SUBTEST_OFF;
                     }
+                    _sentHeaterPower = _actualHeaterPower;
+                    _sentHeaterMode = _actualHeaterMode;
                     _wtwDataItemMng.SendRequestCommand(WTWDataItem.DataItemType.FlairTestPreHeater, controlHeater);
                 }
             }
@@ -267,7 +271,10 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
             {
                 if (e.ItemResponseData.Length == 4)
                 {
-                    _heaterSettingChanged = false;
+                    if (_actualHeaterPower == _sentHeaterPower && _actualHeaterMode == _sentHeaterMode)
+                    {
+                        _heaterSettingChanged = false;
+                    }
                 }
             }
         }
@@ -282,9 +289,9 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
                 {
                     tempValue = BytesToSignedWord(e.ItemResponseData[1],
                                                   e.ItemResponseData[2]);
+                    Application.Current.Dispatcher.Invoke(new UpdateResponseTempVBCallback(this.SetResponseTempVB),
+                                                         new object[] { tempValue });
                 }
-                Application.Current.Dispatcher.Invoke(new UpdateResponseTempVBCallback(this.SetResponseTempVB),
-                                                     new object[] { tempValue });
             }
         }
 
