@@ -599,7 +599,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
             {
                 if (invalidData)
                 {
-                    Application.Current.Dispatcher.Invoke(new InvokeShowErrorCallback(InvokeShowError), "Geen of slechte communicatie met Klep:" + _eBusActualValve.ToString());
+                    Application.Current.Dispatcher.Invoke(new InvokeShowErrorCallback(InvokeShowError), "Geen of slechte communicatie met Klep:" + _lastRotateCmdValveNr.ToString());
                     Application.Current.Dispatcher.Invoke(new InvokeEnableEditItemsCallback(InvokeEnableEditItems), null);
                 }
                 else
