@@ -2219,6 +2219,8 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
                     _valveOpenEditValue = _valveAngle[0, 1];
                     txtbValveClosedEditValue.Text = String.Format("{0,2:0}", _valveClosedEditValue);
                     txtbValveOpenEditValue.Text = String.Format("{0,2:0}", _valveOpenEditValue);
+                    _valveAngleClosedEdit = _valveClosedEditValue;
+                    _valveAngleOpenEdit = _valveOpenEditValue;
                 }
                 _storeEBusSettings = true;
                 _eBusRetryCount = 0;
@@ -2591,6 +2593,8 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
                         _valveOpenEditValue = _valveAngle[0, 1];
                         txtbValveClosedEditValue.Text = String.Format("{0,2:0}", _valveClosedEditValue);
                         txtbValveOpenEditValue.Text = String.Format("{0,2:0}", _valveOpenEditValue);
+                        _valveAngleClosedEdit = _valveClosedEditValue;
+                        _valveAngleOpenEdit = _valveOpenEditValue;
 
                         // The file's hallway value becomes both the committed and the edit value;
                         // it is written to the MRC only by a later Opslaan.
@@ -2705,6 +2709,10 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
         /// </summary>
         private void btnSetHallwayValue_Click(object sender, RoutedEventArgs e)
         {
+            if (_eBusMessageInProgress)
+            {
+                return;
+            }
             _flowSetpointHallway = _hallwayFlowSetpointEdit;
             CalculateWTWTotal();
             SetWTWTotalFlow(_flowSetpointWTW, _flowSetpointWTWOverflow);
@@ -2976,6 +2984,15 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
         /// </summary>
         private void SendValveSetAngle(byte argAddress, UInt16 argAngle)
         {
+            // Keep the cursor on the valve being commanded, so its response and retries use it
+            _eBusActualValveAddress = argAddress;
+            for (UInt16 valveIndex = 0; valveIndex < MAXIMUM_NR_OF_VALVES; valveIndex++)
+            {
+                if (IndexToValveAddress(valveIndex) == argAddress)
+                {
+                    _eBusActualValve = valveIndex;
+                }
+            }
             // force instant poll of valve status
             _valveStatusCheckTimerCount = 0;
             _valveStatusCheckFast = true;
