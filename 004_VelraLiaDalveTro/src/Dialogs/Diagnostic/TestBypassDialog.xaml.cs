@@ -80,7 +80,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
                 this.txtbDescription.Text = FindResource(argDescription).ToString();
             }
             catch (ResourceReferenceKeyNotFoundException) {
-                this.Title = argTitle;
+                this.Title = (this.TryFindResource(argTitle) ?? argTitle).ToString();
                 this.txtbDescription.Text = argDescription;
             }
             catch (Exception ex) {
@@ -159,7 +159,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
                     UInt16 bypass_mode = this.BytesToWord(e.ItemResponseData[1], e.ItemResponseData[2]);
                 }
 
-                if (this._updateTimerRunning == false) {
+                if ((this._updateTimerRunning == false) && this._isInTestMode) {
                     this._updateTestTimer.Start();
                     this._updateTimerRunning = true;
                 }
@@ -177,7 +177,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
 
                 Application.Current.Dispatcher.Invoke(new UpdateResponseBypassStatusCallback(this.SetResponseBypassStatus), bypassstatus);
 
-                if (this._updateTimerRunning == false) {
+                if ((this._updateTimerRunning == false) && this._isInTestMode) {
                     this._updateTestTimer.Start();
                     this._updateTimerRunning = true;
                 }
@@ -200,7 +200,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
 
                 Application.Current.Dispatcher.Invoke(new UpdateResponseBypassCurrentCallback(this.SetResponseBypassCurrent), bypasscurrent);
 
-                if (this._updateTimerRunning == false) {
+                if ((this._updateTimerRunning == false) && this._isInTestMode) {
                     this._updateTestTimer.Start();
                     this._updateTimerRunning = true;
                 }
@@ -233,6 +233,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
 
         private void btnStopTest_Click(object sender, RoutedEventArgs e)
         {
+            this._isInTestMode = false;
             this._wtwDataItemMng.SendRequestCommand(WTWDataItem.DataItemType.TestCommandTestMode, STOP_TEST_COMMAND);
 
             if (this._updateTimerRunning) {
@@ -243,6 +244,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
 
         private void btnExitTest_Click(object sender, RoutedEventArgs e)
         {
+            this._isInTestMode = false;
             this._wtwDataItemMng.SendRequestCommand(WTWDataItem.DataItemType.TestCommandTestMode, STOP_TEST_COMMAND);
 
             if (this._updateTimerRunning) {
@@ -259,6 +261,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
 
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            this._isInTestMode = false;
             this._wtwDataItemMng.SendRequestCommand(WTWDataItem.DataItemType.TestCommandTestMode, STOP_TEST_COMMAND);
 
             if (this._updateTimerRunning) {
