@@ -86,6 +86,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
             SetLanguageDictionary();
             _minBacklightLevel = argMinBacklightValue;
             _maxBacklightLevel = argMaxBacklightValue;
+            _actualBacklightLevel = _minBacklightLevel;
             _isBacklightLevelAdjustable = argBacklightLevelAdjustable;
 
             _wtwDataItemMng = DalveTro.BusinessLogic.WTWDataItemManager.Instance(0);
