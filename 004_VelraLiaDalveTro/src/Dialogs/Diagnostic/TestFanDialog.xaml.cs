@@ -97,7 +97,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic {
 					this._actualPWMValue = this._actualValue;
 				}
 				else {
-					this._actualPWMValue = (ushort)(this._actualValue * this._maxPWMValue / this._maxValue);
+					this._actualPWMValue = (ushort)(this._minPWMValue + (this._actualValue - this._minValue) * (this._maxPWMValue - this._minPWMValue) / (this._maxValue - this._minValue));
 				}
 				this._setValueChanged = false;
 				this._wtwDataItemMng.SendRequestCommand(this._testCommand, this._actualPWMValue);
@@ -128,7 +128,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic {
 								this._actualPWMValue = this._actualValue;
 							}
 							else {
-								this._actualPWMValue = (ushort)(this._actualValue * this._maxPWMValue / this._maxValue);
+								this._actualPWMValue = (ushort)(this._minPWMValue + (this._actualValue - this._minValue) * (this._maxPWMValue - this._minPWMValue) / (this._maxValue - this._minValue));
 							}
 							this._wtwDataItemMng.SendRequestCommand(this._testCommand, this._actualPWMValue);
 						}
