@@ -318,13 +318,18 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
                         break;
 
                     case HeaterType.PostHeater:
+                        // The response data must be 4 bytes
+                        if (e.ItemResponseData.Length == 4)
+                        {
+                            heaterMode = BytesToWord(e.ItemResponseData[1], e.ItemResponseData[2]) != HEATER_MODE_OFF;
+                        }
                         break;
                 }
 
                 Application.Current.Dispatcher.Invoke(new UpdateResponseHeaterModeCallback(SetResponseHeaterMode), new Object[] { heaterMode });
 
                 // First receipt of data, start the test timer
-                if (!_updateTimerRunning)
+                if (!_updateTimerRunning && _isInTestMode)
                 {
                     _updateTestTimer.Start();
                     _updateTimerRunning = true;
@@ -356,13 +361,18 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
                         break;
 
                     case HeaterType.PostHeater:
+                        // The response data must be 4 bytes
+                        if (e.ItemResponseData.Length == 4)
+                        {
+                            heaterPower = BytesToWord(e.ItemResponseData[1], e.ItemResponseData[2]);
+                        }
                         break;
                 }
 
                 Application.Current.Dispatcher.Invoke(new UpdateResponseHeaterPowerCallback(SetResponseHeaterPower), new Object[] { heaterPower });
 
                 // First receipt of data, start the test timer
-                if (!_updateTimerRunning)
+                if (!_updateTimerRunning && _isInTestMode)
                 {
                     _updateTestTimer.Start();
                     _updateTimerRunning = true;
@@ -392,7 +402,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
                 Application.Current.Dispatcher.Invoke(new UpdateResponseTempOutsideCallback(SetResponseTempOutside), new Object[] { tempOutside });
 
                 // First receipt of data, start the test timer
-                if (!_updateTimerRunning)
+                if (!_updateTimerRunning && _isInTestMode)
                 {
                     _updateTestTimer.Start();
                     _updateTimerRunning = true;
@@ -498,6 +508,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
         private void btnStopTest_Click(object sender, RoutedEventArgs e)
         {
             _wtwDataItemMng.SendRequestCommand(WTWDataItem.DataItemType.TestCommandTestMode, STOP_TEST_COMMAND);
+            _isInTestMode = false;
 
             if (_updateTimerRunning)
             {
