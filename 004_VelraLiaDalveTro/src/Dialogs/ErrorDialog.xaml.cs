@@ -32,8 +32,8 @@ namespace VelraLia.DalveTro.Dialogs
             // Try to find language specified keywords for title message
             try
             {
-                DialogTitle = FindResource(argTitle).ToString();
-                Message = FindResource(argMessage).ToString();
+                DialogTitle = (TryFindResource(argTitle) ?? argTitle).ToString();
+                Message = (TryFindResource(argMessage) ?? argMessage).ToString();
             } 
             catch (ResourceReferenceKeyNotFoundException)
             {
