@@ -24,8 +24,10 @@ namespace VelraLia.DalveTro.Dialogs
 			// Try to find the translation for the strings that are given
 			try
 			{
-				DialogTitle = this.FindResource(argTitle).ToString();
-				Question = this.FindResource(argQuestion).ToString();
+				object title = this.TryFindResource(argTitle);
+				DialogTitle = title != null ? title.ToString() : argTitle;
+				object question = this.TryFindResource(argQuestion);
+				Question = question != null ? question.ToString() : argQuestion;
 			}
 			catch (System.Windows.ResourceReferenceKeyNotFoundException) // If translation could not be found
 			{
