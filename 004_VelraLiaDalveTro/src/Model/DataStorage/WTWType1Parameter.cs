@@ -48,8 +48,20 @@ namespace VelraLia.DalveTro.Model.DataStorage
         {
             FileStream fileStream = new FileStream("ParameterSerialized.xml", FileMode.Open);
             XmlSerializer serializer = new XmlSerializer(typeof(WTWType1Parameter));
-            WTWType1Parameter parameters = (WTWType1Parameter)serializer.Deserialize(fileStream);
-            fileStream.Close();
+            try
+            {
+                WTWType1Parameter parameters = (WTWType1Parameter)serializer.Deserialize(fileStream);
+                this._index = parameters._index;
+                this._actualValue = parameters._actualValue;
+                this._minimumValue = parameters._minimumValue;
+                this._maximumValue = parameters._maximumValue;
+                this._stepSize = parameters._stepSize;
+                this._factoryValue = parameters._factoryValue;
+            }
+            finally
+            {
+                fileStream.Close();
+            }
         }
     }
 }
