@@ -206,7 +206,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
         UpdateRateSlow, "40220118");
         _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity", UnitPercentage,
         UpdateRateMedium, "40220120");
-        _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitPascal,
+        _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitEmpty,
         UpdateRateSlow, "40220121");
         _currentPressureInlet = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal,
         UpdateRateFast, "40220114");
