@@ -388,7 +388,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF350
             // The humidity boost state ends in 21, one after relative humidity at 20, and uses the
             // Slow rate.
             _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState",
-                CWLF350ParameterDataModel_01.UnitPascal,
+                CWLF350ParameterDataModel_01.UnitEmpty,
                 CWLF350ParameterDataModel_01.UpdateRateSlow,
                 "40220121");
 
