@@ -11,8 +11,8 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF350
     public class CWLF350ParameterSet_01 : WTWParameterFileHeader
     {
         /// <summary>Actual count of parameters present (not including header).</summary>
-        public const int PARAMETER_COUNT_BASIC = 26;
-        public const int PARAMETER_COUNT_PLUS = 46;
+        public const int PARAMETER_COUNT_BASIC = 13;
+        public const int PARAMETER_COUNT_PLUS = 39;
 
         /// <summary>Code of controller type this class represents.</summary>
         public const byte CONTROLLER_CODE = 0x2E;
