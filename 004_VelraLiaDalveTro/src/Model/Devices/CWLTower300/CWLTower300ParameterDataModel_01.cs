@@ -156,7 +156,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
             _currentOptionTemperature = new ParameterData("parameterDescriptionOptionTemperature", UnitDegreesCelsius, UpdateRateMedium, "4022011A");
             _currentFilterStatus = new ParameterData("parameterDescriptionFilterNotification", UnitEmpty, UpdateRateSlow, "40220118");
             _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity", UnitPercentage, UpdateRateMedium, "40220120");
-            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitPascal, UpdateRateSlow, "40220121");
+            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitEmpty, UpdateRateSlow, "40220121");
             // Both pressures use UnitPascal and UpdateRateFast, matching the measured flows and
             // fan speeds.
             _currentPressureInlet = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, UpdateRateFast, "40220114");
