@@ -220,7 +220,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
          _currentRelativeHumidity = new ParameterData(
             "parameterDescriptionRelativeHumidity", UnitPercentage, UpdateRateMedium, "40220120");
          _currentHumidityBoostState = new ParameterData(
-            "parameterDescriptionHumidityBoostState", UnitPascal, UpdateRateSlow, "40220121");
+            "parameterDescriptionHumidityBoostState", UnitEmpty, UpdateRateSlow, "40220121");
          // Both pressure readings are refreshed at UpdateRateFast with UnitPascal.
          _currentPressureInlet = new ParameterData(
             "parameterDescriptionActualInletPressure", UnitPascal, UpdateRateFast, "40220114");
