@@ -5,8 +5,8 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
 {
     public class CWLTower300ParameterSet_06 : ParameterSet.WTWParameterFileHeader
     {
-        public const int PARAMETER_COUNT_BASIC = 40;
-        public const int PARAMETER_COUNT_PLUS = 44;
+        public const int PARAMETER_COUNT_BASIC = 45;
+        public const int PARAMETER_COUNT_PLUS = 45;
         public const byte CONTROLLER_CODE = 23;
         public const byte CONTROLLER_TYPE_BASIC = 33;
         public const byte CONTROLLER_TYPE_PLUS = 34;
