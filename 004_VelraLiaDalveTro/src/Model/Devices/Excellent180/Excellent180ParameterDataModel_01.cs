@@ -319,7 +319,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent180
             // 26 xxHC_PA_BOOSTING_ACTIVE                   14 Boost state
             CurrentHumidityBoostState = new ParameterData(
                 "parameterDescriptionHumidityBoostState",
-                UnitPascal,
+                UnitEmpty,
                 UpdateRateSlow,
                 "40220121");
 
@@ -720,7 +720,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent180
             }
         }
         /// <summary>
-        /// The boost state is built with the Pascal unit and the slow interval 10.
+        /// The boost state is built with UnitEmpty and the slow interval 10.
         /// </summary>
         public ParameterData CurrentHumidityBoostState
         {
