@@ -362,7 +362,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent180
 
         #region Fields and Constants
 
-		public const int PARAMETER_COUNT_BASIC = 16;
+		public const int PARAMETER_COUNT_BASIC = 20;
 		public const int PARAMETER_COUNT_PLUS = 46;
 
 		public const Byte CONTROLLER_CODE = 21;
