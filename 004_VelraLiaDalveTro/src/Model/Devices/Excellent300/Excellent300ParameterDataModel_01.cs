@@ -271,7 +271,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
                                                          UpdateRateMedium,
                                                          "40220120");
             _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState",
-                                                            UnitPascal,
+                                                            UnitEmpty,
                                                             UpdateRateSlow,
                                                             "40220121");
             // The inlet and exhaust pressures form a pair with the Pascal unit and the Fast rate
