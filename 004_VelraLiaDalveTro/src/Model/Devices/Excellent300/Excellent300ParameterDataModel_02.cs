@@ -175,7 +175,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
             _currentOptionTemperature = new ParameterData("parameterDescriptionOptionTemperature", UnitDegreesCelsius, (ushort)UpdateRateMedium, "4022011A");
             _currentFilterStatus = new ParameterData("parameterDescriptionFilterNotification", UnitEmpty, (ushort)UpdateRateSlow, "40220118");
             _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity", UnitPercentage, (ushort)UpdateRateMedium, "40220120");
-            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitPascal, (ushort)UpdateRateSlow, "40220121");
+            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitEmpty, (ushort)UpdateRateSlow, "40220121");
             // The two pressure readings share UnitPascal and UpdateRateFast, so they refresh at
             // the same rate as the actual flows and fan speeds.
             _currentPressureInlet = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, (ushort)UpdateRateFast, "40220114");
