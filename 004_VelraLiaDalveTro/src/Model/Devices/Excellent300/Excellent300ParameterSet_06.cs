@@ -6,7 +6,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
 {
     public class Excellent300ParameterSet_06 : WTWParameterFileHeader
     {
-        public const int PARAMETER_COUNT_BASIC = 26;
+        public const int PARAMETER_COUNT_BASIC = 20;
         public const int PARAMETER_COUNT_PLUS = 46;
 
         public const byte CONTROLLER_CODE = 0x16;
