@@ -279,7 +279,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent400
             // The humidity boost state entry uses the Slow interval (10).
             _currentHumidityBoostState = new AlvoRia.ParameterData(
                 "parameterDescriptionHumidityBoostState",
-                UnitPascal,
+                UnitEmpty,
                 UpdateRateSlow,
                 "40220121");
 
