@@ -141,7 +141,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent400 {
             _currentOptionTemperature = new ParameterData("parameterDescriptionOptionTemperature", UnitDegreesCelsius, UpdateRateMedium, "4022011A"); // Option Temperature, TEMP_fActAux
             _currentFilterStatus = new ParameterData("parameterDescriptionFilterNotification", UnitEmpty, UpdateRateSlow, "40220118"); // Filter Notification, FUNC_nModeFilterNotifications
             _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity", UnitPercentage, UpdateRateMedium, "40220120"); // Relative Humidity, FAN_fIndoorHumidity
-            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitPascal, UpdateRateSlow, "40220121"); // Humidity Boost State, FUNC_nModeHumidityBoost
+            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitEmpty, UpdateRateSlow, "40220121"); // Humidity Boost State, FUNC_nModeHumidityBoost
             _currentPressureInlet = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, UpdateRateFast, "40220114"); // Actual Inlet Pressure, FAN_fPressure1
             _currentPressureExhaust = new ParameterData("parameterDescriptionActualExhaustPressure", UnitPascal, UpdateRateFast, "40220115"); // Actual Exhaust Pressure, FAN_fPressure2
             _currentEBusSyncGenErrorCount = new ParameterData("parameterDescriptionEBusSyncGenErrors", UnitEmpty, UpdateRateMedium, "40220164"); // EBus Sync Gen Errors
