@@ -6,7 +6,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent400
 {
     public class Excellent400ParameterSet_06 : WTWParameterFileHeader
     {
-        public const int PARAMETER_COUNT_BASIC = 15;
+        public const int PARAMETER_COUNT_BASIC = 19;
         public const int PARAMETER_COUNT_PLUS = 45;
 
         public const byte CONTROLLER_CODE = 0x11;
