@@ -12,7 +12,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent400
     public class Excellent400ParameterSet_07 : WTWParameterFileHeader
     {
 
-        public const int PARAMETER_COUNT_BASIC = 26;
+        public const int PARAMETER_COUNT_BASIC = 20;
         public const int PARAMETER_COUNT_PLUS = 46;
         public const byte CONTROLLER_CODE = 17;
         public const byte CONTROLLER_TYPE_BASIC = 0x21;
