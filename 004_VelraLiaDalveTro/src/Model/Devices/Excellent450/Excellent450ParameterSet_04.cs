@@ -12,7 +12,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent450
     {
         #region fields, properties and constants
 
-        public const Int32 PARAMETER_COUNT_BASIC = 15;
+        public const Int32 PARAMETER_COUNT_BASIC = 19;
         public const Int32 PARAMETER_COUNT_PLUS = 45;
 
         /// <summary>
