@@ -8,7 +8,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent450
     public class Excellent450ParameterSet_05 : WTWParameterFileHeader
     {
         // description of the device data dictionary:
-        public const int PARAMETER_COUNT_BASIC = 26;
+        public const int PARAMETER_COUNT_BASIC = 20;
         public const int PARAMETER_COUNT_PLUS = 46;
         public const byte CONTROLLER_CODE = 25;
         public const byte CONTROLLER_TYPE_BASIC = 33;
@@ -249,7 +249,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent450
                     wtwParameterDef.SetApplianceData(50, 0, 100, 5, 50);
                 Parameters.Add(wtwParameterDef);
 
-                wtwParameterDef = new WTWParameterDefinition(PARAMETER_COUNT_BASIC, P26_EWT_TEMP_MAX,
+                wtwParameterDef = new WTWParameterDefinition(26, P26_EWT_TEMP_MAX,
                     false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
                 if (argFactoryDefaults)
                     wtwParameterDef.SetApplianceData(250, 150, 400, 5, 250);
