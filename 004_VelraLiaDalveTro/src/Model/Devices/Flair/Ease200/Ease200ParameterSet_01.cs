@@ -69,7 +69,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Ease200
             parameterDefinition = new WTWParameterDefinition(9, PB009_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.Percentage, 0.1, false);
             if (argFactoryDefaults)
             {
-                parameterDefinition.SetApplianceData(1, 0, 200, 10, 0);
+                parameterDefinition.SetApplianceData(0, 0, 200, 10, 0);
             }
             Parameters.Add(parameterDefinition);
 
