@@ -48,7 +48,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Fwl100
             if (argFactoryDefaults) { param.SetApplianceData(1, 0, 1, 1, 1); }
             Parameters.Add(param);
             param = new WTWParameterDefinition(9, PB009_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.Percentage, 0.1, false);
-            if (argFactoryDefaults) { param.SetApplianceData(1, 0, 200, 10, 0); }
+            if (argFactoryDefaults) { param.SetApplianceData(0, 0, 200, 10, 0); }
             Parameters.Add(param);
             param = new WTWParameterDefinition(74, PB074_FLOW_OFFSET_INLET, false, WTWParameterDefinition.UnitType.Percentage, 0.1, true);
             if (argFactoryDefaults) { param.SetApplianceData(0, -150, 150, 10, 0); }
