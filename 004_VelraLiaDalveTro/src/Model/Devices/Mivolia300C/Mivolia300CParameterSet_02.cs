@@ -66,7 +66,7 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300C
             {
                 ControllerType = CONTROLLER_TYPE_PLUS;
                 ParameterCount = PARAMETER_COUNT_PLUS;
-                DefaultDescription = "Mivolia 300-C (B)";
+                DefaultDescription = "Mivolia 300-C (P)";
             }
 
             // Copied after the branch so it takes whichever default text was set above.
