@@ -130,7 +130,7 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300W300
             // and the humidity boost state.
             _currentFilterStatus = new ParameterData("parameterDescriptionFilterNotification", UnitEmpty, 10, "40220118");
             _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity", UnitPercentage, 5, "40220120");
-            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitPascal, 10, "40220121");
+            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitEmpty, 10, "40220121");
             _currentPressureInlet = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, 2, "40220114");
             _currentPressureExhaust = new ParameterData("parameterDescriptionActualExhaustPressure", UnitPascal, 2, "40220115");
             // No two rows here share an identifier string. A new row should be checked against the
