@@ -75,7 +75,7 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300W300
             {
                 ControllerType = CONTROLLER_TYPE_PLUS;                  // Plus
                 ParameterCount = PARAMETER_COUNT_PLUS;
-                DefaultDescription = "Mivolia 300-W300 (B)";
+                DefaultDescription = "Mivolia 300-W300 (P)";
             }
             Description = DefaultDescription;
             // Read / Write parameters
