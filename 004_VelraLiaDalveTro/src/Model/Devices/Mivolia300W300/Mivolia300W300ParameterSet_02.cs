@@ -263,7 +263,7 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300W300
             {
                 ControllerType = CONTROLLER_TYPE_PLUS;
                 ParameterCount = PARAMETER_COUNT_PLUS;
-                DefaultDescription = "Mivolia 300-W300 (B)";
+                DefaultDescription = "Mivolia 300-W300 (P)";
             }
 
             Description = DefaultDescription;
