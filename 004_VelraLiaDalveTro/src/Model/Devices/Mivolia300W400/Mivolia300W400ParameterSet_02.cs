@@ -76,7 +76,7 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300W400
             {
                 ControllerType = CONTROLLER_TYPE_PLUS;
                 ParameterCount = PARAMETER_COUNT_PLUS;
-                DefaultDescription = "Mivolia 300-W400 (B)";
+                DefaultDescription = "Mivolia 300-W400 (P)";
             }
 
             Description = DefaultDescription;
