@@ -149,7 +149,7 @@ namespace VelraLia.DalveTro.Model.Devices.Nather300
             // Filter status is set to the slow rate of 10.
             _currentFilterStatus     = new ParameterData("parameterDescriptionFilterNotification", UnitEmpty,        UpdateRateSlow,   "40220118");
             _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity",  UnitPercentage,    UpdateRateMedium, "40220120");
-            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitPascal,     UpdateRateSlow, "40220121");
+            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitEmpty,      UpdateRateSlow, "40220121");
             // The two pressure readings use the fast rate and the pascal unit string.
             _currentPressureInlet = new ParameterData("parameterDescriptionActualInletPressure",     UnitPascal,         UpdateRateFast, "40220114");
             _currentPressureExhaust = new ParameterData("parameterDescriptionActualExhaustPressure",  UnitPascal,         UpdateRateFast, "40220115");
@@ -299,7 +299,7 @@ namespace VelraLia.DalveTro.Model.Devices.Nather300
         public ParameterData CurrentHumidityBoostState
         {
             // Returns whatever descriptor was last stored, which by default is the one built with
-            // the pascal unit string.
+            // the empty unit string.
             get { return _currentHumidityBoostState; }
             set { _currentHumidityBoostState = value; }
         }
