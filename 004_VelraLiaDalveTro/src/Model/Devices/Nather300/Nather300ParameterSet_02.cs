@@ -7,7 +7,7 @@ namespace VelraLia.DalveTro.Model.Devices.Nather300
 {
 	public class Nather300ParameterSet_02 : WTWParameterFileHeader
     {
-		public const int PARAMETER_COUNT_BASIC =  16;
+		public const int PARAMETER_COUNT_BASIC =  20;
 		public const int PARAMETER_COUNT_PLUS =   20;
 
 		public const byte CONTROLLER_CODE =       37;
