@@ -345,7 +345,7 @@ namespace VelraLia.DalveTro.Model.Devices.RenoventElan300
             //Humidity boost state
             _currentHumidityBoostState = new ParameterData(
                 "parameterDescriptionHumidityBoostState",
-                UnitPascal,
+                UnitEmpty,
                 RenoventElan300ParameterDataModel_01.UpdateRateSlow,
                 "40220121");
 
