@@ -7,7 +7,7 @@ using ApplianceCommon = VelraLia.DalveTro.Common.ApplianceCommon;
 
 namespace VelraLia.DalveTro.Model.Devices.RenoventElan300 {
     public class RenoventElan300ParameterSet_02 : WTWParameterFileHeader {
-        public const int PARAMETER_COUNT_BASIC = 15;
+        public const int PARAMETER_COUNT_BASIC = 14;
         public const int PARAMETER_COUNT_PLUS = 41;
 
         public const byte CONTROLLER_CODE = 0x18;
@@ -231,7 +231,7 @@ namespace VelraLia.DalveTro.Model.Devices.RenoventElan300 {
                 Parameters.Add(parameterDefinition);
 
 
-                parameterDefinition = new WTWParameterDefinition(PARAMETER_COUNT_BASIC, P15_CN1_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
+                parameterDefinition = new WTWParameterDefinition(15, P15_CN1_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1, false);
                 if(argFactoryDefaults) {
                     parameterDefinition.SetApplianceData(0, 0, 4, 1, 0);
                 }
