@@ -8,7 +8,7 @@ namespace VelraLia.DalveTro.Model.Devices.RenoventElan300
 
     public class RenoventElan300ParameterSet_04 : WTWParameterFileHeader
     {
-        public const int PARAMETER_COUNT_BASIC = 16;
+        public const int PARAMETER_COUNT_BASIC = 20;
         public const int PARAMETER_COUNT_PLUS = 46;
         public const byte CONTROLLER_CODE = 24;
         public const byte CONTROLLER_TYPE_BASIC = 0x21;
