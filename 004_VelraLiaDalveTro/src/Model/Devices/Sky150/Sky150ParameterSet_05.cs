@@ -7,7 +7,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky150
 
     public class Sky150ParameterSet_05 : WTWParameterFileHeader
     {
-        public const int PARAMETER_COUNT_BASIC = 14;
+        public const int PARAMETER_COUNT_BASIC = 18;
         public const int PARAMETER_COUNT_PLUS = 44;
 
         public const byte CONTROLLER_CODE = 20;
