@@ -158,7 +158,7 @@ namespace VelraLia.DalveTro.Model.Excellent
             _currentOptionTemperature       = new ParameterData("parameterDescriptionOptionTemperature",      UnitDegreesCelsius, UpdateRateMedium,       "4022011A");
             _currentFilterStatus            = new ParameterData("parameterDescriptionFilterNotification",     UnitEmpty,          UpdateRateSlow,         "40220118");
             _currentRelativeHumidity        = new ParameterData("parameterDescriptionRelativeHumidity",       UnitPercentage,     UpdateRateMedium,       "40220120");
-            _currentHumidityBoostState      = new ParameterData("parameterDescriptionHumidityBoostState",     UnitPascal,         UpdateRateSlow,         "40220121");
+            _currentHumidityBoostState      = new ParameterData("parameterDescriptionHumidityBoostState",     UnitEmpty,          UpdateRateSlow,         "40220121");
             // The two actual pressure entries use UnitPascal and UpdateRateFast, so they are
             // polled at the same rate as the flows.
             _currentPressureInlet           = new ParameterData("parameterDescriptionActualInletPressure",    UnitPascal,         UpdateRateFast,         "40220114");
