@@ -1204,10 +1204,11 @@ namespace VelraLia.DalveTro.Model
                     if (_onlineDeviceList[myIndex].MasterAddress >= argOnlineDevice.MasterAddress)
                     {
                         myStop = true;  // Prepare to stop
-                        // An equal MasterAddress on that first entry means this master group
-                        // already exists, so nothing is inserted; if no entry is larger, myIndex
-                        // ends at Count and the master is added at the end.
-                        if (_onlineDeviceList[myIndex].MasterAddress == argOnlineDevice.MasterAddress)
+                        // An equal MasterAddress on a master entry means this master already
+                        // exists, so nothing is inserted; an equal slave entry gets the master
+                        // inserted before it; if no entry is larger, myIndex ends at Count and the
+                        // master is added at the end.
+                        if ((_onlineDeviceList[myIndex].MasterAddress == argOnlineDevice.MasterAddress) && _onlineDeviceList[myIndex].IsMaster)
                         {
                             myFound = true;  // Item found
                         }
@@ -1230,16 +1231,19 @@ namespace VelraLia.DalveTro.Model
                 // group's master, and then searches among the slaves that follow it.
                 while (!myStop && myIndex < _onlineDeviceList.Count)
                 {
-                    // If no entry has this MasterAddress, the else branch steps to the end, so a
-                    // slave whose master is not listed is appended at the end of the list.
+                    // If no entry has this MasterAddress, the slave is inserted before the first
+                    // entry with a higher MasterAddress, or at the end when there is none.
                     if (_onlineDeviceList[myIndex].MasterAddress == argOnlineDevice.MasterAddress)
                     {
                         myStop = true;  // Prepare to stop
-                        // Stepping past the first matching entry means that entry's own
-                        // SlaveAddress is never compared.
-                        if (myIndex + 1 < _onlineDeviceList.Count)
+                        // Only a matching master entry is stepped past; a matching slave entry
+                        // is compared in the loop below.
+                        if (!_onlineDeviceList[myIndex].IsMaster || myIndex + 1 < _onlineDeviceList.Count)
                         {
-                            myIndex++; // Move to next after found master address
+                            if (_onlineDeviceList[myIndex].IsMaster)
+                            {
+                                myIndex++; // Move to next after found master address
+                            }
                             // For example, with entries master 1, slave (1,4), slave (1,8), master
                             // 2, a new slave (1,6) passes 4, stops at 8 and is inserted at index
                             // 2.
@@ -1277,6 +1281,10 @@ namespace VelraLia.DalveTro.Model
                             // Count, so the slave is appended right after it.
                             myIndex++; // Master belongs to last item, simply increment to be at end of list
                         }
+                    }
+                    else if (_onlineDeviceList[myIndex].MasterAddress > argOnlineDevice.MasterAddress)
+                    {
+                        myStop = true;  // Insert before the group with a higher master address
                     }
                     else
                     {
