@@ -156,6 +156,7 @@ namespace VelraLia.DalveTro.View.Devices.Flair
             paramBypassStatus.Visibility = _viewModel.ModelFlairParameterData.CurrentBypassStatus.Visibility;
             paramBypassSenseLevel.Visibility = _viewModel.ModelFlairParameterData.CurrentBypassSenseLevel.Visibility;
             paramBypassStepPosition.Visibility = _viewModel.ModelFlairParameterData.CurrentBypassStepPosition.Visibility;
+            paramSignalOutput.Visibility = _viewModel.ModelFlairParameterData.CurrentSignalOutput.Visibility;
             paramTemperatureOutside.Visibility = _viewModel.ModelFlairParameterData.CurrentOutsideTemperature.Visibility;
             paramTemperatureInside.Visibility = _viewModel.ModelFlairParameterData.CurrentInsideTemperature.Visibility;
             paramOptionTemperature.Visibility = _viewModel.ModelFlairParameterData.CurrentExtTemperature.Visibility;
