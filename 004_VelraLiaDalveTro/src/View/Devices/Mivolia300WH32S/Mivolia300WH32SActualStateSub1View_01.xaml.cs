@@ -123,6 +123,7 @@ namespace VelraLia.DalveTro.View.Devices.Mivolia300WH32S
             this.paramBypassStatus.Visibility = _viewModel.ModelFlairParameterData.CurrentBypassStatus.Visibility;
             this.paramBypassSenseLevel.Visibility = _viewModel.ModelFlairParameterData.CurrentBypassSenseLevel.Visibility;
             this.paramBypassStepPosition.Visibility = _viewModel.ModelFlairParameterData.CurrentBypassStepPosition.Visibility;
+            this.paramSignalOutput.Visibility = _viewModel.ModelFlairParameterData.CurrentSignalOutput.Visibility;
             this.paramTemperatureOutside.Visibility = _viewModel.ModelFlairParameterData.CurrentOutsideTemperature.Visibility;
             this.paramRelativeHumidity.Visibility = _viewModel.ModelFlairParameterData.CurrentRelativeHumidity.Visibility;
             this.paramHumidityBoostState.Visibility = _viewModel.ModelFlairParameterData.CurrentHumidityBoostState.Visibility;
