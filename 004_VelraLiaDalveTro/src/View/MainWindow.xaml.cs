@@ -300,7 +300,7 @@ namespace VelraLia.DalveTro.View
 
 				case InterfaceLanguageType.Chinese:
 					{
-						CultureInfo cultureInfo = new CultureInfo("cn-CN");
+						CultureInfo cultureInfo = new CultureInfo("zh-CN");
 						Thread.CurrentThread.CurrentCulture = cultureInfo;
 						InterfaceLanguage.LanguageChanged();
 					}
@@ -414,7 +414,7 @@ namespace VelraLia.DalveTro.View
 					}
 					break;
 
-				case "cn-CN":
+				case "zh-CN":
 					{
 						menuItemSettingsLanguageDutch.IsChecked = false;
 						menuItemSettingsLanguageEnglish.IsChecked = false;
@@ -815,7 +815,7 @@ namespace VelraLia.DalveTro.View
 
 		private void menuItemSettingsLanguageChinese_Click(object sender, RoutedEventArgs e)
 		{
-			CultureInfo cultureInfo = new CultureInfo("cn-CN");
+			CultureInfo cultureInfo = new CultureInfo("zh-CN");
 			Thread.CurrentThread.CurrentCulture = cultureInfo;
 			InterfaceLanguage.LanguageChanged();
 			Settings.Default.StartupLanguage = InterfaceLanguageType.Chinese;
