@@ -229,9 +229,9 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.DecentralAir70
                 {
                     return;
                 }
-                UInt16 rspIndex = e.ItemResponseData[(int)(CmdCommandTestMode.FieldIndexResponse)];         // nothing is done for now
+                UInt16 rspIndex = e.ItemResponseData[(int)(CmdCommandTestMode.FieldIndexResponse)];         // 0: command accepted
 
-                if (_lastSendTestMode == START_TEST_COMMAND)
+                if (_lastSendTestMode == START_TEST_COMMAND && rspIndex == 0)
                 {
                     _isInTestMode = true;
                     if (_updateTimerRunning == false)
