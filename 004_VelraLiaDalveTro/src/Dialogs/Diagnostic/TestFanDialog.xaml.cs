@@ -157,7 +157,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic {
 					}
 				}
 				Application.Current.Dispatcher.Invoke(new TestFanDialog.UpdateResponsePWMCallback(this.SetResponsePWMValue), value);
-				if (!this._updateTimerRunning) {
+				if (!this._updateTimerRunning && this._isInTestMode) {
 					this._updateTestTimer.Start();
 					this._updateTimerRunning = true;
 				}
@@ -233,6 +233,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic {
 			this._wtwDataItemMng.SendRequestCommand(BusinessLogic.WTWDataItem.DataItemType.TestCommandTestMode, START_TEST_COMMAND);
 		}
 		private void btnStopTest_Click(object sender, RoutedEventArgs e) {
+			this._isInTestMode = false;
 			this._wtwDataItemMng.SendRequestCommand(BusinessLogic.WTWDataItem.DataItemType.TestCommandTestMode, STOP_TEST_COMMAND);
 			if (this._updateTimerRunning) {
 				this._updateTestTimer.Stop();
