@@ -224,7 +224,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
                     else lBacklightMode = true;
                 }
                 Application.Current.Dispatcher.Invoke(new UpdateResponseBacklightModeCallback(this.SetResponseBacklightMode), new object[] { lBacklightMode });
-                if (!_updateTimerRunning)
+                if (!_updateTimerRunning && _isInTestMode)
                 {
                     _updateTestTimer.Start();
                     _updateTimerRunning = true;
@@ -248,7 +248,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
                     else lLCDSymbolsMode = true;
                 }
                 Application.Current.Dispatcher.Invoke(new UpdateResponseLCDSymbolsModeCallback(this.SetResponseLCDSymbolsMode), new object[] { lLCDSymbolsMode });
-                if (!_updateTimerRunning)
+                if (!_updateTimerRunning && _isInTestMode)
                 {
                     _updateTestTimer.Start();
                     _updateTimerRunning = true;
@@ -270,7 +270,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
                     lBacklightLevel = BytesToWord(e.ItemResponseData[1], e.ItemResponseData[2]);
                 }
                 Application.Current.Dispatcher.Invoke(new UpdateResponseBacklightLevelCallback(this.SetResponseBacklightLevel), new object[] { lBacklightLevel });
-                if (!_updateTimerRunning)
+                if (!_updateTimerRunning && _isInTestMode)
                 {
                     _updateTestTimer.Start();
                     _updateTimerRunning = true;
@@ -296,7 +296,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
                     _actualButtonIncrementPressed = ((lActualKeyboardValue & KEYBOARD_VALUE_UP_BUTTON_PRESSED) > 0);
                 }
                 Application.Current.Dispatcher.Invoke(new UpdateResponseKeyboardValuesCallback(this.SetResponseKeyboardValues));
-                if (!_updateTimerRunning)
+                if (!_updateTimerRunning && _isInTestMode)
                 {
                     _updateTestTimer.Start();
                     _updateTimerRunning = true;
@@ -362,6 +362,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
         }
         private void btnStopTest_Click(object sender, RoutedEventArgs e)
         {
+            _isInTestMode = false;
             this._wtwDataItemMng.SendRequestCommand(DalveTro.BusinessLogic.WTWDataItem.DataItemType.TestCommandTestMode, STOP_TEST_COMMAND);
             if (_updateTimerRunning)
             {
