@@ -505,7 +505,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
                 // Communicate with Valve "error" output
                 if (errorBusResponse)
                 {
-                    Application.Current.Dispatcher.Invoke(new InvokeShowErrorCallback(InvokeShowError), "Geen of slechte communicatie met Klep:" + _eBusActualValve.ToString());
+                    Application.Current.Dispatcher.Invoke(new InvokeShowErrorCallback(InvokeShowError), "Geen of slechte communicatie met Klep:" + _lastRotateCmdValveNr.ToString());
                     Application.Current.Dispatcher.Invoke(new InvokeEnableEditItemsCallback(InvokeEnableEditItems));
                     _eBusMessageInProgress = false;
                 }
