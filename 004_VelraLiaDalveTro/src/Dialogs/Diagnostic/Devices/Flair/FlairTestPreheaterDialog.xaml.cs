@@ -311,9 +311,9 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
                 {
                     tempValue = BytesToSignedWord(e.ItemResponseData[1],
                                                  e.ItemResponseData[2]);
+                    Application.Current.Dispatcher.Invoke(new UpdateResponseExhaustFanTempCallback(this.SetResponseExhaustFanTemp),
+                                                         new object[] { tempValue });
                 }
-                Application.Current.Dispatcher.Invoke(new UpdateResponseExhaustFanTempCallback(this.SetResponseExhaustFanTemp),
-                                                     new object[] { tempValue });
             }
         }
 
