@@ -333,10 +333,9 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.DecentralAir70
                     (int)BusinessLogic.Commands.DecentralEBusCommands.CmdReadActualTemperatureOutside.RspSize)
                 {
                     tempValue = BytesToWord(e.ItemResponseData[1], e.ItemResponseData[2]);
+                    Application.Current.Dispatcher.Invoke(new UpdateResponseTempOutsideCallback(this.SetResponseTempOutside),
+                                                          tempValue);
                 }
-
-                Application.Current.Dispatcher.Invoke(new UpdateResponseTempOutsideCallback(this.SetResponseTempOutside),
-                                                      tempValue);
 
                 if (!_updateTimerRunning && _isInTestMode && (_lastSendTestMode == START_TEST_COMMAND))
                 {
