@@ -397,9 +397,8 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
                 if (e.ItemResponseData.Length == 4)
                 {
                     tempOutside = BytesToWord(e.ItemResponseData[1], e.ItemResponseData[2]);
+                    Application.Current.Dispatcher.Invoke(new UpdateResponseTempOutsideCallback(SetResponseTempOutside), new Object[] { tempOutside });
                 }
-
-                Application.Current.Dispatcher.Invoke(new UpdateResponseTempOutsideCallback(SetResponseTempOutside), new Object[] { tempOutside });
 
                 // First receipt of data, start the test timer
                 if (!_updateTimerRunning && _isInTestMode)
