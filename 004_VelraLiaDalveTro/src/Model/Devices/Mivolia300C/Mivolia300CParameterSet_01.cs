@@ -29,7 +29,7 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300C
                 ControllerType = CONTROLLER_TYPE_PLUS;
                 // 40 (0x28) Parameterset ParameterCount
                 ParameterCount = PARAMETER_COUNT_PLUS;
-                DefaultDescription = "Mivolia 300-C (B)";
+                DefaultDescription = "Mivolia 300-C (P)";
             }
             Description = DefaultDescription;
 
