@@ -7,7 +7,7 @@ namespace VelraLia.DalveTro.Model.Devices.CWLTower300
 {
     public class CWLTower300ParameterSet_05 : WTWParameterFileHeader
     {
-        public const int PARAMETER_COUNT_BASIC = 40;
+        public const int PARAMETER_COUNT_BASIC = 44;
         public const int PARAMETER_COUNT_PLUS = 44;
 
         public const byte CONTROLLER_CODE = 23;     
