@@ -8,7 +8,7 @@ namespace VelraLia.DalveTro.Model.Devices.Excellent300
     {
         #region Constants
 
-        public const int PARAMETER_COUNT_BASIC = 15;
+        public const int PARAMETER_COUNT_BASIC = 19;
         public const int PARAMETER_COUNT_PLUS = 45;
 
         public const byte CONTROLLER_CODE = 22;
