@@ -8,7 +8,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky200
     {
         #region Constants
 
-        public const int PARAMETER_COUNT_BASIC = 14;
+        public const int PARAMETER_COUNT_BASIC = 18;
         public const int PARAMETER_COUNT_PLUS = 44;
 
         public const byte CONTROLLER_CODE = 0x1A;
