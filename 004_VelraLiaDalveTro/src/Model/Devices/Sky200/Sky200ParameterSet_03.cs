@@ -8,9 +8,9 @@ namespace VelraLia.DalveTro.Model.Devices.Sky200
     {
         #region Public constants
 
-        public const int PARAMETER_COUNT_BASIC = 26;
+        public const int PARAMETER_COUNT_BASIC = 19;
         public const int PARAMETER_COUNT_PLUS = 45;
-        public const byte CONTROLLER_CODE = PARAMETER_COUNT_BASIC;
+        public const byte CONTROLLER_CODE = 26;
         public const byte CONTROLLER_TYPE_BASIC = 33;
         public const byte CONTROLLER_TYPE_PLUS = 34;
 
@@ -77,7 +77,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky200
         public Sky200ParameterSet_03(ExtensionType argExtension, bool argFactoryDefaults) : base()
         {
             DateTimeStamp = DateTime.Now;
-            ControllerCode = PARAMETER_COUNT_BASIC;
+            ControllerCode = CONTROLLER_CODE;
             if (argExtension == ExtensionType.Basic)
             {
                 ControllerType = CONTROLLER_TYPE_BASIC;
