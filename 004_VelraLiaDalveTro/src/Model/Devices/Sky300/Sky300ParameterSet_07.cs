@@ -14,7 +14,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
 		// ------------------
 		// ------------------
 		// Not all appliances support all parameters.  Sky-300 basic has 26 parameters
-        public const int PARAMETER_COUNT_BASIC = 26;
+        public const int PARAMETER_COUNT_BASIC = 20;
 
 		// Sky-300 plus has 46 parameters.
         public const int PARAMETER_COUNT_PLUS = 46;
@@ -364,7 +364,7 @@ namespace VelraLia.DalveTro.Model.Devices.Sky300
                 Parameters.Add(tWTWParameter);
     
                 // ewt temp max
-                tWTWParameter = new WTWParameterDefinition(PARAMETER_COUNT_BASIC, P26_EWT_TEMP_MAX, false, WTWParameterDefinition.UnitType.DegrCelcius, .1, true);
+                tWTWParameter = new WTWParameterDefinition(26, P26_EWT_TEMP_MAX, false, WTWParameterDefinition.UnitType.DegrCelcius, .1, true);
                 if (argFactoryDefaults)
                 {
                     tWTWParameter.SetApplianceData(250, 150, 400, 5, 250);
