@@ -6,7 +6,7 @@ namespace VelraLia.DalveTro.Model.Devices.RenoventElan300
     {
     public class RenoventElan300ParameterSet_03 : WTWParameterFileHeader
         {
-        public const int PARAMETER_COUNT_BASIC = 16;
+        public const int PARAMETER_COUNT_BASIC = 14;
         public const int PARAMETER_COUNT_PLUS = 42;
 
         public const byte CONTROLLER_CODE = 24;
