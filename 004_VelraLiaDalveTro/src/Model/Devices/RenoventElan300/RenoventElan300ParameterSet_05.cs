@@ -8,7 +8,7 @@ namespace VelraLia.DalveTro.Model.Devices.RenoventElan300
         #region Constants
         // Plus has 46 + 1 for version
         // Basic has 16 + 1 for version
-        public const int PARAMETER_COUNT_BASIC = 17;             // Basic parameter count including version number
+        public const int PARAMETER_COUNT_BASIC = 21;             // Basic parameter count including version number
         public const int PARAMETER_COUNT_PLUS = 47;              // Plus parameter count including version number
 
         public const byte CONTROLLER_CODE = 24;                 // Not specified in ERS, but clearly derived from other appliances
@@ -240,7 +240,7 @@ namespace VelraLia.DalveTro.Model.Devices.RenoventElan300
                 }
                 this.Parameters.Add(newDefinition);
                 
-                newDefinition = new WTWParameterDefinition(PARAMETER_COUNT_BASIC, P17_CN1_EXHAUST, false,
+                newDefinition = new WTWParameterDefinition(17, P17_CN1_EXHAUST, false,
                     WTWParameterDefinition.UnitType.NoUnit, 1, false);
                 if (argFactoryDefaults)
                 {
