@@ -9,8 +9,8 @@ namespace VelraLia.DalveTro.Model.Devices.Nather300
     /// </summary>
     public class Nather300ParameterSet_03 : Model.ParameterSet.WTWParameterFileHeader
     {
-        public const Int32 PARAMETER_COUNT_BASIC = 26;
-        public const Int32 PARAMETER_COUNT_PLUS = 46;
+        public const Int32 PARAMETER_COUNT_BASIC = 21;
+        public const Int32 PARAMETER_COUNT_PLUS = 21;
 
         /// <summary>
         /// Nather 300 / WTW HRU appliance parameter set controller code
