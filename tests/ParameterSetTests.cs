@@ -137,5 +137,27 @@ namespace VelraLia.Tests
                 File.Delete(path);
             }
         }
+
+        /// <summary>
+        /// Parameters ▸ New with factory values: every parameter of the new set starts at its factory value,
+        /// so the set saved or written to the appliance holds the factory settings (FWL: the unbalance flow).
+        /// </summary>
+        [Theory]
+        [InlineData(ApplianceType.Ease200)]
+        [InlineData(ApplianceType.Fwl100)]
+        public void NewSetStartsAtFactoryValues(ApplianceType argAppliance)
+        {
+            WTWParameterSet set = WTWParameterSet.Instance;
+            try
+            {
+                set.Close(false);
+                Assert.True(set.CreateNew(new ApplianceFullType(argAppliance, ControllerGroupType.Ventilation, ExtensionType.Basic, "", 10101u), true));
+                Assert.Empty(set.Parameters.Where(p => p.RawActualValue != p.RawFactoryValue).Select(p => p.Index));
+            }
+            finally
+            {
+                set.Close(false);
+            }
+        }
     }
 }
