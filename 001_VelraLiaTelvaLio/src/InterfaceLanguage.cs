@@ -101,6 +101,7 @@ namespace VelraLia.TelvaLio
 				case "es-ES":
 					langUri = new Uri("..\\Resources\\Languages\\StringResources.es-ES.xaml", UriKind.Relative);
 					break;
+				case "zh-CN":
 				case "cn-CN":
 					langUri = new Uri("..\\Resources\\Languages\\StringResources.cn-CN.xaml", UriKind.Relative);
 					break;
