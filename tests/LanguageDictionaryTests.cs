@@ -163,5 +163,13 @@ namespace VelraLia.Tests
 
             return found;
         }
+
+        [Fact]
+        public void ChineseCultureOfMainWindowSelectsTheChineseDictionary()
+        {
+            // MainWindow sets the culture zh-CN for Chinese, from the menu and from the stored StartupLanguage.
+            Assert.Equal("..\\Resources\\Languages\\StringResources.cn-CN.xaml",
+                InterfaceLanguage.SelectLanguageDictionary("zh-CN").OriginalString);
+        }
     }
 }
