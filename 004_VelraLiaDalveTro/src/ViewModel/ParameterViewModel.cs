@@ -216,6 +216,7 @@ namespace VelraLia.DalveTro.ViewModel
                     (ushort)((data[7] << 8) + data[8]),
                     (short)((data[9] << 8) + data[10]));
                 _requestParameters[_requestIndex].IsDataFilled = true;
+                _requestParameters[_requestIndex].IsModified = false;
                 _requestOkCount++;
             }
             _requestIndex++;
