@@ -355,5 +355,42 @@ namespace VelraLia.Tests
             Assert.All(rows, r => Assert.Matches("^\"\"\t\"\\d{4}-\\d\\d-\\d\\d \\d\\d:\\d\\d:\\d\\d\"\t\"\\d\\d:\\d\\d:\\d\\d\"\t\"[^\"]*\"\t\"[^\"]*\"$", r));
             Assert.Matches("\t\"2\"\t\"[^\"]*\"$", rows.Last());
         }
+
+        /// <summary>
+        /// Data log: an item switched on while logging runs gets no cell in the rows of the open file, so every row
+        /// keeps the columns of the title row.
+        /// </summary>
+        [Fact]
+        public void DataLogRowsKeepTheTitleColumnsWhenAnItemIsSwitchedOnWhileLogging()
+        {
+            string path = TempFile(".csv");
+            WTWDataItemLogger logger = null;
+            _bus.RunOnDispatcher(() =>
+            {
+                logger = WTWDataItemLogger.Instance;
+                logger.SetActiveLogItem(WTWDataItem.DataItemType.ReadActualFanMode, true);
+                Assert.True(logger.CreateLogFile(path));
+                logger.LogIntervalTime = 1;
+                Assert.True(logger.StartLogging());
+                logger.SetActiveLogItem(WTWDataItem.DataItemType.ReadActualTempInside, true);
+            });
+            Thread.Sleep(2500);
+            _bus.RunOnDispatcher(() =>
+            {
+                Assert.True(logger.CloseLogFile());
+                logger.SetActiveLogItem(WTWDataItem.DataItemType.ReadActualFanMode, false);
+                logger.SetActiveLogItem(WTWDataItem.DataItemType.ReadActualTempInside, false);
+                logger.LogIntervalTime = WTWDataItemLogger.DEFAULT_LOG_DATA_INTERVAL_TIME;
+            });
+
+            string[] lines = File.ReadAllLines(path);
+            File.Delete(path);
+            int start = Array.IndexOf(lines, "\"#StartLogData\"");
+            int end = Array.IndexOf(lines, "\"#EndLogData\"");
+            Assert.Equal("\"\"\t\"DateTime\"\t\"Time\"\t\"Fan Mode\"", lines[start + 1]);
+            string[] rows = lines.Skip(start + 2).Take(end - start - 2).ToArray();
+            Assert.NotEmpty(rows);
+            Assert.All(rows, r => Assert.Equal(4, r.Split('\t').Length));
+        }
     }
 }
