@@ -278,5 +278,27 @@ namespace VelraLia.Tests
                 _bus.RunOnDispatcher(() => viewModel.ViewUnloaded());
             }
         }
+
+        /// <summary>
+        /// Parameters tab online: the parameters just read from the appliance are not marked changed, so Update
+        /// appliance has nothing to write.
+        /// </summary>
+        [Fact]
+        public void ParametersReadFromTheApplianceAreNotChanged()
+        {
+            FTDI.SlaveAnswer = telegram => IsCommand(telegram, 0x40, 0x50) ? Answer(new byte[] { 0x00, 0x01, 0x00, 0x00, 0x01, 0x2C, 0x00, 0x01, 0x00, 0x01 }) : null;
+            ParameterViewModel viewModel = LoadParametersTab();
+            try
+            {
+                Assert.All(viewModel.ParameterList, p => Assert.False(p.IsModified));
+                bool started = true;
+                _bus.RunOnDispatcher(() => started = viewModel.UpdateAppliance(true));
+                Assert.False(started);
+            }
+            finally
+            {
+                _bus.RunOnDispatcher(() => viewModel.ViewUnloaded());
+            }
+        }
     }
 }
