@@ -348,7 +348,7 @@ namespace VelraLia.DalveTro.BusinessLogic
         private WTWDataItemLogger()
         {
             // get the data manager...
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
 
             // build WTW parameter list...
             BuildDataItemList();

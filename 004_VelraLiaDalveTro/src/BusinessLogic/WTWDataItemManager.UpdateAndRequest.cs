@@ -262,7 +262,7 @@ namespace VelraLia.DalveTro.BusinessLogic
 
         public void UpdateSettings(WTWDataItem.DataItemType argDataItem, WTWDataItem.UpdateModeType argUpdateMode, UInt16 argUpdateRate)
         {
-            WTWDataItem dataItem = WTWDataItem.Reference(argDataItem, 0);
+            WTWDataItem dataItem = WTWDataItem.Reference(argDataItem, DefaultApplianceId);
             if (dataItem != null)
             {
                 dataItem.UpdateMode = argUpdateMode;
@@ -272,7 +272,7 @@ namespace VelraLia.DalveTro.BusinessLogic
 
         public void RegisterItemForLog(WTWDataItem.DataItemType argDataItem, WTWDataItem.HandleLogItemUpdated argHandler)
         {
-            WTWDataItem dataItem = WTWDataItem.Reference(argDataItem, 0);
+            WTWDataItem dataItem = WTWDataItem.Reference(argDataItem, DefaultApplianceId);
             if (dataItem != null)
             {
                 if (dataItem.IsActiveLogItem)
@@ -285,7 +285,7 @@ namespace VelraLia.DalveTro.BusinessLogic
         }
         public void UnRegisterItemForLog(WTWDataItem.DataItemType argDataItem, WTWDataItem.HandleLogItemUpdated argHandler)
         {
-            WTWDataItem dataItem = WTWDataItem.Reference(argDataItem, 0);
+            WTWDataItem dataItem = WTWDataItem.Reference(argDataItem, DefaultApplianceId);
             if (dataItem != null)
             {
                 if (dataItem.IsActiveLogItem)
@@ -299,7 +299,7 @@ namespace VelraLia.DalveTro.BusinessLogic
 
         public void RegisterItemForRequest(WTWDataItem.DataItemType argDataItem, WTWDataItem.HandleRequestItemResponse argHandler)
         {
-            WTWDataItem dataItem = WTWDataItem.Reference(argDataItem, 0);
+            WTWDataItem dataItem = WTWDataItem.Reference(argDataItem, DefaultApplianceId);
             if (dataItem != null)
             {
                 if (dataItem.RegsForRequestResponse == 0) _WTWDataItemsForRequest.Add(dataItem);
@@ -309,7 +309,7 @@ namespace VelraLia.DalveTro.BusinessLogic
         }
         public void UnRegisterItemForRequest(WTWDataItem.DataItemType argDataItem, WTWDataItem.HandleRequestItemResponse argHandler)
         {
-            WTWDataItem dataItem = WTWDataItem.Reference(argDataItem, 0);
+            WTWDataItem dataItem = WTWDataItem.Reference(argDataItem, DefaultApplianceId);
             if (dataItem != null)
             {
                 dataItem.UnRegisterForRequestResponse(argHandler);

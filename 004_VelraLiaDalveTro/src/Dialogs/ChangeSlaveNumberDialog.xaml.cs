@@ -30,7 +30,7 @@ namespace VelraLia.DalveTro.Dialogs
             InitializeComponent();
             SetLanguageDictionary();
 
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
 
             rBtnSelectMaster.IsChecked = true;
             rBtnSelectSlave.IsChecked = false;

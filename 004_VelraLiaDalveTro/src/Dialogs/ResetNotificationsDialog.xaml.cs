@@ -65,7 +65,7 @@ namespace VelraLia.DalveTro.Dialogs
             // Select Language Dictionary
             SetLanguageDictionary();
 
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
 
 			// Reset slaves only possible if it is a master being touched
 			if (argSlaveNumber > 0)

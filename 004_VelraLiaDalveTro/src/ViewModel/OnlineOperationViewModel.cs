@@ -120,7 +120,7 @@ namespace VelraLia.DalveTro.ViewModel
         {
             _modelServTool = ServToolModel.Instance;
             _eBusDeviceManager = EBusDeviceManager.Instance;
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
             _rescanEBusTimer = new DispatcherTimer();
             _rescanEBusTimer.Interval = TimeSpan.FromSeconds(RESCAN_TIMER_FAST_INTERVAL_TIME);
             TabCtrlOnlineItems = new ObservableCollection<TabControlItemType>();

@@ -66,7 +66,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
             _actualValueAngle = MINIMUM_VALVE_ANGLE;
             _actualStoredValueAngle = MINIMUM_VALVE_ANGLE;
 
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
 
             _isMRC = argIsMRC;
             if (_isMRC)

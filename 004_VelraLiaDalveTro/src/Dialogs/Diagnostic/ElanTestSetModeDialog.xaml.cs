@@ -65,7 +65,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
 
             SetLanguageDictionary();
 
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
 
             this.Loaded += new RoutedEventHandler(ElanTestSetModeDialog_Loaded);
             this.Unloaded += new RoutedEventHandler(ElanTestSetModeDialog_Unloaded);

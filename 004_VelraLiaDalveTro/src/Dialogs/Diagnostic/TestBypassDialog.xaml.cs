@@ -69,7 +69,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
             // First set language dictionary
             this.SetLanguageDictionary();
 
-            this._wtwDataItemMng = WTWDataItemManager.Instance(0);
+            this._wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
 
             this._updateTestTimer = new DispatcherTimer();
             this._updateTestTimer.Interval = System.TimeSpan.FromSeconds(TEST_TIMER_UPDATE_TIME);

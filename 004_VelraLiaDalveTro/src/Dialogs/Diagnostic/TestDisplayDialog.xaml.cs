@@ -89,7 +89,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
             _actualBacklightLevel = _minBacklightLevel;
             _isBacklightLevelAdjustable = argBacklightLevelAdjustable;
 
-            _wtwDataItemMng = DalveTro.BusinessLogic.WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = DalveTro.BusinessLogic.WTWDataItemManager.Instance(DalveTro.BusinessLogic.WTWDataItemManager.DefaultApplianceId);
 
             _updateTestTimer = new DispatcherTimer();
             _updateTestTimer.Interval = TimeSpan.FromSeconds(TEST_TIMER_UPDATE_TIME);

@@ -52,7 +52,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic {
 			this._maxPWMValue = argMaxValue;
 			this._minValue = 0;
 			this._maxValue = 100;
-			this._wtwDataItemMng = BusinessLogic.WTWDataItemManager.Instance(0);
+			this._wtwDataItemMng = BusinessLogic.WTWDataItemManager.Instance(BusinessLogic.WTWDataItemManager.DefaultApplianceId);
 			this._updateTestTimer = new DispatcherTimer();
 			this._updateTestTimer.Interval = TimeSpan.FromSeconds(TEST_TIMER_UPDATE_TIME);
 			this._updateTestTimer.Tick += new EventHandler(this._updateTestTimer_Tick);

@@ -82,7 +82,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
             _minValue = argMinValue;
             _maxValue = argMaxValue;
             
-            _wtwDataItemMng = BusinessLogic.WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = BusinessLogic.WTWDataItemManager.Instance(BusinessLogic.WTWDataItemManager.DefaultApplianceId);
 
             _updateTestTimer = new DispatcherTimer();
             _updateTestTimer.Interval = TimeSpan.FromSeconds(TEST_TIMER_UPDATE_TIME);

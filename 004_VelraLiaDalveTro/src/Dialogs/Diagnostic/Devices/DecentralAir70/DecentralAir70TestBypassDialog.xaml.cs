@@ -55,7 +55,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.DecentralAir70
             //Set the language dependend dictionary
             SetLanguageDictionary();
 
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
             _updateTestTimer = new DispatcherTimer();
             _updateTestTimer.Interval = TimeSpan.FromSeconds(TEST_TIMER_UPDATE_TIME);
             _updateTestTimer.Tick += _updateTestTimer_Tick;

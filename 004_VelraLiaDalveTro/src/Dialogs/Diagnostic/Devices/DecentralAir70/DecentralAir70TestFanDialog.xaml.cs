@@ -86,7 +86,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.DecentralAir70
             _minValue    = MINIMUM_PERCENTAGE;
             _maxValue    = MAXIMUM_PERCENTAGE;
 
-            _wtwDataItemMng   = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng   = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
             _updateTestTimer  = new DispatcherTimer();
             _repeatBtnTestTimer = new DispatcherTimer();
 

@@ -99,7 +99,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.DecentralAir70
 
             SetLanguageDictionary();
 
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
 
             _updateTestTimer = new DispatcherTimer();
             _updateTestTimer.Interval = TimeSpan.FromSeconds(TEST_TIMER_UPDATE_TIME);

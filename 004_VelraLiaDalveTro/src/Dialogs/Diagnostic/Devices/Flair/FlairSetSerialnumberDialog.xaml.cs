@@ -25,7 +25,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 
             SetLanguageDictionary();
 
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
 
             ActualSerialNumber = "------------";
             txtbValue.Text = "------------";

@@ -132,7 +132,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 
             this.SetLanguageDictionary();
 
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
 
             _actualValue = 0;
             txtbValue.Text = "---"; // set also visual as invalid value

@@ -71,7 +71,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 
       SetLanguageDictionary();
 
-      _wtwDataItemMng = WTWDataItemManager.Instance(0);
+      _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
 
       _updateTestTimer = new DispatcherTimer();
       _updateTestTimer.Interval = TimeSpan.FromSeconds(TEST_TIMER_UPDATE_TIME);

@@ -172,7 +172,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 			// set language
 			SetLanguageDictionary();
 
-			this._wtwDataItemMng = WTWDataItemManager.Instance(0);
+			this._wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
 
 			_updateTestTimer = new DispatcherTimer();
 			_updateTestTimer.Interval = TimeSpan.FromSeconds(TEST_TIMER_UPDATE_TIME);

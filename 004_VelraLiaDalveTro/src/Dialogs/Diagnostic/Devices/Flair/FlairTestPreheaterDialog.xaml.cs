@@ -75,7 +75,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
             _minValue = argMinValue;
             _maxValue = argMaxValue;
             SetLanguageDictionary();
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
             _updateTestTimer = new DispatcherTimer();
             _updateTestTimer.Interval = TimeSpan.FromSeconds(TEST_TIMER_UPDATE_TIME);
             _updateTestTimer.Tick += new EventHandler(_updateTestTimer_Tick);

@@ -20,7 +20,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
         {
             InitializeComponent();
             SetLanguageDictionary();
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
             _modelMultiCalibrateSet = VelraLia.DalveTro.Model.CalibrateSet.MultiCalibrateSet.Instance;
             _modelServTool = VelraLia.DalveTro.Model.ServToolModel.Instance;
                 

@@ -408,7 +408,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
             SetLanguageDictionary();
             // Singletons shared with the rest of the tool; the handlers for their responses are
             // registered later, in Loaded.
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
             _modelMultiCalibrateSet = MultiCalibrateSet.Instance;
             _modelServTool = ServToolModel.Instance;
 

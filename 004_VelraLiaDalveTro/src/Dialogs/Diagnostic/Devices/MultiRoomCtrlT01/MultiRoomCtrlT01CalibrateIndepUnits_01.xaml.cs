@@ -110,7 +110,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
             InitializeComponent();
             SetLanguageDictionary();
 
-            _wtwDataItemMng = WTWDataItemManager.Instance(0);
+            _wtwDataItemMng = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);
             _modelMultiCalibrateSet = MultiCalibrateSet.Instance;
             _modelServTool = ServToolModel.Instance;
 

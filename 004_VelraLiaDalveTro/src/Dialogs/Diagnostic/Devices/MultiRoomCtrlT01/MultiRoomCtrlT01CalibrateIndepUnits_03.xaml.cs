@@ -201,7 +201,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
 
             SetLanguageDictionary();
 
-            _wtwDataItemMng             = WTWDataItemManager.Instance(0);                               //Index ignored ! Singleton for all!
+            _wtwDataItemMng             = WTWDataItemManager.Instance(WTWDataItemManager.DefaultApplianceId);                               //Index ignored ! Singleton for all!
 
             _modelMultiCalibrateSet     = MultiCalibrateSet.Instance;
             _modelServTool              = ServToolModel.Instance;
