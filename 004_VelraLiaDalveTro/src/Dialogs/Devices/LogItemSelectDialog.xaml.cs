@@ -350,7 +350,7 @@ namespace VelraLia.DalveTro.Dialogs.Devices
             }
 
             // do the timing
-            _loggerWTWDataItems.LogIntervalTime = _actualSecondsValue + 60 * _actualMinutesValue;
+            _loggerWTWDataItems.LogIntervalTime = _actualSecondsValue + MAXIMUM_SECONDS * _actualMinutesValue;
 
             DialogResult = true;
         }

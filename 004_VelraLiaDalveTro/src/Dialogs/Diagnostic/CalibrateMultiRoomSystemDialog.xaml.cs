@@ -146,7 +146,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
                 !btnValveAddrDecrValue.IsPressed)
             {
                 _stepSize = 1;
-                _repeatCount = 10;
+                _repeatCount = REPEAT_COUNT_SWITCH_VALUE;
             }
         }
 
@@ -156,7 +156,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
                 !btnValveAngleDecrValue.IsPressed)
             {
                 _stepSize = 1;
-                _repeatCount = 10;
+                _repeatCount = REPEAT_COUNT_SWITCH_VALUE;
             }
         }
 

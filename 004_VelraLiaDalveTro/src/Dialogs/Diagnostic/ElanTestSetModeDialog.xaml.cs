@@ -410,7 +410,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
         ushort backlighttestWaarde = 10;
         private void button1_Click(object sender, RoutedEventArgs e)
         {
-            if (backlighttestWaarde >= 100)
+            if (backlighttestWaarde >= MAXIMUM_PERCENTAGE)
             {
                 backlighttestWaarde = 10;
             }
@@ -463,7 +463,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
         ushort fanSpeedSetPoint = 0;
         private void buttonFanSpeed_Click(object sender, RoutedEventArgs e)
         {
-            if (fanSpeedSetPoint >= 100)
+            if (fanSpeedSetPoint >= MAXIMUM_PERCENTAGE)
             {
                 fanSpeedSetPoint = 0;
             }

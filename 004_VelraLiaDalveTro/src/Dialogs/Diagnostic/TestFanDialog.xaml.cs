@@ -50,8 +50,8 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic {
 			this._fan = argFanType;
 			this._minPWMValue = argMinValue;
 			this._maxPWMValue = argMaxValue;
-			this._minValue = 0;
-			this._maxValue = 100;
+			this._minValue = MINIMUM_PERCENTAGE;
+			this._maxValue = MAXIMUM_PERCENTAGE;
 			this._wtwDataItemMng = BusinessLogic.WTWDataItemManager.Instance(BusinessLogic.WTWDataItemManager.DefaultApplianceId);
 			this._updateTestTimer = new DispatcherTimer();
 			this._updateTestTimer.Interval = TimeSpan.FromSeconds(TEST_TIMER_UPDATE_TIME);

@@ -1288,7 +1288,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
                     _stepSize *= MAX_ALLOWED_ANGLE_STEP_SIZE;
                     if (_valve1AngleActualValue % MAX_ALLOWED_ANGLE_STEP_SIZE > 0)
                     {
-                        _valve1AngleActualValue = (UInt16)((_valve1AngleActualValue / MAX_ALLOWED_ANGLE_STEP_SIZE) * 10 + MAX_ALLOWED_ANGLE_STEP_SIZE);
+                        _valve1AngleActualValue = (UInt16)((_valve1AngleActualValue / MAX_ALLOWED_ANGLE_STEP_SIZE) * MAX_ALLOWED_ANGLE_STEP_SIZE + MAX_ALLOWED_ANGLE_STEP_SIZE);
                     }
                 }
                 _repeatCount = REPEAT_COUNT_SWITCH_VALUE;
@@ -1346,7 +1346,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
                     _stepSize *= MAX_ALLOWED_ANGLE_STEP_SIZE;
                     if (_valve2AngleActualValue % MAX_ALLOWED_ANGLE_STEP_SIZE > 0)
                     {
-                        _valve2AngleActualValue = (UInt16)((_valve2AngleActualValue / MAX_ALLOWED_ANGLE_STEP_SIZE) * 10 + MAX_ALLOWED_ANGLE_STEP_SIZE);
+                        _valve2AngleActualValue = (UInt16)((_valve2AngleActualValue / MAX_ALLOWED_ANGLE_STEP_SIZE) * MAX_ALLOWED_ANGLE_STEP_SIZE + MAX_ALLOWED_ANGLE_STEP_SIZE);
                     }
                 }
                 _repeatCount = REPEAT_COUNT_SWITCH_VALUE;
@@ -1910,7 +1910,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.MultiRoomCtrlT01
                     _btnStepSize *= MAX_ALLOWED_FLOW_STEP_SIZE;
                     if (_hallwayFlowSetpointEdit % MAX_ALLOWED_FLOW_STEP_SIZE > 0)
                     {
-                        _hallwayFlowSetpointEdit = (UInt16)((_hallwayFlowSetpointEdit / MAX_ALLOWED_FLOW_STEP_SIZE) * 10 + MAX_ALLOWED_FLOW_STEP_SIZE);
+                        _hallwayFlowSetpointEdit = (UInt16)((_hallwayFlowSetpointEdit / MAX_ALLOWED_FLOW_STEP_SIZE) * MAX_ALLOWED_FLOW_STEP_SIZE + MAX_ALLOWED_FLOW_STEP_SIZE);
                     }
                 }
                 _btnRepeatCount = REPEAT_COUNT_SWITCH_VALUE;
