@@ -47,7 +47,7 @@ namespace VelraLia.TorreZo.MessageModel
 
         public EBusDialogMessage()
         {
-            _rawMessage = new byte[256];
+            _rawMessage = new byte[EBusMessage.MAX_EBUS_RAW_MESSAGE_LENGTH];
             _msgType = EBusMessageType.Dialog;
             _dialogType = EBusDialogType.Unknown;
         }

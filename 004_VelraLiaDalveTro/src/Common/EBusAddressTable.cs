@@ -16,7 +16,7 @@ namespace VelraLia.DalveTro.Common
         private class SyratorMasterGroupRecord
         {
             public byte Master;
-            public byte[] Slaves = new byte[10];
+            public byte[] Slaves = new byte[MAX_NUMBER_OF_SLAVES_IN_BRINKGROUP];
             public SyratorMasterGroupRecord(byte argMaster, byte argSlave0, byte argSlave1, byte argSlave2, byte argSlave3, byte argSlave4, byte argSlave5, byte argSlave6, byte argSlave7, byte argSlave8, byte argSlave9)
             {
                 Master = argMaster;
