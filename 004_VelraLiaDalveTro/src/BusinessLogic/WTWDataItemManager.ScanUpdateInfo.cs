@@ -243,7 +243,7 @@ namespace VelraLia.DalveTro.BusinessLogic
             // Every listed item is requested again every 5 seconds
             foreach (WTWDataItem.DataItemType dataItemType in scanDataItemTypes)
             {
-                WTWDataItem.Reference(dataItemType, argApplianceId).SetUpdateInfo(WTWDataItem.UpdateModeType.Repeat, 5);
+                WTWDataItem.Reference(dataItemType, argApplianceId).SetUpdateInfo(WTWDataItem.UpdateModeType.Repeat, UpdateRateMedium);
             }
         }
     }
