@@ -93,8 +93,7 @@ namespace VelraLia.AlvoRia
                 // A pixel GridLength replaces the star sizing from the XAML, so 80 makes the value
                 // column exactly 80 units wide instead of taking the spare space; negative, NaN or
                 // infinite values throw.
-                GridLength gridLen = new GridLength(value);
-                columnWidthValue.Width = gridLen;
+                columnWidthValue.Width = new GridLength(value);
             }
         }
 
@@ -108,8 +107,7 @@ namespace VelraLia.AlvoRia
             {
                 // This replaces the unit column's Auto sizing, so the column no longer grows with
                 // the unit text.
-                GridLength gridLen = new GridLength(value);
-                columnWidthUnit.Width = gridLen;
+                columnWidthUnit.Width = new GridLength(value);
             }
         }
 
@@ -147,8 +145,7 @@ namespace VelraLia.AlvoRia
             {
                 // rectangleMainBack lies under rectangleMain and keeps its own fill, so a partly
                 // transparent colour here lets it show through.
-                SolidColorBrush backBrush = new SolidColorBrush(value);
-                rectangleMain.Fill = backBrush;
+                rectangleMain.Fill = new SolidColorBrush(value);
             }
         }
 
@@ -159,10 +156,9 @@ namespace VelraLia.AlvoRia
         {
             set
             {
-                SolidColorBrush backBrush = new SolidColorBrush(value);
                 // rectangleValue covers only the value column and is declared after rectangleMain,
                 // so this tint sits above the main background.
-                rectangleValue.Fill = backBrush;
+                rectangleValue.Fill = new SolidColorBrush(value);
             }
         }
 

@@ -117,8 +117,7 @@ namespace VelraLia.AlvoRia
                 // A pixel GridLength replaces the name column's star sizing: with 120, the name
                 // column gets exactly 120 units and no longer absorbs spare width; negative or NaN
                 // values throw.
-                GridLength gridLen = new GridLength(value);
-                columnWidthName.Width = gridLen;
+                columnWidthName.Width = new GridLength(value);
             }
         }
 
@@ -130,9 +129,8 @@ namespace VelraLia.AlvoRia
             get { return columnWidthValue.ActualWidth; }
             set
             {
-                GridLength gridLen = new GridLength(value);
                 // This fixes the value column, which otherwise sizes Auto to fit its text.
-                columnWidthValue.Width = gridLen;
+                columnWidthValue.Width = new GridLength(value);
             }
         }
 
@@ -144,9 +142,8 @@ namespace VelraLia.AlvoRia
             get { return columnWidthUnit.ActualWidth; }
             set
             {
-                GridLength gridLen = new GridLength(value);
                 // The same applies to the unit column: its Auto sizing is lost once this is set.
-                columnWidthUnit.Width = gridLen;
+                columnWidthUnit.Width = new GridLength(value);
             }
         }
 
@@ -188,8 +185,7 @@ namespace VelraLia.AlvoRia
             {
                 // Fills rectangleMain, which spans all three columns; in the value column it is
                 // covered by rectangleValue.
-                SolidColorBrush backBrush = new SolidColorBrush(value);
-                rectangleMain.Fill = backBrush;
+                rectangleMain.Fill = new SolidColorBrush(value);
             }
         }
 
@@ -200,10 +196,9 @@ namespace VelraLia.AlvoRia
         {
             set
             {
-                SolidColorBrush backBrush = new SolidColorBrush(value);
                 // rectangleValue is declared after rectangleMain, so this colour sits above the
                 // main background, in the value column only.
-                rectangleValue.Fill = backBrush;
+                rectangleValue.Fill = new SolidColorBrush(value);
             }
         }
 
