@@ -979,8 +979,7 @@ namespace VelraLia.DalveTro.View
 
 		private void menuItemMainSelectDeviceValve_Click(object sender, RoutedEventArgs e)
 		{
-			byte valveAddress = FENRATRADialog.ShowSelectEBusAddress("Selecteer eBus adres", "", _deviceEBusAddress, 0, 255, 9, 1);
-			_deviceEBusAddress = valveAddress;
+			_deviceEBusAddress = FENRATRADialog.ShowSelectEBusAddress("Selecteer eBus adres", "", _deviceEBusAddress, 0, 255, 9, 1);
 
 			if(_viewModel.SelectDevice(new ApplianceCommon.ApplianceFullType(
 				ApplianceCommon.ApplianceType.Valve, 
@@ -1007,8 +1006,7 @@ namespace VelraLia.DalveTro.View
 
 		private void menuItemMainSelectDeviceMultiRoomCtrl_Click(object sender, RoutedEventArgs e)
 		{
-			byte roomCtrlAddress = FENRATRADialog.ShowSelectEBusAddress("Selecteer eBus adres", "", 8, 0, 255, 8, 1);
-			_deviceEBusAddress = roomCtrlAddress;
+			_deviceEBusAddress = FENRATRADialog.ShowSelectEBusAddress("Selecteer eBus adres", "", 8, 0, 255, 8, 1);
 
 			if (_viewModel.SelectDevice(new ApplianceCommon.ApplianceFullType(
 				ApplianceCommon.ApplianceType.MultiRoomCtrl,

@@ -217,8 +217,7 @@ namespace VelraLia.DalveTro.ViewModel
 
         public void OnlineDeviceSelectionChanged(object argSelection)
         {
-            OnlineDevice device = (OnlineDevice)argSelection;
-            _modelServTool.SelectedDevice = device;
+            _modelServTool.SelectedDevice = (OnlineDevice)argSelection;
         }
         #endregion
         #region EVENT HANDLERS

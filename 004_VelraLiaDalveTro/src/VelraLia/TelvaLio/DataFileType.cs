@@ -61,9 +61,7 @@ namespace VelraLia.TelvaLio
                 fileDialog.Filter = "Raw Log files (*.raw)|*.raw";
                 bool? dialogResult = fileDialog.ShowDialog();
 
-                bool result = true;
-
-                if (dialogResult == result)
+                if (dialogResult == true)
                 {
                     found = Create(fileDialog.FileName);
                 }
