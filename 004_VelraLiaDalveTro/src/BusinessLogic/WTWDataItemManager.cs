@@ -112,7 +112,7 @@ namespace VelraLia.DalveTro.BusinessLogic
 
         private bool FindDataItemRecord(WTWDataItem argDataItemRecord, WTWDataItem.DataItemType argDataItem)    // This function is used to find a DataItemRecord for a specified DataItem
         {
-            return (argDataItemRecord.DataItem == argDataItem) ? true : false;
+            return argDataItemRecord.DataItem == argDataItem;
         }
 
     }
