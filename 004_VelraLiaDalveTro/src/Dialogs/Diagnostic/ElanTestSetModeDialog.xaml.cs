@@ -22,10 +22,10 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
             Exhaust
         };
 
-        private const byte SET_TEST_VALUE_ON            = (byte)1;
-        private const byte SET_TEST_VALUE_OFF           = (byte)0;
-        private const byte START_TEST_COMMAND           = (byte)1;
-        private const byte STOP_TEST_COMMAND             = (byte)0;
+        private const byte SET_TEST_VALUE_ON            = 1;
+        private const byte SET_TEST_VALUE_OFF           = 0;
+        private const byte START_TEST_COMMAND           = 1;
+        private const byte STOP_TEST_COMMAND             = 0;
 
         private const ushort REPEAT_COUNT_SWITCH_VALUE  = 10;
 
@@ -41,7 +41,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic
         private WTWDataItemManager _wtwDataItemMng = null;
 
         private ushort _stepSize = 1;
-        private ushort _repeatCount = (ushort)REPEAT_COUNT_SWITCH_VALUE;
+        private ushort _repeatCount = REPEAT_COUNT_SWITCH_VALUE;
         private bool _setValueChanged = false;
         private bool _isInTestMode = false;
         private bool _updateTimerRunning = false;
