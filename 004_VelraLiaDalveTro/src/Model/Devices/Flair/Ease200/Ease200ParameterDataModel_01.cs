@@ -69,123 +69,123 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Ease200
             // Every entry follows the same argument order: label key, unit, refresh interval, read
             // command. The interval is relative: the software version uses 60 and fan speeds use
             // 2, so the version is polled at a 30 times longer interval than the fan speeds.
-            _currentSoftwareVersion = new ParameterData("parameterDescriptionSoftwareVersion", "", 60, CmdReadActualSoftwareVersion.Cmd);
+            _currentSoftwareVersion = new ParameterData("parameterDescriptionSoftwareVersion", "", UpdateRateStatic, CmdReadActualSoftwareVersion.Cmd);
             // Mode, fan speed and switch values use 2, the shortest interval in this list, so the
             // display keeps up with changes as the technician makes them.
-            _currentVentilationMode = new ParameterData("parameterDescriptionVentilationMode", "", 2, CmdReadActualVentilationMode.Cmd);
+            _currentVentilationMode = new ParameterData("parameterDescriptionVentilationMode", "", UpdateRateFast, CmdReadActualVentilationMode.Cmd);
 
-            _currentInletFanSpeed = new ParameterData("parameterDescriptionActualInletfanSpeed", UnitRPM, 2, CmdReadActualInletFanRPMSpeed.Cmd);
-            _currentExhaustFanSpeed = new ParameterData("parameterDescriptionActualExhaustfanSpeed", UnitRPM, 2, CmdReadActualExhaustFanRPMSpeed.Cmd);
+            _currentInletFanSpeed = new ParameterData("parameterDescriptionActualInletfanSpeed", UnitRPM, UpdateRateFast, CmdReadActualInletFanRPMSpeed.Cmd);
+            _currentExhaustFanSpeed = new ParameterData("parameterDescriptionActualExhaustfanSpeed", UnitRPM, UpdateRateFast, CmdReadActualExhaustFanRPMSpeed.Cmd);
             // An empty unit string means the value is shown without a suffix. This entry and the
             // other status, count and version values use it.
-            _currentDipswitchValue = new ParameterData("parameterDescriptionDipswitchValue", "", 10, CmdReadActualDipSwitchValue.Cmd);
+            _currentDipswitchValue = new ParameterData("parameterDescriptionDipswitchValue", "", UpdateRateSlow, CmdReadActualDipSwitchValue.Cmd);
 
-            _currentFlowSwitchPosition = new ParameterData("parameterDescriptionSwitchPosition", "", 2, CmdReadActual4PosSwitchPosition.Cmd);
+            _currentFlowSwitchPosition = new ParameterData("parameterDescriptionSwitchPosition", "", UpdateRateFast, CmdReadActual4PosSwitchPosition.Cmd);
             // Temperatures and humidity are refreshed at interval 5, between the fast flow values
             // and the slow configuration values.
-            _currentInsideTemperature = new ParameterData("parameterDescriptionInsideTemperature", UnitDegreesCelsius, 5, CmdReadActualInsideTemperature.Cmd);
-            _currentOutsideTemperature = new ParameterData("parameterDescriptionOutsideTemperature", UnitDegreesCelsius, 5, CmdReadActualOutsideTemperature.Cmd);
+            _currentInsideTemperature = new ParameterData("parameterDescriptionInsideTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualInsideTemperature.Cmd);
+            _currentOutsideTemperature = new ParameterData("parameterDescriptionOutsideTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualOutsideTemperature.Cmd);
 
             // Setpoints use interval 10 because they change only on configuration, while the
             // measured flows below use 2.
-            _currentSettingInletFlow = new ParameterData("parameterDescriptionInletFlowSetting", UnitM3PH, 10, CmdReadActualInletFlowSetpoint.Cmd);
-            _currentSettingExhaustFlow = new ParameterData("parameterDescriptionExhaustFlowSetting", UnitM3PH, 10, CmdReadActualExhaustFlowSetpoint.Cmd);
+            _currentSettingInletFlow = new ParameterData("parameterDescriptionInletFlowSetting", UnitM3PH, UpdateRateSlow, CmdReadActualInletFlowSetpoint.Cmd);
+            _currentSettingExhaustFlow = new ParameterData("parameterDescriptionExhaustFlowSetting", UnitM3PH, UpdateRateSlow, CmdReadActualExhaustFlowSetpoint.Cmd);
 
-            _currentInletFlow = new ParameterData("parameterDescriptionActualInletFlow", UnitM3PH, 2, CmdReadActualInletFlowCurrent.Cmd);
-            _currentExhaustFlow = new ParameterData("parameterDescriptionActualExhaustFlow", UnitM3PH, 2, CmdReadActualExhaustFlowCurrent.Cmd);
-            _currentBypassSenseLevel = new ParameterData("parameterDescriptionBypassSenseLevel", UnitM3PH, 2, CmdReadActualBypassSenseLevel.Cmd);
-            _currentBypassStatus = new ParameterData("parameterDescriptionBypassStatus", UnitM3PH, 2, CmdReadActualBypassStatus.Cmd);
-            _currentPreheaterStatus = new ParameterData("parameterDescriptionPreheaterStatus", "", 2, CmdReadActualPreheaterStatus.Cmd);
-            _currentPreheaterPower = new ParameterData("parameterDescriptionPreheaterPower", "%", 2, CmdReadActualPreheaterPower.Cmd);
-            _currentFanControlType = new ParameterData("parameterDescriptionFanControlType", "", 2, CmdReadActualFanControlType.Cmd);
-            _currentInletFanStatus = new ParameterData("parameterDescriptionInletFanStatus", "", 2, CmdReadActualInletFanStatus.Cmd);
-            _currentExhaustFanStatus = new ParameterData("parameterDescriptionExhaustFanStatus", "", 2, CmdReadActualExhaustFanStatus.Cmd);
+            _currentInletFlow = new ParameterData("parameterDescriptionActualInletFlow", UnitM3PH, UpdateRateFast, CmdReadActualInletFlowCurrent.Cmd);
+            _currentExhaustFlow = new ParameterData("parameterDescriptionActualExhaustFlow", UnitM3PH, UpdateRateFast, CmdReadActualExhaustFlowCurrent.Cmd);
+            _currentBypassSenseLevel = new ParameterData("parameterDescriptionBypassSenseLevel", UnitM3PH, UpdateRateFast, CmdReadActualBypassSenseLevel.Cmd);
+            _currentBypassStatus = new ParameterData("parameterDescriptionBypassStatus", UnitM3PH, UpdateRateFast, CmdReadActualBypassStatus.Cmd);
+            _currentPreheaterStatus = new ParameterData("parameterDescriptionPreheaterStatus", "", UpdateRateFast, CmdReadActualPreheaterStatus.Cmd);
+            _currentPreheaterPower = new ParameterData("parameterDescriptionPreheaterPower", "%", UpdateRateFast, CmdReadActualPreheaterPower.Cmd);
+            _currentFanControlType = new ParameterData("parameterDescriptionFanControlType", "", UpdateRateFast, CmdReadActualFanControlType.Cmd);
+            _currentInletFanStatus = new ParameterData("parameterDescriptionInletFanStatus", "", UpdateRateFast, CmdReadActualInletFanStatus.Cmd);
+            _currentExhaustFanStatus = new ParameterData("parameterDescriptionExhaustFanStatus", "", UpdateRateFast, CmdReadActualExhaustFanStatus.Cmd);
             // These entries pass an explicit fifth argument of false. The other entries rely on
             // the shorter constructor form. Keep the argument when copying an entry, because it
             // separates the two groups.
-            _currentInletPressure = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, 2, CmdReadActualInletPressure.Cmd, false);
-            _currentExhaustPressure = new ParameterData("parameterDescriptionActualExhaustPressure", UnitPascal, 2, CmdReadActualExhaustPressure.Cmd, false);
-            _currentFrostStatus = new ParameterData("parameterDescriptionFrostStatus", "", 5, CmdReadActualFrostStatus.Cmd);
-            _currenteBusPowerStatus = new ParameterData("parameterDescriptioneBusPowerStatus", "", 5, CmdReadActualEBusPowerStatus.Cmd);
-            _currentFilterStatus = new ParameterData("parameterDescriptionFilterNotification", "", 10, CmdReadActualFilterStatus.Cmd);
-            _currentUIFButtonsStatus = new ParameterData("parameterDescriptionUIFButtonsStatus", "", 10, CmdReadActualUIFButtons.Cmd);
+            _currentInletPressure = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, UpdateRateFast, CmdReadActualInletPressure.Cmd, false);
+            _currentExhaustPressure = new ParameterData("parameterDescriptionActualExhaustPressure", UnitPascal, UpdateRateFast, CmdReadActualExhaustPressure.Cmd, false);
+            _currentFrostStatus = new ParameterData("parameterDescriptionFrostStatus", "", UpdateRateMedium, CmdReadActualFrostStatus.Cmd);
+            _currenteBusPowerStatus = new ParameterData("parameterDescriptioneBusPowerStatus", "", UpdateRateMedium, CmdReadActualEBusPowerStatus.Cmd);
+            _currentFilterStatus = new ParameterData("parameterDescriptionFilterNotification", "", UpdateRateSlow, CmdReadActualFilterStatus.Cmd);
+            _currentUIFButtonsStatus = new ParameterData("parameterDescriptionUIFButtonsStatus", "", UpdateRateSlow, CmdReadActualUIFButtons.Cmd);
 
             // The extension-module readings below mostly pass false. The two external heater
             // entries are the exception and use the shorter form.
-            _currentExtTemperature = new ParameterData("parameterDescriptionOptionTemperature", UnitDegreesCelsius, 5, CmdReadActualExtensionNTC1Temperature.Cmd, false);
-            _currentExtContact1Position = new ParameterData("parameterDescriptionContact1Position", "", 2, CmdReadActualExtensionContact1.Cmd, false);
-            _currentExtContact2Position = new ParameterData("parameterDescriptionContact2Position", "", 2, CmdReadActualExtensionContact2.Cmd, false);
-            _currentExtHeaterStatus = new ParameterData("parameterDescriptionExternalHeaterStatus", "", 2, CmdReadActualExternalHeater1Status.Cmd);
-            _currentExtHeaterPower = new ParameterData("parameterDescriptionExternalHeaterPower", "%", 2, CmdReadActualExternalHeater1Power.Cmd);
-            _currentEWTStatus = new ParameterData("parameterDescriptionEWTStatus", "", 5, CmdReadActualEWTFunctionStatus.Cmd, false);
+            _currentExtTemperature = new ParameterData("parameterDescriptionOptionTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualExtensionNTC1Temperature.Cmd, false);
+            _currentExtContact1Position = new ParameterData("parameterDescriptionContact1Position", "", UpdateRateFast, CmdReadActualExtensionContact1.Cmd, false);
+            _currentExtContact2Position = new ParameterData("parameterDescriptionContact2Position", "", UpdateRateFast, CmdReadActualExtensionContact2.Cmd, false);
+            _currentExtHeaterStatus = new ParameterData("parameterDescriptionExternalHeaterStatus", "", UpdateRateFast, CmdReadActualExternalHeater1Status.Cmd);
+            _currentExtHeaterPower = new ParameterData("parameterDescriptionExternalHeaterPower", "%", UpdateRateFast, CmdReadActualExternalHeater1Power.Cmd);
+            _currentEWTStatus = new ParameterData("parameterDescriptionEWTStatus", "", UpdateRateMedium, CmdReadActualEWTFunctionStatus.Cmd, false);
 
             // Humidity and CO2 values share interval 5. Only the first CO2 sensor status uses 10,
             // while sensors 2 to 4 use 5.
-            _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity", "%", 5, CmdReadActualRHSensorValue.Cmd);
-            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", "", 10, CmdReadActualHumidityControlStatus.Cmd);
-            _currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, 2, CmdReadActualInletFanPWMValue.Cmd);
-            _currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, 2, CmdReadActualExhaustFanPWMValue.Cmd);
-            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, CmdReadActualWTWActiveFunction.Cmd);
+            _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity", "%", UpdateRateMedium, CmdReadActualRHSensorValue.Cmd);
+            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", "", UpdateRateSlow, CmdReadActualHumidityControlStatus.Cmd);
+            _currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, UpdateRateFast, CmdReadActualInletFanPWMValue.Cmd);
+            _currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, UpdateRateFast, CmdReadActualExhaustFanPWMValue.Cmd);
+            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, UpdateRateMedium, CmdReadActualWTWActiveFunction.Cmd);
             // Four CO2 sensors each have a status and a value entry, and each entry has its own
             // command. Adding a fifth sensor needs both entries and matching fields in the base
             // class.
-            _currentCO2Sensor1Status = new ParameterData("parameterDescriptionCO2Sensor1Status", "", 10, CmdReadActualExternalCO2Sensor1Status.Cmd);
-            _currentCO2Sensor1Value = new ParameterData("parameterDescriptionCO2Sensor1Value", UnitPPM, 5, CmdReadActualExternalCO2Sensor1Value.Cmd);
-            _currentCO2Sensor2Status = new ParameterData("parameterDescriptionCO2Sensor2Status", "", 5, CmdReadActualExternalCO2Sensor2Status.Cmd);
-            _currentCO2Sensor2Value = new ParameterData("parameterDescriptionCO2Sensor2Value", UnitPPM, 5, CmdReadActualExternalCO2Sensor2Value.Cmd);
-            _currentCO2Sensor3Status = new ParameterData("parameterDescriptionCO2Sensor3Status", "", 5, CmdReadActualExternalCO2Sensor3Status.Cmd);
-            _currentCO2Sensor3Value = new ParameterData("parameterDescriptionCO2Sensor3Value", UnitPPM, 5, CmdReadActualExternalCO2Sensor3Value.Cmd);
-            _currentCO2Sensor4Status = new ParameterData("parameterDescriptionCO2Sensor4Status", "", 5, CmdReadActualExternalCO2Sensor4Status.Cmd);
-            _currentCO2Sensor4Value = new ParameterData("parameterDescriptionCO2Sensor4Value", UnitPPM, 5, CmdReadActualExternalCO2Sensor4Value.Cmd);
+            _currentCO2Sensor1Status = new ParameterData("parameterDescriptionCO2Sensor1Status", "", UpdateRateSlow, CmdReadActualExternalCO2Sensor1Status.Cmd);
+            _currentCO2Sensor1Value = new ParameterData("parameterDescriptionCO2Sensor1Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor1Value.Cmd);
+            _currentCO2Sensor2Status = new ParameterData("parameterDescriptionCO2Sensor2Status", "", UpdateRateMedium, CmdReadActualExternalCO2Sensor2Status.Cmd);
+            _currentCO2Sensor2Value = new ParameterData("parameterDescriptionCO2Sensor2Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor2Value.Cmd);
+            _currentCO2Sensor3Status = new ParameterData("parameterDescriptionCO2Sensor3Status", "", UpdateRateMedium, CmdReadActualExternalCO2Sensor3Status.Cmd);
+            _currentCO2Sensor3Value = new ParameterData("parameterDescriptionCO2Sensor3Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor3Value.Cmd);
+            _currentCO2Sensor4Status = new ParameterData("parameterDescriptionCO2Sensor4Status", "", UpdateRateMedium, CmdReadActualExternalCO2Sensor4Status.Cmd);
+            _currentCO2Sensor4Value = new ParameterData("parameterDescriptionCO2Sensor4Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor4Value.Cmd);
 
             // Filter usage, total flow and device type are counters or identifiers and poll at
             // interval 10. The frost reduction and bypass step entries poll at 2.
-            _currentLocalUIFSwitchPosition = new ParameterData("parameterDescriptionLocalUIFSwitchPosition", "", 2, CmdReadActualLocalUIFSwitchPosition.Cmd);
-            _currentFiltersUsedInDays = new ParameterData("parameterDescriptionFiltersUsedInDays", "", 10, CmdReadActualFiltersUsedInDays.Cmd);
-            _currentFiltersUsedIn1000M3 = new ParameterData("parameterDescriptionFiltersUsedIn1000M3", "", 10, CmdReadActualFiltersUsedIn1000M3.Cmd);
-            _currentTotalFlowIn1000M3 = new ParameterData("parameterDescriptionTotalFlowIn1000M3", "", 10, CmdReadActualTotalFlowIn1000M3.Cmd);
-            _currentFanFrostReduction = new ParameterData("parameterDescriptionFanFrostReduction", "%", 2, CmdReadActualFanReductionByFrost.Cmd);
-            _currentDeviceType = new ParameterData("parameterDescriptionDeviceType", "", 10, CmdReadActualDeviceType.Cmd);
-            _currentBypassStepPosition = new ParameterData("parameterDescriptionBypassStepPosition", "", 2, CmdReadActualBypassStepPosition.Cmd);
+            _currentLocalUIFSwitchPosition = new ParameterData("parameterDescriptionLocalUIFSwitchPosition", "", UpdateRateFast, CmdReadActualLocalUIFSwitchPosition.Cmd);
+            _currentFiltersUsedInDays = new ParameterData("parameterDescriptionFiltersUsedInDays", "", UpdateRateSlow, CmdReadActualFiltersUsedInDays.Cmd);
+            _currentFiltersUsedIn1000M3 = new ParameterData("parameterDescriptionFiltersUsedIn1000M3", "", UpdateRateSlow, CmdReadActualFiltersUsedIn1000M3.Cmd);
+            _currentTotalFlowIn1000M3 = new ParameterData("parameterDescriptionTotalFlowIn1000M3", "", UpdateRateSlow, CmdReadActualTotalFlowIn1000M3.Cmd);
+            _currentFanFrostReduction = new ParameterData("parameterDescriptionFanFrostReduction", "%", UpdateRateFast, CmdReadActualFanReductionByFrost.Cmd);
+            _currentDeviceType = new ParameterData("parameterDescriptionDeviceType", "", UpdateRateSlow, CmdReadActualDeviceType.Cmd);
+            _currentBypassStepPosition = new ParameterData("parameterDescriptionBypassStepPosition", "", UpdateRateFast, CmdReadActualBypassStepPosition.Cmd);
             // The inlet and exhaust fan sensors share the same temperature and humidity label
             // keys. Views that show them together must tell them apart by context, not by label.
-            _currentInletFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, 2, CmdReadActualInletFanTemperature.Cmd, false);
-            _currentInletFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", 2, CmdReadActualInletFanRHumidity.Cmd, false);
-            _currentExhaustFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, 2, CmdReadActualExhaustFanTemperature.Cmd, false);
-            _currentExhaustFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", 2, CmdReadActualExhaustFanRHumidity.Cmd, false);
-            _currentSignalOutput = new ParameterData("parameterDescriptionSignalOutput", "", 2, CmdReadActualSignalOutput.Cmd, false);
+            _currentInletFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, UpdateRateFast, CmdReadActualInletFanTemperature.Cmd, false);
+            _currentInletFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", UpdateRateFast, CmdReadActualInletFanRHumidity.Cmd, false);
+            _currentExhaustFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, UpdateRateFast, CmdReadActualExhaustFanTemperature.Cmd, false);
+            _currentExhaustFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", UpdateRateFast, CmdReadActualExhaustFanRHumidity.Cmd, false);
+            _currentSignalOutput = new ParameterData("parameterDescriptionSignalOutput", "", UpdateRateFast, CmdReadActualSignalOutput.Cmd, false);
 
             // Extension relay and analogue entries all pass false. The analogue inputs and outputs
             // are shown in volts.
-            _currentExtRelayOutput_01 = new ParameterData("parameterDescriptionRelayOutput01", "", 2, CmdReadActualExtensionRelayOut1.Cmd, false);
-            _currentExtRelayOutput_02 = new ParameterData("parameterDescriptionRelayOutput02", "", 2, CmdReadActualExtensionRelayOut2.Cmd, false);
-            _currentExtAnaloqueInput_01 = new ParameterData("parameterDescriptionAnaloqueInput01", "V", 2, CmdReadActualExtensionAnaInput1.Cmd, false);
-            _currentExtAnaloqueInput_02 = new ParameterData("parameterDescriptionAnaloqueInput02", "V", 2, CmdReadActualExtensionAnaInput2.Cmd, false);
-            _currentExtAnaloqueOutput_01 = new ParameterData("parameterDescriptionAnaloqueOutput01", "V", 2, CmdReadActualExtensionAnaOutput1.Cmd, false);
-            _currentExtAnaloqueOutput_02 = new ParameterData("parameterDescriptionAnaloqueOutput02", "V", 2, CmdReadActualExtensionAnaOutput2.Cmd, false);
+            _currentExtRelayOutput_01 = new ParameterData("parameterDescriptionRelayOutput01", "", UpdateRateFast, CmdReadActualExtensionRelayOut1.Cmd, false);
+            _currentExtRelayOutput_02 = new ParameterData("parameterDescriptionRelayOutput02", "", UpdateRateFast, CmdReadActualExtensionRelayOut2.Cmd, false);
+            _currentExtAnaloqueInput_01 = new ParameterData("parameterDescriptionAnaloqueInput01", "V", UpdateRateFast, CmdReadActualExtensionAnaInput1.Cmd, false);
+            _currentExtAnaloqueInput_02 = new ParameterData("parameterDescriptionAnaloqueInput02", "V", UpdateRateFast, CmdReadActualExtensionAnaInput2.Cmd, false);
+            _currentExtAnaloqueOutput_01 = new ParameterData("parameterDescriptionAnaloqueOutput01", "V", UpdateRateFast, CmdReadActualExtensionAnaOutput1.Cmd, false);
+            _currentExtAnaloqueOutput_02 = new ParameterData("parameterDescriptionAnaloqueOutput02", "V", UpdateRateFast, CmdReadActualExtensionAnaOutput2.Cmd, false);
 
             // The addressing and serial number entries use interval 2, while the following
             // diagnostic entries use 5 or 10.
-            _currentEBusAddressing = new ParameterData("parameterDescriptionEBusAddressing", "V", 2, CmdReadActualEBusAddressing.Cmd);
-            _currentSerialNumber = new ParameterData("parameterDescriptionSerialNumber", "V", 2, CmdReadActualSerialNumber.Cmd);
-            _currentEBusSyncGenErrorCount = new ParameterData("parameterDescriptionEBusSyncGenErrors", "", 5, CmdReadActualEBusSyncGenErrors.Cmd);
-            _currentDeviceID = new ParameterData("parameterDescriptionDeviceID", "", 10, CmdReadActualDeviceID.Cmd);
-            _currentOperatingTime = new ParameterData("parameterDescriptionOperatingTime", "", 10, CmdReadActualTotalOperatingHours.Cmd);
+            _currentEBusAddressing = new ParameterData("parameterDescriptionEBusAddressing", "V", UpdateRateFast, CmdReadActualEBusAddressing.Cmd);
+            _currentSerialNumber = new ParameterData("parameterDescriptionSerialNumber", "V", UpdateRateFast, CmdReadActualSerialNumber.Cmd);
+            _currentEBusSyncGenErrorCount = new ParameterData("parameterDescriptionEBusSyncGenErrors", "", UpdateRateMedium, CmdReadActualEBusSyncGenErrors.Cmd);
+            _currentDeviceID = new ParameterData("parameterDescriptionDeviceID", "", UpdateRateSlow, CmdReadActualDeviceID.Cmd);
+            _currentOperatingTime = new ParameterData("parameterDescriptionOperatingTime", "", UpdateRateSlow, CmdReadActualTotalOperatingHours.Cmd);
             // The base, UIF and extension modules reuse the same software and hardware version
             // label keys. Each module is told apart only by which field holds the entry.
-            _currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionBase.Cmd);
-            _currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionBase.Cmd);
-            _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionUIF.Cmd);
-            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionUIF.Cmd);
+            _currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", "", UpdateRateSlow, CmdReadActualSoftwareVersionBase.Cmd);
+            _currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", "", UpdateRateSlow, CmdReadActualHardwareVersionBase.Cmd);
+            _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", UpdateRateSlow, CmdReadActualSoftwareVersionUIF.Cmd);
+            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", UpdateRateSlow, CmdReadActualHardwareVersionUIF.Cmd);
             // The language, image and extension version entries pass false. The base and UIF
             // version entries do not.
-            _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", "", 10, CmdReadActualVersionLanguageTable.Cmd, false);
-            _currentImageVersionUIFModule = new ParameterData("parameterDescriptionImageVersion", "", 10, CmdReadActualVersionImageTable.Cmd, false);
-            _currentSoftwareVersionExtensionModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionExtension.Cmd, false);
-            _currentHardwareVersionExtensionModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionExtension.Cmd, false);
+            _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", "", UpdateRateSlow, CmdReadActualVersionLanguageTable.Cmd, false);
+            _currentImageVersionUIFModule = new ParameterData("parameterDescriptionImageVersion", "", UpdateRateSlow, CmdReadActualVersionImageTable.Cmd, false);
+            _currentSoftwareVersionExtensionModule = new ParameterData("parameterDescriptionSoftwareVersion", "", UpdateRateSlow, CmdReadActualSoftwareVersionExtension.Cmd, false);
+            _currentHardwareVersionExtensionModule = new ParameterData("parameterDescriptionHardwareVersion", "", UpdateRateSlow, CmdReadActualHardwareVersionExtension.Cmd, false);
             // The only entry built from a ReadParameter command. All the others use ReadActual
             // commands.
-            _currentVirtualDipswitch = new ParameterData("parameterDescriptionVirtualDipswitch", "", 10, CmdReadParameterDeviceType.Cmd);
+            _currentVirtualDipswitch = new ParameterData("parameterDescriptionVirtualDipswitch", "", UpdateRateSlow, CmdReadParameterDeviceType.Cmd);
         }
     }
 }

@@ -71,191 +71,191 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair200
             // fan speeds and flows use 2; the empty unit string marks a reading shown without a
             // unit.
             _currentSoftwareVersion = new ParameterData(
-                "parameterDescriptionSoftwareVersion", "", 60, CmdReadActualSoftwareVersion.Cmd);
+                "parameterDescriptionSoftwareVersion", "", UpdateRateStatic, CmdReadActualSoftwareVersion.Cmd);
             _currentVentilationMode = new ParameterData(
-                "parameterDescriptionVentilationMode", "", 2, CmdReadActualVentilationMode.Cmd);
+                "parameterDescriptionVentilationMode", "", UpdateRateFast, CmdReadActualVentilationMode.Cmd);
             // UnitRPM, UnitM3PH, UnitDegreesCelsius, UnitPascal, UnitPWM and UnitPPM come from the
             // base class, whereas "%" and "V" are written as literals here.
             _currentInletFanSpeed = new ParameterData(
-                "parameterDescriptionActualInletfanSpeed", UnitRPM, 2,
+                "parameterDescriptionActualInletfanSpeed", UnitRPM, UpdateRateFast,
                 CmdReadActualInletFanRPMSpeed.Cmd);
             _currentExhaustFanSpeed = new ParameterData(
-                "parameterDescriptionActualExhaustfanSpeed", UnitRPM, 2,
+                "parameterDescriptionActualExhaustfanSpeed", UnitRPM, UpdateRateFast,
                 CmdReadActualExhaustFanRPMSpeed.Cmd);
             // The dip-switch reading refreshes every 10, five times less often than the switch
             // position on the next entry, which refreshes every 2.
             _currentDipswitchValue = new ParameterData(
-                "parameterDescriptionDipswitchValue", "", 10, CmdReadActualDipSwitchValue.Cmd);
+                "parameterDescriptionDipswitchValue", "", UpdateRateSlow, CmdReadActualDipSwitchValue.Cmd);
             _currentFlowSwitchPosition = new ParameterData(
-                "parameterDescriptionSwitchPosition", "", 2, CmdReadActual4PosSwitchPosition.Cmd);
+                "parameterDescriptionSwitchPosition", "", UpdateRateFast, CmdReadActual4PosSwitchPosition.Cmd);
             // The trailing false is passed only here and on the two fan PWM set-point entries;
             // every other entry calls the four-argument form.
             _currentInsideTemperature = new ParameterData(
-                "parameterDescriptionInsideTemperature", UnitDegreesCelsius, 5, CmdReadActualInsideTemperature.Cmd, false);
+                "parameterDescriptionInsideTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualInsideTemperature.Cmd, false);
             _currentOutsideTemperature = new ParameterData(
-                "parameterDescriptionOutsideTemperature", UnitDegreesCelsius, 5, CmdReadActualOutsideTemperature.Cmd);
+                "parameterDescriptionOutsideTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualOutsideTemperature.Cmd);
             _currentSettingInletFlow = new ParameterData(
-                "parameterDescriptionInletFlowSetting", UnitM3PH, 10, CmdReadActualInletFlowSetpoint.Cmd);
+                "parameterDescriptionInletFlowSetting", UnitM3PH, UpdateRateSlow, CmdReadActualInletFlowSetpoint.Cmd);
             _currentSettingExhaustFlow = new ParameterData(
-                "parameterDescriptionExhaustFlowSetting", UnitM3PH, 10, CmdReadActualExhaustFlowSetpoint.Cmd);
+                "parameterDescriptionExhaustFlowSetting", UnitM3PH, UpdateRateSlow, CmdReadActualExhaustFlowSetpoint.Cmd);
             _currentInletFlow = new ParameterData(
-                "parameterDescriptionActualInletFlow", UnitM3PH, 2, CmdReadActualInletFlowCurrent.Cmd);
+                "parameterDescriptionActualInletFlow", UnitM3PH, UpdateRateFast, CmdReadActualInletFlowCurrent.Cmd);
             _currentExhaustFlow = new ParameterData(
-                "parameterDescriptionActualExhaustFlow", UnitM3PH, 2, CmdReadActualExhaustFlowCurrent.Cmd);
+                "parameterDescriptionActualExhaustFlow", UnitM3PH, UpdateRateFast, CmdReadActualExhaustFlowCurrent.Cmd);
             _currentBypassSenseLevel = new ParameterData(
-                "parameterDescriptionBypassSenseLevel", UnitM3PH, 2, CmdReadActualBypassSenseLevel.Cmd);
+                "parameterDescriptionBypassSenseLevel", UnitM3PH, UpdateRateFast, CmdReadActualBypassSenseLevel.Cmd);
             _currentBypassStatus = new ParameterData(
-                "parameterDescriptionBypassStatus", UnitM3PH, 2, CmdReadActualBypassStatus.Cmd);
+                "parameterDescriptionBypassStatus", UnitM3PH, UpdateRateFast, CmdReadActualBypassStatus.Cmd);
             // Status and power of the preheater are separate readings with separate commands, so
             // one can be shown without the other; power carries the "%" unit and status none.
             _currentPreheaterStatus = new ParameterData(
-                "parameterDescriptionPreheaterStatus", "", 2, CmdReadActualPreheaterStatus.Cmd);
+                "parameterDescriptionPreheaterStatus", "", UpdateRateFast, CmdReadActualPreheaterStatus.Cmd);
             _currentPreheaterPower = new ParameterData(
-                "parameterDescriptionPreheaterPower", "%", 2, CmdReadActualPreheaterPower.Cmd);
+                "parameterDescriptionPreheaterPower", "%", UpdateRateFast, CmdReadActualPreheaterPower.Cmd);
             _currentFanControlType = new ParameterData(
-                "parameterDescriptionFanControlType", "", 2, CmdReadActualFanControlType.Cmd);
+                "parameterDescriptionFanControlType", "", UpdateRateFast, CmdReadActualFanControlType.Cmd);
             _currentInletFanStatus = new ParameterData(
-                "parameterDescriptionInletFanStatus", "", 2, CmdReadActualInletFanStatus.Cmd);
+                "parameterDescriptionInletFanStatus", "", UpdateRateFast, CmdReadActualInletFanStatus.Cmd);
             _currentExhaustFanStatus = new ParameterData(
-                "parameterDescriptionExhaustFanStatus", "", 2, CmdReadActualExhaustFanStatus.Cmd);
+                "parameterDescriptionExhaustFanStatus", "", UpdateRateFast, CmdReadActualExhaustFanStatus.Cmd);
             _currentInletPressure = new ParameterData(
-                "parameterDescriptionActualInletPressure", UnitPascal, 2, CmdReadActualInletPressure.Cmd);
+                "parameterDescriptionActualInletPressure", UnitPascal, UpdateRateFast, CmdReadActualInletPressure.Cmd);
             _currentExhaustPressure = new ParameterData(
-                "parameterDescriptionActualExhaustPressure", UnitPascal, 2, CmdReadActualExhaustPressure.Cmd);
+                "parameterDescriptionActualExhaustPressure", UnitPascal, UpdateRateFast, CmdReadActualExhaustPressure.Cmd);
             _currentFrostStatus = new ParameterData(
-                "parameterDescriptionFrostStatus", "", 5, CmdReadActualFrostStatus.Cmd);
+                "parameterDescriptionFrostStatus", "", UpdateRateMedium, CmdReadActualFrostStatus.Cmd);
             // The field name spells "currente" in lower case and its key spells "Descriptione", so
             // searches for the eBus power reading must use these exact spellings.
             _currenteBusPowerStatus = new ParameterData(
-                "parameterDescriptioneBusPowerStatus", "", 5, CmdReadActualEBusPowerStatus.Cmd);
+                "parameterDescriptioneBusPowerStatus", "", UpdateRateMedium, CmdReadActualEBusPowerStatus.Cmd);
             _currentFilterStatus = new ParameterData(
-                "parameterDescriptionFilterNotification", "", 10, CmdReadActualFilterStatus.Cmd);
+                "parameterDescriptionFilterNotification", "", UpdateRateSlow, CmdReadActualFilterStatus.Cmd);
             _currentUIFButtonsStatus = new ParameterData(
-                "parameterDescriptionUIFButtonsStatus", "", 10, CmdReadActualUIFButtons.Cmd);
+                "parameterDescriptionUIFButtonsStatus", "", UpdateRateSlow, CmdReadActualUIFButtons.Cmd);
             _currentExtTemperature = new ParameterData(
-                "parameterDescriptionOptionTemperature", UnitDegreesCelsius, 5, CmdReadActualExtensionNTC1Temperature.Cmd);
+                "parameterDescriptionOptionTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualExtensionNTC1Temperature.Cmd);
             _currentExtContact1Position = new ParameterData(
-                "parameterDescriptionContact1Position", "", 2, CmdReadActualExtensionContact1.Cmd);
+                "parameterDescriptionContact1Position", "", UpdateRateFast, CmdReadActualExtensionContact1.Cmd);
             _currentExtContact2Position = new ParameterData(
-                "parameterDescriptionContact2Position", "", 2, CmdReadActualExtensionContact2.Cmd);
+                "parameterDescriptionContact2Position", "", UpdateRateFast, CmdReadActualExtensionContact2.Cmd);
             _currentExtHeaterStatus = new ParameterData(
-                "parameterDescriptionExternalHeaterStatus", "", 2, CmdReadActualExternalHeater1Status.Cmd);
+                "parameterDescriptionExternalHeaterStatus", "", UpdateRateFast, CmdReadActualExternalHeater1Status.Cmd);
             _currentExtHeaterPower = new ParameterData(
-                "parameterDescriptionExternalHeaterPower", "%", 2, CmdReadActualExternalHeater1Power.Cmd);
+                "parameterDescriptionExternalHeaterPower", "%", UpdateRateFast, CmdReadActualExternalHeater1Power.Cmd);
             _currentEWTStatus = new ParameterData(
-                "parameterDescriptionEWTStatus", "", 5, CmdReadActualEWTFunctionStatus.Cmd);
+                "parameterDescriptionEWTStatus", "", UpdateRateMedium, CmdReadActualEWTFunctionStatus.Cmd);
             _currentRelativeHumidity = new ParameterData(
-                "parameterDescriptionRelativeHumidity", "%", 5, CmdReadActualRHSensorValue.Cmd);
+                "parameterDescriptionRelativeHumidity", "%", UpdateRateMedium, CmdReadActualRHSensorValue.Cmd);
             _currentHumidityBoostState = new ParameterData(
-                "parameterDescriptionHumidityBoostState", "", 10, CmdReadActualHumidityControlStatus.Cmd);
+                "parameterDescriptionHumidityBoostState", "", UpdateRateSlow, CmdReadActualHumidityControlStatus.Cmd);
             // Both fan PWM set points pass false as a fifth argument, like the inside temperature,
             // and share the UnitPWM unit and the 2 interval.
             _currentInletFanPWMValue = new ParameterData(
-                "parameterDescriptionInletFanPWMSetpoint", UnitPWM, 2, CmdReadActualInletFanPWMValue.Cmd, false);
+                "parameterDescriptionInletFanPWMSetpoint", UnitPWM, UpdateRateFast, CmdReadActualInletFanPWMValue.Cmd, false);
             _currentExhaustFanPWMValue = new ParameterData(
-                "parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, 2, CmdReadActualExhaustFanPWMValue.Cmd, false);
+                "parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, UpdateRateFast, CmdReadActualExhaustFanPWMValue.Cmd, false);
             _currentWTWActiveFunction = new ParameterData(
-                "parameterDescriptionWTWActiveFunction", UnitPascal, 5, CmdReadActualWTWActiveFunction.Cmd);
+                "parameterDescriptionWTWActiveFunction", UnitPascal, UpdateRateMedium, CmdReadActualWTWActiveFunction.Cmd);
             // The four CO2 sensors are each set up as a status and value pair, each with its own
             // command; sensor 1 status refreshes every 10 while the other statuses and all four
             // values use 5.
             _currentCO2Sensor1Status = new ParameterData(
-                "parameterDescriptionCO2Sensor1Status", "", 10, CmdReadActualExternalCO2Sensor1Status.Cmd);
+                "parameterDescriptionCO2Sensor1Status", "", UpdateRateSlow, CmdReadActualExternalCO2Sensor1Status.Cmd);
             _currentCO2Sensor1Value = new ParameterData(
-                "parameterDescriptionCO2Sensor1Value", UnitPPM, 5, CmdReadActualExternalCO2Sensor1Value.Cmd);
+                "parameterDescriptionCO2Sensor1Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor1Value.Cmd);
             _currentCO2Sensor2Status = new ParameterData(
-                "parameterDescriptionCO2Sensor2Status", "", 5, CmdReadActualExternalCO2Sensor2Status.Cmd);
+                "parameterDescriptionCO2Sensor2Status", "", UpdateRateMedium, CmdReadActualExternalCO2Sensor2Status.Cmd);
             _currentCO2Sensor2Value = new ParameterData(
-                "parameterDescriptionCO2Sensor2Value", UnitPPM, 5, CmdReadActualExternalCO2Sensor2Value.Cmd);
+                "parameterDescriptionCO2Sensor2Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor2Value.Cmd);
             _currentCO2Sensor3Status = new ParameterData(
-                "parameterDescriptionCO2Sensor3Status", "", 5, CmdReadActualExternalCO2Sensor3Status.Cmd);
+                "parameterDescriptionCO2Sensor3Status", "", UpdateRateMedium, CmdReadActualExternalCO2Sensor3Status.Cmd);
             _currentCO2Sensor3Value = new ParameterData(
-                "parameterDescriptionCO2Sensor3Value", UnitPPM, 5, CmdReadActualExternalCO2Sensor3Value.Cmd);
+                "parameterDescriptionCO2Sensor3Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor3Value.Cmd);
             _currentCO2Sensor4Status = new ParameterData(
-                "parameterDescriptionCO2Sensor4Status", "", 5, CmdReadActualExternalCO2Sensor4Status.Cmd);
+                "parameterDescriptionCO2Sensor4Status", "", UpdateRateMedium, CmdReadActualExternalCO2Sensor4Status.Cmd);
             _currentCO2Sensor4Value = new ParameterData(
-                "parameterDescriptionCO2Sensor4Value", UnitPPM, 5, CmdReadActualExternalCO2Sensor4Value.Cmd);
+                "parameterDescriptionCO2Sensor4Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor4Value.Cmd);
             _currentLocalUIFSwitchPosition = new ParameterData(
-                "parameterDescriptionLocalUIFSwitchPosition", "", 2, CmdReadActualLocalUIFSwitchPosition.Cmd);
+                "parameterDescriptionLocalUIFSwitchPosition", "", UpdateRateFast, CmdReadActualLocalUIFSwitchPosition.Cmd);
             // Filter days, filter volume and total flow are counters with no unit string; the
             // "1000M3" in their names and commands is the only sign of their scale.
             _currentFiltersUsedInDays = new ParameterData(
-                "parameterDescriptionFiltersUsedInDays", "", 10, CmdReadActualFiltersUsedInDays.Cmd);
+                "parameterDescriptionFiltersUsedInDays", "", UpdateRateSlow, CmdReadActualFiltersUsedInDays.Cmd);
             _currentFiltersUsedIn1000M3 = new ParameterData(
-                "parameterDescriptionFiltersUsedIn1000M3", "", 10, CmdReadActualFiltersUsedIn1000M3.Cmd);
+                "parameterDescriptionFiltersUsedIn1000M3", "", UpdateRateSlow, CmdReadActualFiltersUsedIn1000M3.Cmd);
             _currentTotalFlowIn1000M3 = new ParameterData(
-                "parameterDescriptionTotalFlowIn1000M3", "", 10, CmdReadActualTotalFlowIn1000M3.Cmd);
+                "parameterDescriptionTotalFlowIn1000M3", "", UpdateRateSlow, CmdReadActualTotalFlowIn1000M3.Cmd);
             _currentFanFrostReduction = new ParameterData(
-                "parameterDescriptionFanFrostReduction", "%", 2, CmdReadActualFanReductionByFrost.Cmd);
+                "parameterDescriptionFanFrostReduction", "%", UpdateRateFast, CmdReadActualFanReductionByFrost.Cmd);
             // Device type and device ID each use their own command and refresh every 10, like the
             // other identity and version readings further down.
             _currentDeviceType = new ParameterData(
-                "parameterDescriptionDeviceType", "", 10, CmdReadActualDeviceType.Cmd);
+                "parameterDescriptionDeviceType", "", UpdateRateSlow, CmdReadActualDeviceType.Cmd);
             _currentBypassStepPosition = new ParameterData(
-                "parameterDescriptionBypassStepPosition", "", 2, CmdReadActualBypassStepPosition.Cmd);
+                "parameterDescriptionBypassStepPosition", "", UpdateRateFast, CmdReadActualBypassStepPosition.Cmd);
             // Inlet and exhaust fan sensors reuse the same "parameterDescriptionTemperature" and
             // "parameterDescriptionHumidity" keys, so the label text alone does not tell the inlet
             // sensor from the exhaust one.
             _currentInletFanSensorTemperature = new ParameterData(
-                "parameterDescriptionTemperature", UnitDegreesCelsius, 2, CmdReadActualInletFanTemperature.Cmd);
+                "parameterDescriptionTemperature", UnitDegreesCelsius, UpdateRateFast, CmdReadActualInletFanTemperature.Cmd);
             _currentInletFanSensorHumidity = new ParameterData(
-                "parameterDescriptionHumidity", "%", 2, CmdReadActualInletFanRHumidity.Cmd);
+                "parameterDescriptionHumidity", "%", UpdateRateFast, CmdReadActualInletFanRHumidity.Cmd);
             _currentExhaustFanSensorTemperature = new ParameterData(
-                "parameterDescriptionTemperature", UnitDegreesCelsius, 2, CmdReadActualExhaustFanTemperature.Cmd);
+                "parameterDescriptionTemperature", UnitDegreesCelsius, UpdateRateFast, CmdReadActualExhaustFanTemperature.Cmd);
             _currentExhaustFanSensorHumidity = new ParameterData(
-                "parameterDescriptionHumidity", "%", 2, CmdReadActualExhaustFanRHumidity.Cmd);
+                "parameterDescriptionHumidity", "%", UpdateRateFast, CmdReadActualExhaustFanRHumidity.Cmd);
             _currentSignalOutput = new ParameterData(
-                "parameterDescriptionSignalOutput", "", 2, CmdReadActualSignalOutput.Cmd);
+                "parameterDescriptionSignalOutput", "", UpdateRateFast, CmdReadActualSignalOutput.Cmd);
             _currentExtRelayOutput_01 = new ParameterData(
-                "parameterDescriptionRelayOutput01", "", 2, CmdReadActualExtensionRelayOut1.Cmd);
+                "parameterDescriptionRelayOutput01", "", UpdateRateFast, CmdReadActualExtensionRelayOut1.Cmd);
             _currentExtRelayOutput_02 = new ParameterData(
-                "parameterDescriptionRelayOutput02", "", 2, CmdReadActualExtensionRelayOut2.Cmd);
+                "parameterDescriptionRelayOutput02", "", UpdateRateFast, CmdReadActualExtensionRelayOut2.Cmd);
             // The two analogue inputs and the two analogue outputs of the extension use the
             // literal "V" unit and refresh every 2, like the relay outputs above them.
             _currentExtAnaloqueInput_01 = new ParameterData(
-                "parameterDescriptionAnaloqueInput01", "V", 2, CmdReadActualExtensionAnaInput1.Cmd);
+                "parameterDescriptionAnaloqueInput01", "V", UpdateRateFast, CmdReadActualExtensionAnaInput1.Cmd);
             _currentExtAnaloqueInput_02 = new ParameterData(
-                "parameterDescriptionAnaloqueInput02", "V", 2, CmdReadActualExtensionAnaInput2.Cmd);
+                "parameterDescriptionAnaloqueInput02", "V", UpdateRateFast, CmdReadActualExtensionAnaInput2.Cmd);
             _currentExtAnaloqueOutput_01 = new ParameterData(
-                "parameterDescriptionAnaloqueOutput01", "V", 2, CmdReadActualExtensionAnaOutput1.Cmd);
+                "parameterDescriptionAnaloqueOutput01", "V", UpdateRateFast, CmdReadActualExtensionAnaOutput1.Cmd);
             _currentExtAnaloqueOutput_02 = new ParameterData(
-                "parameterDescriptionAnaloqueOutput02", "V", 2, CmdReadActualExtensionAnaOutput2.Cmd);
+                "parameterDescriptionAnaloqueOutput02", "V", UpdateRateFast, CmdReadActualExtensionAnaOutput2.Cmd);
             _currentEBusAddressing = new ParameterData(
-                "parameterDescriptionEBusAddressing", "V", 2, CmdReadActualEBusAddressing.Cmd);
+                "parameterDescriptionEBusAddressing", "V", UpdateRateFast, CmdReadActualEBusAddressing.Cmd);
             _currentSerialNumber = new ParameterData(
-                "parameterDescriptionSerialNumber", "V", 2, CmdReadActualSerialNumber.Cmd);
+                "parameterDescriptionSerialNumber", "V", UpdateRateFast, CmdReadActualSerialNumber.Cmd);
             // The sync generator error count has no unit and refreshes every 5.
             _currentEBusSyncGenErrorCount = new ParameterData(
-                "parameterDescriptionEBusSyncGenErrors", "", 5, CmdReadActualEBusSyncGenErrors.Cmd);
+                "parameterDescriptionEBusSyncGenErrors", "", UpdateRateMedium, CmdReadActualEBusSyncGenErrors.Cmd);
             _currentDeviceID = new ParameterData(
-                "parameterDescriptionDeviceID", "", 10, CmdReadActualDeviceID.Cmd);
+                "parameterDescriptionDeviceID", "", UpdateRateSlow, CmdReadActualDeviceID.Cmd);
             _currentOperatingTime = new ParameterData(
-                "parameterDescriptionOperatingTime", "", 10, CmdReadActualTotalOperatingHours.Cmd);
+                "parameterDescriptionOperatingTime", "", UpdateRateSlow, CmdReadActualTotalOperatingHours.Cmd);
             // The base, UIF and extension modules share the software and hardware version keys
             // with each other, and the software key with the first entry in the list, so each
             // label reads the same whatever module it belongs to.
             _currentSoftwareVersionBaseModule = new ParameterData(
-                "parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionBase.Cmd);
+                "parameterDescriptionSoftwareVersion", "", UpdateRateSlow, CmdReadActualSoftwareVersionBase.Cmd);
             _currentHardwareVersionBaseModule = new ParameterData(
-                "parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionBase.Cmd);
+                "parameterDescriptionHardwareVersion", "", UpdateRateSlow, CmdReadActualHardwareVersionBase.Cmd);
             _currentSoftwareVersionUIFModule = new ParameterData(
-                "parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionUIF.Cmd);
+                "parameterDescriptionSoftwareVersion", "", UpdateRateSlow, CmdReadActualSoftwareVersionUIF.Cmd);
             _currentHardwareVersionUIFModule = new ParameterData(
-                "parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionUIF.Cmd);
+                "parameterDescriptionHardwareVersion", "", UpdateRateSlow, CmdReadActualHardwareVersionUIF.Cmd);
             // Language table and image table versions are UIF-only readings, each read with its
             // own version command at interval 10.
             _currentLanguageVersionUIFModule = new ParameterData(
-                "parameterDescriptionLanguageVersion", "", 10, CmdReadActualVersionLanguageTable.Cmd);
+                "parameterDescriptionLanguageVersion", "", UpdateRateSlow, CmdReadActualVersionLanguageTable.Cmd);
             _currentImageVersionUIFModule = new ParameterData(
-                "parameterDescriptionImageVersion", "", 10, CmdReadActualVersionImageTable.Cmd);
+                "parameterDescriptionImageVersion", "", UpdateRateSlow, CmdReadActualVersionImageTable.Cmd);
             _currentSoftwareVersionExtensionModule = new ParameterData(
-                "parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionExtension.Cmd);
+                "parameterDescriptionSoftwareVersion", "", UpdateRateSlow, CmdReadActualSoftwareVersionExtension.Cmd);
             _currentHardwareVersionExtensionModule = new ParameterData(
-                "parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionExtension.Cmd);
+                "parameterDescriptionHardwareVersion", "", UpdateRateSlow, CmdReadActualHardwareVersionExtension.Cmd);
             // The only entry that reads through a CmdReadParameter command; every other entry uses
             // a CmdReadActual command.
             _currentVirtualDipswitch = new ParameterData(
-                "parameterDescriptionVirtualDipswitch", "", 10, CmdReadParameterDeviceType.Cmd);
+                "parameterDescriptionVirtualDipswitch", "", UpdateRateSlow, CmdReadParameterDeviceType.Cmd);
 
             #endregion Parameter data
         }

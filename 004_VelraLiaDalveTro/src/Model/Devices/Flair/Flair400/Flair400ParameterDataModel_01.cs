@@ -82,13 +82,13 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair400
             // base, UIF and extension module software version entries further down, so these
             // entries differ only in their field and command.
             _currentSoftwareVersion = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionSoftwareVersion",
-                                                        dataType: (ushort)60,
+                                                        dataType: UpdateRateStatic,
                                                         command: CmdReadActualSoftwareVersion.Cmd);
 
             // No units argument is given here. The unit therefore takes the ParameterData
             // constructor's default, as it does in every entry below that leaves units out.
             _currentVentilationMode = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionVentilationMode",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualVentilationMode.Cmd);
 
             // The inlet and exhaust fan speeds share the inherited UnitRPM and dataType 2. The two
@@ -96,24 +96,24 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair400
             // belongs in the other as well.
             _currentInletFanSpeed = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionActualInletfanSpeed",
                                                         units: UnitRPM,
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualInletFanRPMSpeed.Cmd);
 
             _currentExhaustFanSpeed = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionActualExhaustfanSpeed",
                                                         units: UnitRPM,
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExhaustFanRPMSpeed.Cmd);
 
             // Raw dip switch value with no unit. It is read with dataType 10, the same as the flow
             // setpoints, filter counters and version entries.
             _currentDipswitchValue = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionDipswitchValue",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualDipSwitchValue.Cmd);
 
             // The field is named for a flow switch, but the command reads the four-position
             // switch, and the key is the generic switch-position key.
             _currentFlowSwitchPosition = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionSwitchPosition",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActual4PosSwitchPosition.Cmd);
 
             // This is one of three entries that pass isLogged as false; the other two are the fan
@@ -121,7 +121,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair400
             // constructor's default.
             _currentInsideTemperature = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionInsideTemperature",
                                                         units: UnitDegreesCelsius,
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualInsideTemperature.Cmd,
                                                         isLogged: false);
 
@@ -129,7 +129,7 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair400
             // isLogged. Of the two room temperatures, only the inside reading sets that flag.
             _currentOutsideTemperature = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionOutsideTemperature",
                                                         units: UnitDegreesCelsius,
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualOutsideTemperature.Cmd);
 
             // The inlet and exhaust flow setpoints use dataType 10, while the measured flows below
@@ -137,98 +137,98 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair400
             // the same unit.
             _currentSettingInletFlow = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionInletFlowSetting",
                                                         units: UnitM3PH,
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualInletFlowSetpoint.Cmd);
 
             _currentSettingExhaustFlow = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionExhaustFlowSetting",
                                                         units: UnitM3PH,
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualExhaustFlowSetpoint.Cmd);
 
             // Measured inlet flow, read with its own command and paired with the inlet setpoint
             // above through the shared unit.
             _currentInletFlow = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionActualInletFlow",
                                                         units: UnitM3PH,
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualInletFlowCurrent.Cmd);
 
             // Measured exhaust flow. It mirrors the inlet entry, with only the key and command
             // changed.
             _currentExhaustFlow = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionActualExhaustFlow",
                                                         units: UnitM3PH,
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExhaustFlowCurrent.Cmd);
 
             _currentBypassSenseLevel = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionBypassSenseLevel",
                                                         units: UnitM3PH,
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualBypassSenseLevel.Cmd);
 
             _currentBypassStatus = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionBypassStatus",
                                                         units: UnitM3PH,
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualBypassStatus.Cmd);
 
             // Preheater status and power form a pair. Only the power entry has a unit, written as
             // a literal percent sign rather than an inherited unit name.
             _currentPreheaterStatus = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionPreheaterStatus",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualPreheaterStatus.Cmd);
 
             // Percent values throughout this method use the literal string rather than a named
             // field, so changing the percent label means editing every such entry.
             _currentPreheaterPower = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionPreheaterPower",
                                                         units: "%",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualPreheaterPower.Cmd);
 
             // The fan control type and the two fan status entries carry no unit. They are read as
             // bare values with dataType 2.
             _currentFanControlType = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionFanControlType",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualFanControlType.Cmd);
 
             _currentInletFanStatus = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionInletFanStatus",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualInletFanStatus.Cmd);
 
             _currentExhaustFanStatus = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionExhaustFanStatus",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExhaustFanStatus.Cmd);
 
             // Inlet and exhaust pressure use the inherited UnitPascal name and dataType 2, and
             // differ only in key and command.
             _currentInletPressure = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionActualInletPressure",
                                                         units: UnitPascal,
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualInletPressure.Cmd);
 
             _currentExhaustPressure = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionActualExhaustPressure",
                                                         units: UnitPascal,
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExhaustPressure.Cmd);
 
             // Frost status and eBus power status are both unitless and use dataType 5.
             _currentFrostStatus = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionFrostStatus",
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualFrostStatus.Cmd);
 
             // The field and key names keep the lowercase e of eBus exactly as written, so any
             // lookup of this key must match that spelling.
             _currenteBusPowerStatus = new ParameterData(parameterDescriptionKeyName: "parameterDescriptioneBusPowerStatus",
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualEBusPowerStatus.Cmd);
 
             // The key names a filter notification while the field and command name filter status.
             // The key string is what is passed on, so it is the one to match in the resource
             // strings.
             _currentFilterStatus = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionFilterNotification",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualFilterStatus.Cmd);
 
             // The state of the UIF buttons is read as one unitless value with dataType 10.
             _currentUIFButtonsStatus = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionUIFButtonsStatus",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualUIFButtons.Cmd);
 
             // The Ext fields read values from the extension module. This one reads the NTC1
@@ -236,145 +236,145 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair400
             // NTC-specific one.
             _currentExtTemperature = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionOptionTemperature",
                                                         units: UnitDegreesCelsius,
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualExtensionNTC1Temperature.Cmd);
 
             // Extension contacts 1 and 2 are separate entries with numbered keys and commands.
             // Both are unitless with dataType 2.
             _currentExtContact1Position = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionContact1Position",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExtensionContact1.Cmd);
 
             _currentExtContact2Position = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionContact2Position",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExtensionContact2.Cmd);
 
             // Only external heater 1 is read. The status entry has no unit, and the power entry
             // below uses a literal percent sign.
             _currentExtHeaterStatus = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionExternalHeaterStatus",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExternalHeater1Status.Cmd);
 
             _currentExtHeaterPower = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionExternalHeaterPower",
                                                         units: "%",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExternalHeater1Power.Cmd);
 
             // EWT function status, unitless with dataType 5.
             _currentEWTStatus = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionEWTStatus",
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualEWTFunctionStatus.Cmd);
 
             // Relative humidity from the RH sensor, in percent with dataType 5. The fan sensor
             // humidity entries further down use dataType 2 instead.
             _currentRelativeHumidity = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionRelativeHumidity",
                                                         units: "%",
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualRHSensorValue.Cmd);
 
             // The humidity boost state is read through the humidity control status command, with
             // dataType 10.
             _currentHumidityBoostState = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionHumidityBoostState",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualHumidityControlStatus.Cmd);
 
             // Both fan PWM setpoints use the inherited UnitPWM and pass isLogged as false, like
             // the inside temperature.
             _currentInletFanPWMValue = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionInletFanPWMSetpoint",
                                                         units: UnitPWM,
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualInletFanPWMValue.Cmd,
                                                         isLogged: false);
 
             _currentExhaustFanPWMValue = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionExhaustFanPWMSetpoint",
                                                         units: UnitPWM,
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExhaustFanPWMValue.Cmd,
                                                         isLogged: false);
 
             _currentWTWActiveFunction = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionWTWActiveFunction",
                                                         units: UnitPascal,
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualWTWActiveFunction.Cmd);
 
             // CO2 sensor 1 status uses dataType 10, while the status entries for sensors 2 to 4
             // use 5. All four value entries use 5 and the inherited UnitPPM.
             _currentCO2Sensor1Status = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionCO2Sensor1Status",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualExternalCO2Sensor1Status.Cmd);
 
             // Each CO2 value entry follows its status entry and carries parts-per-million units.
             // The status entries carry no unit.
             _currentCO2Sensor1Value = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionCO2Sensor1Value",
                                                         units: UnitPPM,
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualExternalCO2Sensor1Value.Cmd);
 
             // Sensors 2, 3 and 4 repeat the same status and value pattern. Only the sensor number
             // in the key and command changes.
             _currentCO2Sensor2Status = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionCO2Sensor2Status",
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualExternalCO2Sensor2Status.Cmd);
 
             _currentCO2Sensor2Value = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionCO2Sensor2Value",
                                                         units: UnitPPM,
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualExternalCO2Sensor2Value.Cmd);
 
             _currentCO2Sensor3Status = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionCO2Sensor3Status",
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualExternalCO2Sensor3Status.Cmd);
 
             _currentCO2Sensor3Value = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionCO2Sensor3Value",
                                                         units: UnitPPM,
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualExternalCO2Sensor3Value.Cmd);
 
             _currentCO2Sensor4Status = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionCO2Sensor4Status",
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualExternalCO2Sensor4Status.Cmd);
 
             _currentCO2Sensor4Value = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionCO2Sensor4Value",
                                                         units: UnitPPM,
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualExternalCO2Sensor4Value.Cmd);
 
             // The local UIF switch position is kept apart from the four-position switch entry
             // above, each with its own key and command.
             _currentLocalUIFSwitchPosition = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionLocalUIFSwitchPosition",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualLocalUIFSwitchPosition.Cmd);
 
             // Filter use is read both in days and in thousands of cubic metres. Neither entry has
             // a unit string, so the scale appears only in the key name.
             _currentFiltersUsedInDays = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionFiltersUsedInDays",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualFiltersUsedInDays.Cmd);
 
             _currentFiltersUsedIn1000M3 = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionFiltersUsedIn1000M3",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualFiltersUsedIn1000M3.Cmd);
 
             // Total flow is also counted in thousands of cubic metres without a unit string, with
             // dataType 10 like the filter counters.
             _currentTotalFlowIn1000M3 = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionTotalFlowIn1000M3",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualTotalFlowIn1000M3.Cmd);
 
             // Fan reduction caused by frost, shown with a literal percent unit and dataType 2.
             _currentFanFrostReduction = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionFanFrostReduction",
                                                         units: "%",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualFanReductionByFrost.Cmd);
 
             // Device type is read as a unitless value with dataType 10.
             _currentDeviceType = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionDeviceType",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualDeviceType.Cmd);
 
             // Bypass step position, unitless with dataType 2.
             _currentBypassStepPosition = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionBypassStepPosition",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualBypassStepPosition.Cmd);
 
             // The fan sensor temperature and humidity entries reuse the generic Temperature and
@@ -382,131 +382,131 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair400
             // only by field and command, not by description.
             _currentInletFanSensorTemperature = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionTemperature",
                                                         units: UnitDegreesCelsius,
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualInletFanTemperature.Cmd);
 
             _currentInletFanSensorHumidity = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionHumidity",
                                                         units: "%",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualInletFanRHumidity.Cmd);
 
             // Exhaust fan sensor temperature. It has the same key, unit and dataType as the inlet
             // entry above; only the command differs.
             _currentExhaustFanSensorTemperature = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionTemperature",
                                                         units: UnitDegreesCelsius,
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExhaustFanTemperature.Cmd);
 
             _currentExhaustFanSensorHumidity = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionHumidity",
                                                         units: "%",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExhaustFanRHumidity.Cmd);
 
             // The signal output and the two extension relay outputs are unitless with dataType 2.
             _currentSignalOutput = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionSignalOutput",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualSignalOutput.Cmd);
 
             // Relay outputs 1 and 2 each have a numbered key and command. A third relay would need
             // a new base field as well as an entry here.
             _currentExtRelayOutput_01 = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionRelayOutput01",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExtensionRelayOut1.Cmd);
 
             _currentExtRelayOutput_02 = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionRelayOutput02",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExtensionRelayOut2.Cmd);
 
             // Analogue inputs and outputs use a literal volt unit. The Analoque spelling in the
             // field and key names is kept as it stands, so lookups must match it exactly.
             _currentExtAnaloqueInput_01 = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionAnaloqueInput01",
                                                         units: "V",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExtensionAnaInput1.Cmd);
 
             _currentExtAnaloqueInput_02 = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionAnaloqueInput02",
                                                         units: "V",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExtensionAnaInput2.Cmd);
 
             // Outputs 1 and 2 mirror the inputs above, with the same unit and dataType and only
             // the key and command changed.
             _currentExtAnaloqueOutput_01 = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionAnaloqueOutput01",
                                                         units: "V",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExtensionAnaOutput1.Cmd);
 
             _currentExtAnaloqueOutput_02 = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionAnaloqueOutput02",
                                                         units: "V",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualExtensionAnaOutput2.Cmd);
 
             _currentEBusAddressing = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionEBusAddressing",
                                                         units: "V",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualEBusAddressing.Cmd);
 
             _currentSerialNumber = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionSerialNumber",
                                                         units: "V",
-                                                        dataType: (ushort)2,
+                                                        dataType: UpdateRateFast,
                                                         command: CmdReadActualSerialNumber.Cmd);
 
             // The eBus sync generator error count is a unitless counter with dataType 5.
             _currentEBusSyncGenErrorCount = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionEBusSyncGenErrors",
-                                                        dataType: (ushort)5,
+                                                        dataType: UpdateRateMedium,
                                                         command: CmdReadActualEBusSyncGenErrors.Cmd);
 
             // Device ID and operating time are unitless with dataType 10. The operating time field
             // is read by the total operating hours command.
             _currentDeviceID = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionDeviceID",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualDeviceID.Cmd);
 
             _currentOperatingTime = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionOperatingTime",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualTotalOperatingHours.Cmd);
 
             // The base, UIF and extension module versions reuse the SoftwareVersion and
             // HardwareVersion keys. Which module a value belongs to is therefore known only from
             // its field and command.
             _currentSoftwareVersionBaseModule = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionSoftwareVersion",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualSoftwareVersionBase.Cmd);
 
             _currentHardwareVersionBaseModule = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionHardwareVersion",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualHardwareVersionBase.Cmd);
 
             _currentSoftwareVersionUIFModule = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionSoftwareVersion",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualSoftwareVersionUIF.Cmd);
 
             _currentHardwareVersionUIFModule = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionHardwareVersion",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualHardwareVersionUIF.Cmd);
 
             // The versions of the UIF language table and image table each have their own key and
             // command, both with dataType 10.
             _currentLanguageVersionUIFModule = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionLanguageVersion",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualVersionLanguageTable.Cmd);
 
             _currentImageVersionUIFModule = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionImageVersion",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualVersionImageTable.Cmd);
 
             // The extension module software and hardware versions complete the set of module
             // version entries, each read by its own extension command.
             _currentSoftwareVersionExtensionModule = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionSoftwareVersion",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualSoftwareVersionExtension.Cmd);
 
             _currentHardwareVersionExtensionModule = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionHardwareVersion",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadActualHardwareVersionExtension.Cmd);
 
             _currentVirtualDipswitch = new ParameterData(parameterDescriptionKeyName: "parameterDescriptionVirtualDipswitch",
-                                                        dataType: (ushort)10,
+                                                        dataType: UpdateRateSlow,
                                                         command: CmdReadParameterDeviceType.Cmd);
 
         }

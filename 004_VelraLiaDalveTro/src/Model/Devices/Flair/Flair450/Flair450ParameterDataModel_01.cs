@@ -87,143 +87,143 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Flair450
         {
             // init parameter data    
             // read device SW version to check compatibility
-            _currentSoftwareVersion = new ParameterData("parameterDescriptionSoftwareVersion", "", 60, CmdReadActualSoftwareVersion.Cmd);
+            _currentSoftwareVersion = new ParameterData("parameterDescriptionSoftwareVersion", "", UpdateRateStatic, CmdReadActualSoftwareVersion.Cmd);
 
             // actuator    
-            _currentVentilationMode = new ParameterData("parameterDescriptionVentilationMode", "", 2, CmdReadActualVentilationMode.Cmd);
+            _currentVentilationMode = new ParameterData("parameterDescriptionVentilationMode", "", UpdateRateFast, CmdReadActualVentilationMode.Cmd);
             // The third argument groups the entries. Fan speeds, flows, pressures and most on/off
             // states use 2; temperatures, humidity and frost use 5; setpoints, counters and
             // versions use 10. The software version entry used for compatibility is the only one
             // that uses 60.
-            _currentInletFanSpeed = new ParameterData("parameterDescriptionActualInletfanSpeed", UnitRPM, 2, CmdReadActualInletFanRPMSpeed.Cmd);
-            _currentExhaustFanSpeed = new ParameterData("parameterDescriptionActualExhaustfanSpeed", UnitRPM, 2, CmdReadActualExhaustFanRPMSpeed.Cmd);
+            _currentInletFanSpeed = new ParameterData("parameterDescriptionActualInletfanSpeed", UnitRPM, UpdateRateFast, CmdReadActualInletFanRPMSpeed.Cmd);
+            _currentExhaustFanSpeed = new ParameterData("parameterDescriptionActualExhaustfanSpeed", UnitRPM, UpdateRateFast, CmdReadActualExhaustFanRPMSpeed.Cmd);
             // The dipswitch entry uses 10, like the other configuration values, and is paired
             // later with a separate virtual dipswitch entry.
-            _currentDipswitchValue = new ParameterData("parameterDescriptionDipswitchValue", "", 10, CmdReadActualDipSwitchValue.Cmd);
-            _currentFlowSwitchPosition = new ParameterData("parameterDescriptionSwitchPosition", "", 2, CmdReadActual4PosSwitchPosition.Cmd);
+            _currentDipswitchValue = new ParameterData("parameterDescriptionDipswitchValue", "", UpdateRateSlow, CmdReadActualDipSwitchValue.Cmd);
+            _currentFlowSwitchPosition = new ParameterData("parameterDescriptionSwitchPosition", "", UpdateRateFast, CmdReadActual4PosSwitchPosition.Cmd);
             // Indoor and outdoor temperature use 5, and so do the extension temperature and the
             // relative humidity entries further down.
-            _currentInsideTemperature = new ParameterData("parameterDescriptionInsideTemperature", UnitDegreesCelsius, 5, CmdReadActualInsideTemperature.Cmd);
-            _currentOutsideTemperature = new ParameterData("parameterDescriptionOutsideTemperature", UnitDegreesCelsius, 5, CmdReadActualOutsideTemperature.Cmd);
+            _currentInsideTemperature = new ParameterData("parameterDescriptionInsideTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualInsideTemperature.Cmd);
+            _currentOutsideTemperature = new ParameterData("parameterDescriptionOutsideTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualOutsideTemperature.Cmd);
             // The flow setpoints use 10, while the measured flows below them use 2, so setpoints
             // and actual flows are polled with different values even though both are in m3/h.
-            _currentSettingInletFlow = new ParameterData("parameterDescriptionInletFlowSetting", UnitM3PH, 10, CmdReadActualInletFlowSetpoint.Cmd);
-            _currentSettingExhaustFlow = new ParameterData("parameterDescriptionExhaustFlowSetting", UnitM3PH, 10, CmdReadActualExhaustFlowSetpoint.Cmd);
-            _currentInletFlow = new ParameterData("parameterDescriptionActualInletFlow", UnitM3PH, 2, CmdReadActualInletFlowCurrent.Cmd);
-            _currentExhaustFlow = new ParameterData("parameterDescriptionActualExhaustFlow", UnitM3PH, 2, CmdReadActualExhaustFlowCurrent.Cmd);
-            _currentBypassSenseLevel = new ParameterData("parameterDescriptionBypassSenseLevel", UnitM3PH, 2, CmdReadActualBypassSenseLevel.Cmd);
-            _currentBypassStatus = new ParameterData("parameterDescriptionBypassStatus", UnitM3PH, 2, CmdReadActualBypassStatus.Cmd);
+            _currentSettingInletFlow = new ParameterData("parameterDescriptionInletFlowSetting", UnitM3PH, UpdateRateSlow, CmdReadActualInletFlowSetpoint.Cmd);
+            _currentSettingExhaustFlow = new ParameterData("parameterDescriptionExhaustFlowSetting", UnitM3PH, UpdateRateSlow, CmdReadActualExhaustFlowSetpoint.Cmd);
+            _currentInletFlow = new ParameterData("parameterDescriptionActualInletFlow", UnitM3PH, UpdateRateFast, CmdReadActualInletFlowCurrent.Cmd);
+            _currentExhaustFlow = new ParameterData("parameterDescriptionActualExhaustFlow", UnitM3PH, UpdateRateFast, CmdReadActualExhaustFlowCurrent.Cmd);
+            _currentBypassSenseLevel = new ParameterData("parameterDescriptionBypassSenseLevel", UnitM3PH, UpdateRateFast, CmdReadActualBypassSenseLevel.Cmd);
+            _currentBypassStatus = new ParameterData("parameterDescriptionBypassStatus", UnitM3PH, UpdateRateFast, CmdReadActualBypassStatus.Cmd);
             // The preheater and the external heater each pair a status entry with a power entry in
             // percent, and both entries in each pair use 2.
-            _currentPreheaterStatus = new ParameterData("parameterDescriptionPreheaterStatus", "", 2, CmdReadActualPreheaterStatus.Cmd);
-            _currentPreheaterPower = new ParameterData("parameterDescriptionPreheaterPower", "%", 2, CmdReadActualPreheaterPower.Cmd);
-            _currentFanControlType = new ParameterData("parameterDescriptionFanControlType", "", 2, CmdReadActualFanControlType.Cmd);
-            _currentInletFanStatus = new ParameterData("parameterDescriptionInletFanStatus", "", 2, CmdReadActualInletFanStatus.Cmd);
-            _currentExhaustFanStatus = new ParameterData("parameterDescriptionExhaustFanStatus", "", 2, CmdReadActualExhaustFanStatus.Cmd);
+            _currentPreheaterStatus = new ParameterData("parameterDescriptionPreheaterStatus", "", UpdateRateFast, CmdReadActualPreheaterStatus.Cmd);
+            _currentPreheaterPower = new ParameterData("parameterDescriptionPreheaterPower", "%", UpdateRateFast, CmdReadActualPreheaterPower.Cmd);
+            _currentFanControlType = new ParameterData("parameterDescriptionFanControlType", "", UpdateRateFast, CmdReadActualFanControlType.Cmd);
+            _currentInletFanStatus = new ParameterData("parameterDescriptionInletFanStatus", "", UpdateRateFast, CmdReadActualInletFanStatus.Cmd);
+            _currentExhaustFanStatus = new ParameterData("parameterDescriptionExhaustFanStatus", "", UpdateRateFast, CmdReadActualExhaustFanStatus.Cmd);
             // The inlet and exhaust pressures are the only readings shown in pascal that have
             // their own pressure commands.
-            _currentInletPressure = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, 2, CmdReadActualInletPressure.Cmd);
-            _currentExhaustPressure = new ParameterData("parameterDescriptionActualExhaustPressure", UnitPascal, 2, CmdReadActualExhaustPressure.Cmd);
-            _currentFrostStatus = new ParameterData("parameterDescriptionFrostStatus", "", 5, CmdReadActualFrostStatus.Cmd);
-            _currenteBusPowerStatus = new ParameterData("parameterDescriptioneBusPowerStatus", "", 5, CmdReadActualEBusPowerStatus.Cmd);
+            _currentInletPressure = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, UpdateRateFast, CmdReadActualInletPressure.Cmd);
+            _currentExhaustPressure = new ParameterData("parameterDescriptionActualExhaustPressure", UnitPascal, UpdateRateFast, CmdReadActualExhaustPressure.Cmd);
+            _currentFrostStatus = new ParameterData("parameterDescriptionFrostStatus", "", UpdateRateMedium, CmdReadActualFrostStatus.Cmd);
+            _currenteBusPowerStatus = new ParameterData("parameterDescriptioneBusPowerStatus", "", UpdateRateMedium, CmdReadActualEBusPowerStatus.Cmd);
             // Filter notification and button status use 10, while the frost and eBus power entries
             // above use 5.
-            _currentFilterStatus = new ParameterData("parameterDescriptionFilterNotification", "", 10, CmdReadActualFilterStatus.Cmd);
-            _currentUIFButtonsStatus = new ParameterData("parameterDescriptionUIFButtonsStatus", "", 10, CmdReadActualUIFButtons.Cmd);
+            _currentFilterStatus = new ParameterData("parameterDescriptionFilterNotification", "", UpdateRateSlow, CmdReadActualFilterStatus.Cmd);
+            _currentUIFButtonsStatus = new ParameterData("parameterDescriptionUIFButtonsStatus", "", UpdateRateSlow, CmdReadActualUIFButtons.Cmd);
             // The extension module entries cover one temperature input, two contact positions and
             // the first external heater.
-            _currentExtTemperature = new ParameterData("parameterDescriptionOptionTemperature", UnitDegreesCelsius, 5, CmdReadActualExtensionNTC1Temperature.Cmd);
-            _currentExtContact1Position = new ParameterData("parameterDescriptionContact1Position", "", 2, CmdReadActualExtensionContact1.Cmd);
-            _currentExtContact2Position = new ParameterData("parameterDescriptionContact2Position", "", 2, CmdReadActualExtensionContact2.Cmd);
-            _currentExtHeaterStatus = new ParameterData("parameterDescriptionExternalHeaterStatus", "", 2, CmdReadActualExternalHeater1Status.Cmd);
-            _currentExtHeaterPower = new ParameterData("parameterDescriptionExternalHeaterPower", "%", 2, CmdReadActualExternalHeater1Power.Cmd);
-            _currentEWTStatus = new ParameterData("parameterDescriptionEWTStatus", "", 5, CmdReadActualEWTFunctionStatus.Cmd);
-            _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity", "%", 5, CmdReadActualRHSensorValue.Cmd);
-            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", "", 10, CmdReadActualHumidityControlStatus.Cmd);
+            _currentExtTemperature = new ParameterData("parameterDescriptionOptionTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualExtensionNTC1Temperature.Cmd);
+            _currentExtContact1Position = new ParameterData("parameterDescriptionContact1Position", "", UpdateRateFast, CmdReadActualExtensionContact1.Cmd);
+            _currentExtContact2Position = new ParameterData("parameterDescriptionContact2Position", "", UpdateRateFast, CmdReadActualExtensionContact2.Cmd);
+            _currentExtHeaterStatus = new ParameterData("parameterDescriptionExternalHeaterStatus", "", UpdateRateFast, CmdReadActualExternalHeater1Status.Cmd);
+            _currentExtHeaterPower = new ParameterData("parameterDescriptionExternalHeaterPower", "%", UpdateRateFast, CmdReadActualExternalHeater1Power.Cmd);
+            _currentEWTStatus = new ParameterData("parameterDescriptionEWTStatus", "", UpdateRateMedium, CmdReadActualEWTFunctionStatus.Cmd);
+            _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity", "%", UpdateRateMedium, CmdReadActualRHSensorValue.Cmd);
+            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", "", UpdateRateSlow, CmdReadActualHumidityControlStatus.Cmd);
             // These two PWM setpoint entries are the only ones that pass false as a fifth
             // argument. Every other entry uses the four-argument call, so any change to that flag
             // here affects only these two readings.
-            _currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, 2, CmdReadActualInletFanPWMValue.Cmd, false);
-            _currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, 2, CmdReadActualExhaustFanPWMValue.Cmd, false);
-            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 5, CmdReadActualWTWActiveFunction.Cmd);
+            _currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, UpdateRateFast, CmdReadActualInletFanPWMValue.Cmd, false);
+            _currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, UpdateRateFast, CmdReadActualExhaustFanPWMValue.Cmd, false);
+            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, UpdateRateMedium, CmdReadActualWTWActiveFunction.Cmd);
             // There are four CO2 sensor slots, each with a status entry and a value entry in PPM
             // read by separate commands. Sensor 1 status uses 10, while the other three status
             // entries use 5.
-            _currentCO2Sensor1Status = new ParameterData("parameterDescriptionCO2Sensor1Status", "", 10, CmdReadActualExternalCO2Sensor1Status.Cmd);
-            _currentCO2Sensor1Value = new ParameterData("parameterDescriptionCO2Sensor1Value", UnitPPM, 5, CmdReadActualExternalCO2Sensor1Value.Cmd);
-            _currentCO2Sensor2Status = new ParameterData("parameterDescriptionCO2Sensor2Status", "", 5, CmdReadActualExternalCO2Sensor2Status.Cmd);
-            _currentCO2Sensor2Value = new ParameterData("parameterDescriptionCO2Sensor2Value", UnitPPM, 5, CmdReadActualExternalCO2Sensor2Value.Cmd);
-            _currentCO2Sensor3Status = new ParameterData("parameterDescriptionCO2Sensor3Status", "", 5, CmdReadActualExternalCO2Sensor3Status.Cmd);
-            _currentCO2Sensor3Value = new ParameterData("parameterDescriptionCO2Sensor3Value", UnitPPM, 5, CmdReadActualExternalCO2Sensor3Value.Cmd);
-            _currentCO2Sensor4Status = new ParameterData("parameterDescriptionCO2Sensor4Status", "", 5, CmdReadActualExternalCO2Sensor4Status.Cmd);
-            _currentCO2Sensor4Value = new ParameterData("parameterDescriptionCO2Sensor4Value", UnitPPM, 5, CmdReadActualExternalCO2Sensor4Value.Cmd);
+            _currentCO2Sensor1Status = new ParameterData("parameterDescriptionCO2Sensor1Status", "", UpdateRateSlow, CmdReadActualExternalCO2Sensor1Status.Cmd);
+            _currentCO2Sensor1Value = new ParameterData("parameterDescriptionCO2Sensor1Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor1Value.Cmd);
+            _currentCO2Sensor2Status = new ParameterData("parameterDescriptionCO2Sensor2Status", "", UpdateRateMedium, CmdReadActualExternalCO2Sensor2Status.Cmd);
+            _currentCO2Sensor2Value = new ParameterData("parameterDescriptionCO2Sensor2Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor2Value.Cmd);
+            _currentCO2Sensor3Status = new ParameterData("parameterDescriptionCO2Sensor3Status", "", UpdateRateMedium, CmdReadActualExternalCO2Sensor3Status.Cmd);
+            _currentCO2Sensor3Value = new ParameterData("parameterDescriptionCO2Sensor3Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor3Value.Cmd);
+            _currentCO2Sensor4Status = new ParameterData("parameterDescriptionCO2Sensor4Status", "", UpdateRateMedium, CmdReadActualExternalCO2Sensor4Status.Cmd);
+            _currentCO2Sensor4Value = new ParameterData("parameterDescriptionCO2Sensor4Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor4Value.Cmd);
 
             // The local UIF switch position uses 2, the same as the flow switch position entry
             // above.
-            _currentLocalUIFSwitchPosition = new ParameterData("parameterDescriptionLocalUIFSwitchPosition", "", 2, CmdReadActualLocalUIFSwitchPosition.Cmd);
+            _currentLocalUIFSwitchPosition = new ParameterData("parameterDescriptionLocalUIFSwitchPosition", "", UpdateRateFast, CmdReadActualLocalUIFSwitchPosition.Cmd);
 
             // These counters carry no unit string, so the unit (days or thousands of cubic metres)
             // is conveyed only by the description key.
-            _currentFiltersUsedInDays = new ParameterData("parameterDescriptionFiltersUsedInDays", "", 10, CmdReadActualFiltersUsedInDays.Cmd);
-            _currentFiltersUsedIn1000M3 = new ParameterData("parameterDescriptionFiltersUsedIn1000M3", "", 10, CmdReadActualFiltersUsedIn1000M3.Cmd);
-            _currentTotalFlowIn1000M3 = new ParameterData("parameterDescriptionTotalFlowIn1000M3", "", 10, CmdReadActualTotalFlowIn1000M3.Cmd);
+            _currentFiltersUsedInDays = new ParameterData("parameterDescriptionFiltersUsedInDays", "", UpdateRateSlow, CmdReadActualFiltersUsedInDays.Cmd);
+            _currentFiltersUsedIn1000M3 = new ParameterData("parameterDescriptionFiltersUsedIn1000M3", "", UpdateRateSlow, CmdReadActualFiltersUsedIn1000M3.Cmd);
+            _currentTotalFlowIn1000M3 = new ParameterData("parameterDescriptionTotalFlowIn1000M3", "", UpdateRateSlow, CmdReadActualTotalFlowIn1000M3.Cmd);
             // Frost fan reduction is shown in percent and uses 2, unlike the frost status entry,
             // which uses 5.
-            _currentFanFrostReduction = new ParameterData("parameterDescriptionFanFrostReduction", "%", 2, CmdReadActualFanReductionByFrost.Cmd);
-            _currentDeviceType = new ParameterData("parameterDescriptionDeviceType", "", 10, CmdReadActualDeviceType.Cmd);
-            _currentBypassStepPosition = new ParameterData("parameterDescriptionBypassStepPosition", "", 2, CmdReadActualBypassStepPosition.Cmd);
+            _currentFanFrostReduction = new ParameterData("parameterDescriptionFanFrostReduction", "%", UpdateRateFast, CmdReadActualFanReductionByFrost.Cmd);
+            _currentDeviceType = new ParameterData("parameterDescriptionDeviceType", "", UpdateRateSlow, CmdReadActualDeviceType.Cmd);
+            _currentBypassStepPosition = new ParameterData("parameterDescriptionBypassStepPosition", "", UpdateRateFast, CmdReadActualBypassStepPosition.Cmd);
             
             // Both fan sensors reuse the generic Temperature and Humidity keys. Inlet and exhaust
             // therefore show identical labels, and only the field and the command tell them apart.
-            _currentInletFanSensorTemperature= new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, 2, CmdReadActualInletFanTemperature.Cmd);
-            _currentInletFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", 2, CmdReadActualInletFanRHumidity.Cmd);
+            _currentInletFanSensorTemperature= new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, UpdateRateFast, CmdReadActualInletFanTemperature.Cmd);
+            _currentInletFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", UpdateRateFast, CmdReadActualInletFanRHumidity.Cmd);
 
-            _currentExhaustFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, 2, CmdReadActualExhaustFanTemperature.Cmd);
-            _currentExhaustFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", 2, CmdReadActualExhaustFanRHumidity.Cmd);
+            _currentExhaustFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, UpdateRateFast, CmdReadActualExhaustFanTemperature.Cmd);
+            _currentExhaustFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", UpdateRateFast, CmdReadActualExhaustFanRHumidity.Cmd);
 
             // The signal output and the extension relay outputs carry no unit. The analogue inputs
             // and outputs that follow are shown in volts.
-            _currentSignalOutput = new ParameterData("parameterDescriptionSignalOutput", "", 2, CmdReadActualSignalOutput.Cmd);
-            _currentExtRelayOutput_01 = new ParameterData("parameterDescriptionRelayOutput01", "", 2, CmdReadActualExtensionRelayOut1.Cmd);
-            _currentExtRelayOutput_02 = new ParameterData("parameterDescriptionRelayOutput02", "", 2, CmdReadActualExtensionRelayOut2.Cmd);
-            _currentExtAnaloqueInput_01 = new ParameterData("parameterDescriptionAnaloqueInput01", "V", 2, CmdReadActualExtensionAnaInput1.Cmd);
-            _currentExtAnaloqueInput_02 = new ParameterData("parameterDescriptionAnaloqueInput02", "V", 2, CmdReadActualExtensionAnaInput2.Cmd);
-            _currentExtAnaloqueOutput_01 = new ParameterData("parameterDescriptionAnaloqueOutput01", "V", 2, CmdReadActualExtensionAnaOutput1.Cmd);
-            _currentExtAnaloqueOutput_02 = new ParameterData("parameterDescriptionAnaloqueOutput02", "V", 2, CmdReadActualExtensionAnaOutput2.Cmd);
+            _currentSignalOutput = new ParameterData("parameterDescriptionSignalOutput", "", UpdateRateFast, CmdReadActualSignalOutput.Cmd);
+            _currentExtRelayOutput_01 = new ParameterData("parameterDescriptionRelayOutput01", "", UpdateRateFast, CmdReadActualExtensionRelayOut1.Cmd);
+            _currentExtRelayOutput_02 = new ParameterData("parameterDescriptionRelayOutput02", "", UpdateRateFast, CmdReadActualExtensionRelayOut2.Cmd);
+            _currentExtAnaloqueInput_01 = new ParameterData("parameterDescriptionAnaloqueInput01", "V", UpdateRateFast, CmdReadActualExtensionAnaInput1.Cmd);
+            _currentExtAnaloqueInput_02 = new ParameterData("parameterDescriptionAnaloqueInput02", "V", UpdateRateFast, CmdReadActualExtensionAnaInput2.Cmd);
+            _currentExtAnaloqueOutput_01 = new ParameterData("parameterDescriptionAnaloqueOutput01", "V", UpdateRateFast, CmdReadActualExtensionAnaOutput1.Cmd);
+            _currentExtAnaloqueOutput_02 = new ParameterData("parameterDescriptionAnaloqueOutput02", "V", UpdateRateFast, CmdReadActualExtensionAnaOutput2.Cmd);
 
-            _currentEBusAddressing = new ParameterData("parameterDescriptionEBusAddressing", "V", 2, CmdReadActualEBusAddressing.Cmd);
-            _currentSerialNumber = new ParameterData("parameterDescriptionSerialNumber", "V", 2, CmdReadActualSerialNumber.Cmd);
+            _currentEBusAddressing = new ParameterData("parameterDescriptionEBusAddressing", "V", UpdateRateFast, CmdReadActualEBusAddressing.Cmd);
+            _currentSerialNumber = new ParameterData("parameterDescriptionSerialNumber", "V", UpdateRateFast, CmdReadActualSerialNumber.Cmd);
             // The sync error count uses 5, while the device ID and the total operating hours use
             // 10.
-            _currentEBusSyncGenErrorCount = new ParameterData("parameterDescriptionEBusSyncGenErrors", "", 5, CmdReadActualEBusSyncGenErrors.Cmd);
-            _currentDeviceID = new ParameterData("parameterDescriptionDeviceID", "", 10, CmdReadActualDeviceID.Cmd);
-            _currentOperatingTime = new ParameterData("parameterDescriptionOperatingTime", "", 10, CmdReadActualTotalOperatingHours.Cmd);
+            _currentEBusSyncGenErrorCount = new ParameterData("parameterDescriptionEBusSyncGenErrors", "", UpdateRateMedium, CmdReadActualEBusSyncGenErrors.Cmd);
+            _currentDeviceID = new ParameterData("parameterDescriptionDeviceID", "", UpdateRateSlow, CmdReadActualDeviceID.Cmd);
+            _currentOperatingTime = new ParameterData("parameterDescriptionOperatingTime", "", UpdateRateSlow, CmdReadActualTotalOperatingHours.Cmd);
 
             // The base, UIF and extension modules each get their own software and hardware version
             // entries. They share the same description keys with each other and with the
             // compatibility entry, so the module is identified by the field that holds the entry,
             // not by its label.
-            _currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionBase.Cmd);
+            _currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", "", UpdateRateSlow, CmdReadActualSoftwareVersionBase.Cmd);
 
-            _currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionBase.Cmd);
+            _currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", "", UpdateRateSlow, CmdReadActualHardwareVersionBase.Cmd);
 
-            _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionUIF.Cmd);
+            _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", UpdateRateSlow, CmdReadActualSoftwareVersionUIF.Cmd);
 
-            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionUIF.Cmd);
+            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", UpdateRateSlow, CmdReadActualHardwareVersionUIF.Cmd);
 
             // The language and image table versions exist only for the UIF module and use 10, like
             // the other version entries.
-            _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", "", 10, CmdReadActualVersionLanguageTable.Cmd);
+            _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", "", UpdateRateSlow, CmdReadActualVersionLanguageTable.Cmd);
 
-            _currentImageVersionUIFModule = new ParameterData("parameterDescriptionImageVersion", "", 10, CmdReadActualVersionImageTable.Cmd);
+            _currentImageVersionUIFModule = new ParameterData("parameterDescriptionImageVersion", "", UpdateRateSlow, CmdReadActualVersionImageTable.Cmd);
 
-            _currentSoftwareVersionExtensionModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 10, CmdReadActualSoftwareVersionExtension.Cmd);
+            _currentSoftwareVersionExtensionModule = new ParameterData("parameterDescriptionSoftwareVersion", "", UpdateRateSlow, CmdReadActualSoftwareVersionExtension.Cmd);
 
-            _currentHardwareVersionExtensionModule = new ParameterData("parameterDescriptionHardwareVersion", "", 10, CmdReadActualHardwareVersionExtension.Cmd);
+            _currentHardwareVersionExtensionModule = new ParameterData("parameterDescriptionHardwareVersion", "", UpdateRateSlow, CmdReadActualHardwareVersionExtension.Cmd);
 
             // This is the last entry assigned. After it, the constructor returns and Instance
             // hands out the fully populated object.
-            _currentVirtualDipswitch = new ParameterData("parameterDescriptionVirtualDipswitch", "", 10, CmdReadParameterDeviceType.Cmd);
+            _currentVirtualDipswitch = new ParameterData("parameterDescriptionVirtualDipswitch", "", UpdateRateSlow, CmdReadParameterDeviceType.Cmd);
         }
         #endregion Private methods
     }

@@ -69,155 +69,155 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA225
             // the value has no unit), interval as UInt16, then the Cmd of a read-command class.
             // The software version has the longest interval in the list. Its 60 is thirty times
             // the 2 used for fast-changing values such as fan speeds.
-            _currentSoftwareVersion = new ParameterData("parameterDescriptionSoftwareVersion", String.Empty, (UInt16)60, CmdReadActualSoftwareVersion.Cmd);
+            _currentSoftwareVersion = new ParameterData("parameterDescriptionSoftwareVersion", String.Empty, UpdateRateStatic, CmdReadActualSoftwareVersion.Cmd);
             // The ventilation mode has no unit and uses interval 2, the value shared by all the
             // fast-changing readings below.
-            _currentVentilationMode = new ParameterData("parameterDescriptionVentilationMode", String.Empty, (UInt16)2, CmdReadActualVentilationMode.Cmd);
+            _currentVentilationMode = new ParameterData("parameterDescriptionVentilationMode", String.Empty, UpdateRateFast, CmdReadActualVentilationMode.Cmd);
 
             // The inlet and outlet fans are defined in pairs with the same unit and interval. Each
             // pair differs only in its label key and its read command.
-            _currentInletFanSpeed = new ParameterData("parameterDescriptionActualInletfanSpeed", UnitRPM, (UInt16)2, CmdReadActualInletFanRPMSpeed.Cmd);
-            _currentExhaustFanSpeed = new ParameterData("parameterDescriptionActualExhaustfanSpeed", UnitRPM, (UInt16)2, CmdReadActualExhaustFanRPMSpeed.Cmd);
+            _currentInletFanSpeed = new ParameterData("parameterDescriptionActualInletfanSpeed", UnitRPM, UpdateRateFast, CmdReadActualInletFanRPMSpeed.Cmd);
+            _currentExhaustFanSpeed = new ParameterData("parameterDescriptionActualExhaustfanSpeed", UnitRPM, UpdateRateFast, CmdReadActualExhaustFanRPMSpeed.Cmd);
 
             // The dip switch reading uses interval 10, the middle band between fast values (2) and
             // temperatures and statuses (5) on one side and the longest-lived values on the other.
-            _currentDipswitchValue = new ParameterData("parameterDescriptionDipswitchValue", String.Empty, (UInt16)10, CmdReadActualDipSwitchValue.Cmd);
+            _currentDipswitchValue = new ParameterData("parameterDescriptionDipswitchValue", String.Empty, UpdateRateSlow, CmdReadActualDipSwitchValue.Cmd);
 
-            _currentFlowSwitchPosition = new ParameterData("parameterDescriptionSwitchPosition", String.Empty, (UInt16)2, CmdReadActual4PosSwitchPosition.Cmd);
+            _currentFlowSwitchPosition = new ParameterData("parameterDescriptionSwitchPosition", String.Empty, UpdateRateFast, CmdReadActual4PosSwitchPosition.Cmd);
 
             // Only this entry and the two PWM entries pass a fifth argument, false. All other
             // entries leave it out and get the constructor's own behaviour for that parameter.
-            _currentInsideTemperature = new ParameterData("parameterDescriptionInsideTemperature", UnitDegreesCelsius, (UInt16)5, CmdReadActualInsideTemperature.Cmd, false);
-            _currentOutsideTemperature = new ParameterData("parameterDescriptionOutsideTemperature", UnitDegreesCelsius, (UInt16)5, CmdReadActualOutsideTemperature.Cmd);
+            _currentInsideTemperature = new ParameterData("parameterDescriptionInsideTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualInsideTemperature.Cmd, false);
+            _currentOutsideTemperature = new ParameterData("parameterDescriptionOutsideTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualOutsideTemperature.Cmd);
 
             // The flow setpoints use interval 10, while the measured flows on the next two lines
             // use 2. The measured values are therefore refreshed five times as often as the
             // setpoints.
-            _currentSettingInletFlow = new ParameterData("parameterDescriptionInletFlowSetting", UnitM3PH, (UInt16)10, CmdReadActualInletFlowSetpoint.Cmd);
-            _currentSettingExhaustFlow = new ParameterData("parameterDescriptionExhaustFlowSetting", UnitM3PH, (UInt16)10, CmdReadActualExhaustFlowSetpoint.Cmd);
-            _currentInletFlow = new ParameterData("parameterDescriptionActualInletFlow", UnitM3PH, (UInt16)2, CmdReadActualInletFlowCurrent.Cmd);
-            _currentExhaustFlow = new ParameterData("parameterDescriptionActualExhaustFlow", UnitM3PH, (UInt16)2, CmdReadActualExhaustFlowCurrent.Cmd);
+            _currentSettingInletFlow = new ParameterData("parameterDescriptionInletFlowSetting", UnitM3PH, UpdateRateSlow, CmdReadActualInletFlowSetpoint.Cmd);
+            _currentSettingExhaustFlow = new ParameterData("parameterDescriptionExhaustFlowSetting", UnitM3PH, UpdateRateSlow, CmdReadActualExhaustFlowSetpoint.Cmd);
+            _currentInletFlow = new ParameterData("parameterDescriptionActualInletFlow", UnitM3PH, UpdateRateFast, CmdReadActualInletFlowCurrent.Cmd);
+            _currentExhaustFlow = new ParameterData("parameterDescriptionActualExhaustFlow", UnitM3PH, UpdateRateFast, CmdReadActualExhaustFlowCurrent.Cmd);
 
             // The bypass sense level and bypass status both use the m³/h unit and interval 2.
-            _currentBypassSenseLevel = new ParameterData("parameterDescriptionBypassSenseLevel", UnitM3PH, (UInt16)2, CmdReadActualBypassSenseLevel.Cmd);
-            _currentBypassStatus = new ParameterData("parameterDescriptionBypassStatus", UnitM3PH, (UInt16)2, CmdReadActualBypassStatus.Cmd);
+            _currentBypassSenseLevel = new ParameterData("parameterDescriptionBypassSenseLevel", UnitM3PH, UpdateRateFast, CmdReadActualBypassSenseLevel.Cmd);
+            _currentBypassStatus = new ParameterData("parameterDescriptionBypassStatus", UnitM3PH, UpdateRateFast, CmdReadActualBypassStatus.Cmd);
 
-            _currentPreheaterStatus = new ParameterData("parameterDescriptionPreheaterStatus", String.Empty, (UInt16)2, CmdReadActualPreheaterStatus.Cmd);
+            _currentPreheaterStatus = new ParameterData("parameterDescriptionPreheaterStatus", String.Empty, UpdateRateFast, CmdReadActualPreheaterStatus.Cmd);
             // Power values use a literal "%" rather than a named unit member, as do the humidity
             // and frost-reduction entries further down.
-            _currentPreheaterPower = new ParameterData("parameterDescriptionPreheaterPower", "%", (UInt16)2, CmdReadActualPreheaterPower.Cmd);
+            _currentPreheaterPower = new ParameterData("parameterDescriptionPreheaterPower", "%", UpdateRateFast, CmdReadActualPreheaterPower.Cmd);
 
-            _currentFanControlType = new ParameterData("parameterDescriptionFanControlType", String.Empty, (UInt16)2, CmdReadActualFanControlType.Cmd);
+            _currentFanControlType = new ParameterData("parameterDescriptionFanControlType", String.Empty, UpdateRateFast, CmdReadActualFanControlType.Cmd);
 
-            _currentInletFanStatus = new ParameterData("parameterDescriptionInletFanStatus", String.Empty, (UInt16)2, CmdReadActualInletFanStatus.Cmd);
-            _currentExhaustFanStatus = new ParameterData("parameterDescriptionExhaustFanStatus", String.Empty, (UInt16)2, CmdReadActualExhaustFanStatus.Cmd);
+            _currentInletFanStatus = new ParameterData("parameterDescriptionInletFanStatus", String.Empty, UpdateRateFast, CmdReadActualInletFanStatus.Cmd);
+            _currentExhaustFanStatus = new ParameterData("parameterDescriptionExhaustFanStatus", String.Empty, UpdateRateFast, CmdReadActualExhaustFanStatus.Cmd);
 
-            _currentInletPressure = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, (UInt16)2, CmdReadActualInletPressure.Cmd);
-            _currentExhaustPressure = new ParameterData("parameterDescriptionActualExhaustPressure", UnitPascal, (UInt16)2, CmdReadActualExhaustPressure.Cmd);
+            _currentInletPressure = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, UpdateRateFast, CmdReadActualInletPressure.Cmd);
+            _currentExhaustPressure = new ParameterData("parameterDescriptionActualExhaustPressure", UnitPascal, UpdateRateFast, CmdReadActualExhaustPressure.Cmd);
             // The frost status and the bus power status share interval 5 with the temperatures.
-            _currentFrostStatus = new ParameterData("parameterDescriptionFrostStatus", String.Empty, (UInt16)5, CmdReadActualFrostStatus.Cmd);
+            _currentFrostStatus = new ParameterData("parameterDescriptionFrostStatus", String.Empty, UpdateRateMedium, CmdReadActualFrostStatus.Cmd);
 
-            _currenteBusPowerStatus = new ParameterData("parameterDescriptioneBusPowerStatus", String.Empty, (UInt16)5, CmdReadActualEBusPowerStatus.Cmd);
+            _currenteBusPowerStatus = new ParameterData("parameterDescriptioneBusPowerStatus", String.Empty, UpdateRateMedium, CmdReadActualEBusPowerStatus.Cmd);
 
-            _currentFilterStatus = new ParameterData("parameterDescriptionFilterNotification", String.Empty, (UInt16)10, CmdReadActualFilterStatus.Cmd);
+            _currentFilterStatus = new ParameterData("parameterDescriptionFilterNotification", String.Empty, UpdateRateSlow, CmdReadActualFilterStatus.Cmd);
 
-            _currentUIFButtonsStatus = new ParameterData("parameterDescriptionUIFButtonsStatus", String.Empty, (UInt16)10, CmdReadActualUIFButtons.Cmd);
+            _currentUIFButtonsStatus = new ParameterData("parameterDescriptionUIFButtonsStatus", String.Empty, UpdateRateSlow, CmdReadActualUIFButtons.Cmd);
 
             // The extension module's temperature input and its two contact inputs each map to
             // their own extension read command.
-            _currentExtTemperature = new ParameterData("parameterDescriptionOptionTemperature", UnitDegreesCelsius, (UInt16)5, CmdReadActualExtensionNTC1Temperature.Cmd);
-            _currentExtContact1Position = new ParameterData("parameterDescriptionContact1Position", String.Empty, (UInt16)2, CmdReadActualExtensionContact1.Cmd);
-            _currentExtContact2Position = new ParameterData("parameterDescriptionContact2Position", String.Empty, (UInt16)2, CmdReadActualExtensionContact2.Cmd);
+            _currentExtTemperature = new ParameterData("parameterDescriptionOptionTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualExtensionNTC1Temperature.Cmd);
+            _currentExtContact1Position = new ParameterData("parameterDescriptionContact1Position", String.Empty, UpdateRateFast, CmdReadActualExtensionContact1.Cmd);
+            _currentExtContact2Position = new ParameterData("parameterDescriptionContact2Position", String.Empty, UpdateRateFast, CmdReadActualExtensionContact2.Cmd);
 
-            _currentExtHeaterStatus = new ParameterData("parameterDescriptionExternalHeaterStatus", String.Empty, (UInt16)2, CmdReadActualExternalHeater1Status.Cmd);
-            _currentExtHeaterPower = new ParameterData("parameterDescriptionExternalHeaterPower", "%", (UInt16)2, CmdReadActualExternalHeater1Power.Cmd);
+            _currentExtHeaterStatus = new ParameterData("parameterDescriptionExternalHeaterStatus", String.Empty, UpdateRateFast, CmdReadActualExternalHeater1Status.Cmd);
+            _currentExtHeaterPower = new ParameterData("parameterDescriptionExternalHeaterPower", "%", UpdateRateFast, CmdReadActualExternalHeater1Power.Cmd);
 
-            _currentEWTStatus = new ParameterData("parameterDescriptionEWTStatus", String.Empty, (UInt16)5, CmdReadActualEWTFunctionStatus.Cmd);
+            _currentEWTStatus = new ParameterData("parameterDescriptionEWTStatus", String.Empty, UpdateRateMedium, CmdReadActualEWTFunctionStatus.Cmd);
 
-            _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity", "%", (UInt16)5, CmdReadActualRHSensorValue.Cmd);
-            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", String.Empty, (UInt16)10, CmdReadActualHumidityControlStatus.Cmd);
+            _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity", "%", UpdateRateMedium, CmdReadActualRHSensorValue.Cmd);
+            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", String.Empty, UpdateRateSlow, CmdReadActualHumidityControlStatus.Cmd);
 
             // Both fan PWM setpoints pass false as the fifth argument, like the inside
             // temperature.
-            _currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, (UInt16)2, CmdReadActualInletFanPWMValue.Cmd, false);
-            _currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, (UInt16)2, CmdReadActualExhaustFanPWMValue.Cmd, false);
+            _currentInletFanPWMValue = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, UpdateRateFast, CmdReadActualInletFanPWMValue.Cmd, false);
+            _currentExhaustFanPWMValue = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, UpdateRateFast, CmdReadActualExhaustFanPWMValue.Cmd, false);
 
-            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, (UInt16)5, CmdReadActualWTWActiveFunction.Cmd);
+            _currentWTWActiveFunction = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, UpdateRateMedium, CmdReadActualWTWActiveFunction.Cmd);
 
             // The four CO2 sensors each get a status entry and a value entry in ppm. Only sensor
             // 1's status uses interval 10; the other status and value entries use 5.
-            _currentCO2Sensor1Status = new ParameterData("parameterDescriptionCO2Sensor1Status", String.Empty, (UInt16)10, CmdReadActualExternalCO2Sensor1Status.Cmd);
-            _currentCO2Sensor1Value = new ParameterData("parameterDescriptionCO2Sensor1Value", UnitPPM, (UInt16)5, CmdReadActualExternalCO2Sensor1Value.Cmd);
-            _currentCO2Sensor2Status = new ParameterData("parameterDescriptionCO2Sensor2Status", String.Empty, (UInt16)5, CmdReadActualExternalCO2Sensor2Status.Cmd);
-            _currentCO2Sensor2Value = new ParameterData("parameterDescriptionCO2Sensor2Value", UnitPPM, (UInt16)5, CmdReadActualExternalCO2Sensor2Value.Cmd);
-            _currentCO2Sensor3Status = new ParameterData("parameterDescriptionCO2Sensor3Status", String.Empty, (UInt16)5, CmdReadActualExternalCO2Sensor3Status.Cmd);
-            _currentCO2Sensor3Value = new ParameterData("parameterDescriptionCO2Sensor3Value", UnitPPM, (UInt16)5, CmdReadActualExternalCO2Sensor3Value.Cmd);
-            _currentCO2Sensor4Status = new ParameterData("parameterDescriptionCO2Sensor4Status", String.Empty, (UInt16)5, CmdReadActualExternalCO2Sensor4Status.Cmd);
-            _currentCO2Sensor4Value = new ParameterData("parameterDescriptionCO2Sensor4Value", UnitPPM, (UInt16)5, CmdReadActualExternalCO2Sensor4Value.Cmd);
+            _currentCO2Sensor1Status = new ParameterData("parameterDescriptionCO2Sensor1Status", String.Empty, UpdateRateSlow, CmdReadActualExternalCO2Sensor1Status.Cmd);
+            _currentCO2Sensor1Value = new ParameterData("parameterDescriptionCO2Sensor1Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor1Value.Cmd);
+            _currentCO2Sensor2Status = new ParameterData("parameterDescriptionCO2Sensor2Status", String.Empty, UpdateRateMedium, CmdReadActualExternalCO2Sensor2Status.Cmd);
+            _currentCO2Sensor2Value = new ParameterData("parameterDescriptionCO2Sensor2Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor2Value.Cmd);
+            _currentCO2Sensor3Status = new ParameterData("parameterDescriptionCO2Sensor3Status", String.Empty, UpdateRateMedium, CmdReadActualExternalCO2Sensor3Status.Cmd);
+            _currentCO2Sensor3Value = new ParameterData("parameterDescriptionCO2Sensor3Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor3Value.Cmd);
+            _currentCO2Sensor4Status = new ParameterData("parameterDescriptionCO2Sensor4Status", String.Empty, UpdateRateMedium, CmdReadActualExternalCO2Sensor4Status.Cmd);
+            _currentCO2Sensor4Value = new ParameterData("parameterDescriptionCO2Sensor4Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor4Value.Cmd);
 
-            _currentLocalUIFSwitchPosition = new ParameterData("parameterDescriptionLocalUIFSwitchPosition", String.Empty, (UInt16)2, CmdReadActualLocalUIFSwitchPosition.Cmd);
+            _currentLocalUIFSwitchPosition = new ParameterData("parameterDescriptionLocalUIFSwitchPosition", String.Empty, UpdateRateFast, CmdReadActualLocalUIFSwitchPosition.Cmd);
 
             // The filter usage counters and the total flow have no unit string, even though the
             // amount is carried in the label key, and they use interval 10.
-            _currentFiltersUsedInDays = new ParameterData("parameterDescriptionFiltersUsedInDays", String.Empty, (UInt16)10, CmdReadActualFiltersUsedInDays.Cmd);
-            _currentFiltersUsedIn1000M3 = new ParameterData("parameterDescriptionFiltersUsedIn1000M3", String.Empty, (UInt16)10, CmdReadActualFiltersUsedIn1000M3.Cmd);
-            _currentTotalFlowIn1000M3 = new ParameterData("parameterDescriptionTotalFlowIn1000M3", String.Empty, (UInt16)10, CmdReadActualTotalFlowIn1000M3.Cmd);
+            _currentFiltersUsedInDays = new ParameterData("parameterDescriptionFiltersUsedInDays", String.Empty, UpdateRateSlow, CmdReadActualFiltersUsedInDays.Cmd);
+            _currentFiltersUsedIn1000M3 = new ParameterData("parameterDescriptionFiltersUsedIn1000M3", String.Empty, UpdateRateSlow, CmdReadActualFiltersUsedIn1000M3.Cmd);
+            _currentTotalFlowIn1000M3 = new ParameterData("parameterDescriptionTotalFlowIn1000M3", String.Empty, UpdateRateSlow, CmdReadActualTotalFlowIn1000M3.Cmd);
 
-            _currentFanFrostReduction = new ParameterData("parameterDescriptionFanFrostReduction", "%", (UInt16)2, CmdReadActualFanReductionByFrost.Cmd);
+            _currentFanFrostReduction = new ParameterData("parameterDescriptionFanFrostReduction", "%", UpdateRateFast, CmdReadActualFanReductionByFrost.Cmd);
 
-            _currentDeviceType = new ParameterData("parameterDescriptionDeviceType", String.Empty, (UInt16)10, CmdReadActualDeviceType.Cmd);
+            _currentDeviceType = new ParameterData("parameterDescriptionDeviceType", String.Empty, UpdateRateSlow, CmdReadActualDeviceType.Cmd);
 
-            _currentBypassStepPosition = new ParameterData("parameterDescriptionBypassStepPosition", String.Empty, (UInt16)2, CmdReadActualBypassStepPosition.Cmd);
+            _currentBypassStepPosition = new ParameterData("parameterDescriptionBypassStepPosition", String.Empty, UpdateRateFast, CmdReadActualBypassStepPosition.Cmd);
 
             // The inlet and outlet fan sensors reuse the same two label keys. Only the field and
             // the command tell the inlet reading from the outlet reading, so any shown label must
             // be placed in context by the caller.
-            _currentInletFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, (UInt16)2, CmdReadActualInletFanTemperature.Cmd);
-            _currentInletFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", (UInt16)2, CmdReadActualInletFanRHumidity.Cmd);
-            _currentExhaustFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, (UInt16)2, CmdReadActualExhaustFanTemperature.Cmd);
-            _currentExhaustFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", (UInt16)2, CmdReadActualExhaustFanRHumidity.Cmd);
+            _currentInletFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, UpdateRateFast, CmdReadActualInletFanTemperature.Cmd);
+            _currentInletFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", UpdateRateFast, CmdReadActualInletFanRHumidity.Cmd);
+            _currentExhaustFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, UpdateRateFast, CmdReadActualExhaustFanTemperature.Cmd);
+            _currentExhaustFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", UpdateRateFast, CmdReadActualExhaustFanRHumidity.Cmd);
 
-            _currentSignalOutput = new ParameterData("parameterDescriptionSignalOutput", String.Empty, (UInt16)2, CmdReadActualSignalOutput.Cmd);
+            _currentSignalOutput = new ParameterData("parameterDescriptionSignalOutput", String.Empty, UpdateRateFast, CmdReadActualSignalOutput.Cmd);
 
             // The relay outputs are read per channel, one command each, with no unit.
-            _currentExtRelayOutput_01 = new ParameterData("parameterDescriptionRelayOutput01", String.Empty, (UInt16)2, CmdReadActualExtensionRelayOut1.Cmd);
-            _currentExtRelayOutput_02 = new ParameterData("parameterDescriptionRelayOutput02", String.Empty, (UInt16)2, CmdReadActualExtensionRelayOut2.Cmd);
+            _currentExtRelayOutput_01 = new ParameterData("parameterDescriptionRelayOutput01", String.Empty, UpdateRateFast, CmdReadActualExtensionRelayOut1.Cmd);
+            _currentExtRelayOutput_02 = new ParameterData("parameterDescriptionRelayOutput02", String.Empty, UpdateRateFast, CmdReadActualExtensionRelayOut2.Cmd);
 
             // The analogue inputs and outputs of the extension module are shown in volts and
             // polled at interval 2.
-            _currentExtAnaloqueInput_01 = new ParameterData("parameterDescriptionAnaloqueInput01", "V", (UInt16)2, CmdReadActualExtensionAnaInput1.Cmd);
-            _currentExtAnaloqueInput_02 = new ParameterData("parameterDescriptionAnaloqueInput02", "V", (UInt16)2, CmdReadActualExtensionAnaInput2.Cmd);
+            _currentExtAnaloqueInput_01 = new ParameterData("parameterDescriptionAnaloqueInput01", "V", UpdateRateFast, CmdReadActualExtensionAnaInput1.Cmd);
+            _currentExtAnaloqueInput_02 = new ParameterData("parameterDescriptionAnaloqueInput02", "V", UpdateRateFast, CmdReadActualExtensionAnaInput2.Cmd);
 
-            _currentExtAnaloqueOutput_01 = new ParameterData("parameterDescriptionAnaloqueOutput01", "V", (UInt16)2, CmdReadActualExtensionAnaOutput1.Cmd);
-            _currentExtAnaloqueOutput_02 = new ParameterData("parameterDescriptionAnaloqueOutput02", "V", (UInt16)2, CmdReadActualExtensionAnaOutput2.Cmd);
+            _currentExtAnaloqueOutput_01 = new ParameterData("parameterDescriptionAnaloqueOutput01", "V", UpdateRateFast, CmdReadActualExtensionAnaOutput1.Cmd);
+            _currentExtAnaloqueOutput_02 = new ParameterData("parameterDescriptionAnaloqueOutput02", "V", UpdateRateFast, CmdReadActualExtensionAnaOutput2.Cmd);
 
-            _currentEBusAddressing = new ParameterData("parameterDescriptionEBusAddressing", "V", (UInt16)2, CmdReadActualEBusAddressing.Cmd);
+            _currentEBusAddressing = new ParameterData("parameterDescriptionEBusAddressing", "V", UpdateRateFast, CmdReadActualEBusAddressing.Cmd);
 
-            _currentSerialNumber = new ParameterData("parameterDescriptionSerialNumber", "V", (UInt16)2, CmdReadActualSerialNumber.Cmd);
+            _currentSerialNumber = new ParameterData("parameterDescriptionSerialNumber", "V", UpdateRateFast, CmdReadActualSerialNumber.Cmd);
             // The bus error count, device ID and operating time close the list of device readings
             // before the module version block.
-            _currentEBusSyncGenErrorCount = new ParameterData("parameterDescriptionEBusSyncGenErrors", String.Empty, (UInt16)5, CmdReadActualEBusSyncGenErrors.Cmd);
-            _currentDeviceID = new ParameterData("parameterDescriptionDeviceID", String.Empty, (UInt16)10, CmdReadActualDeviceID.Cmd);
-            _currentOperatingTime = new ParameterData("parameterDescriptionOperatingTime", String.Empty, (UInt16)10, CmdReadActualTotalOperatingHours.Cmd);
+            _currentEBusSyncGenErrorCount = new ParameterData("parameterDescriptionEBusSyncGenErrors", String.Empty, UpdateRateMedium, CmdReadActualEBusSyncGenErrors.Cmd);
+            _currentDeviceID = new ParameterData("parameterDescriptionDeviceID", String.Empty, UpdateRateSlow, CmdReadActualDeviceID.Cmd);
+            _currentOperatingTime = new ParameterData("parameterDescriptionOperatingTime", String.Empty, UpdateRateSlow, CmdReadActualTotalOperatingHours.Cmd);
 
             //////////////////////////////////////////////////////////////
             // Software update
-            _currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", String.Empty, (UInt16)10, CmdReadActualSoftwareVersionBase.Cmd);
-            _currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", String.Empty, (UInt16)10, CmdReadActualHardwareVersionBase.Cmd);
+            _currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", String.Empty, UpdateRateSlow, CmdReadActualSoftwareVersionBase.Cmd);
+            _currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", String.Empty, UpdateRateSlow, CmdReadActualHardwareVersionBase.Cmd);
 
             // The UIF module has two extra entries beyond software and hardware: its language
             // table version and its image table version.
-            _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", String.Empty, (UInt16)10, CmdReadActualSoftwareVersionUIF.Cmd);
-            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", String.Empty, (UInt16)10, CmdReadActualHardwareVersionUIF.Cmd);
-            _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", String.Empty, (UInt16)10, CmdReadActualVersionLanguageTable.Cmd);
-            _currentImageVersionUIFModule = new ParameterData("parameterDescriptionImageVersion", String.Empty, (UInt16)10, CmdReadActualVersionImageTable.Cmd);
+            _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", String.Empty, UpdateRateSlow, CmdReadActualSoftwareVersionUIF.Cmd);
+            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", String.Empty, UpdateRateSlow, CmdReadActualHardwareVersionUIF.Cmd);
+            _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", String.Empty, UpdateRateSlow, CmdReadActualVersionLanguageTable.Cmd);
+            _currentImageVersionUIFModule = new ParameterData("parameterDescriptionImageVersion", String.Empty, UpdateRateSlow, CmdReadActualVersionImageTable.Cmd);
 
-            _currentSoftwareVersionExtensionModule = new ParameterData("parameterDescriptionSoftwareVersion", String.Empty, (UInt16)10, CmdReadActualSoftwareVersionExtension.Cmd);
-            _currentHardwareVersionExtensionModule = new ParameterData("parameterDescriptionHardwareVersion", String.Empty, (UInt16)10, CmdReadActualHardwareVersionExtension.Cmd);
+            _currentSoftwareVersionExtensionModule = new ParameterData("parameterDescriptionSoftwareVersion", String.Empty, UpdateRateSlow, CmdReadActualSoftwareVersionExtension.Cmd);
+            _currentHardwareVersionExtensionModule = new ParameterData("parameterDescriptionHardwareVersion", String.Empty, UpdateRateSlow, CmdReadActualHardwareVersionExtension.Cmd);
 
             // This is the last entry. Its command class is named as a parameter read
             // (CmdReadParameter…) rather than a current-value read (CmdReadActual…).
-            _currentVirtualDipswitch = new ParameterData("parameterDescriptionVirtualDipswitch", String.Empty, (UInt16)10, CmdReadParameterDeviceType.Cmd);
+            _currentVirtualDipswitch = new ParameterData("parameterDescriptionVirtualDipswitch", String.Empty, UpdateRateSlow, CmdReadParameterDeviceType.Cmd);
         }
         #endregion
 

@@ -62,120 +62,119 @@ namespace VelraLia.DalveTro.Model.Devices.Flair.Mivolia300WH32SA600
         /// <summary>
         /// Assigns each reading field declared in FlairBaseParameterDataModel_01. The arguments
         /// always come in one order: label key, unit text (empty when the value has no unit),
-        /// refresh interval, then the read command's Cmd. The intervals used are 0x0002 (2), 0x0005
-        /// (5), 0x000A (10) and 0x003C (60). Fan speeds and flows get 2, while counters and version
-        /// values get 10.
+        /// refresh interval, then the read command's Cmd. The intervals used are UpdateRateFast (2),
+        /// UpdateRateMedium (5), UpdateRateSlow (10) and UpdateRateStatic (60). Fan speeds and
+        /// flows get 2, while counters and version values get 10.
         /// </summary>
         private void InitParameterData()
         {
-            // Software version gets the largest interval in the list, 0x003C, which is 60 in
-            // decimal and thirty times the 2 used for fan speeds.
-            _currentSoftwareVersion                    = new ParameterData("parameterDescriptionSoftwareVersion", "", 0x003C, CmdReadActualSoftwareVersion.Cmd);
-            _currentVentilationMode                    = new ParameterData("parameterDescriptionVentilationMode", "", 0x0002, CmdReadActualVentilationMode.Cmd);
+            // Software version gets the largest interval in the list, UpdateRateStatic, which is 60
+            // and thirty times the 2 used for fan speeds.
+            _currentSoftwareVersion                    = new ParameterData("parameterDescriptionSoftwareVersion", "", UpdateRateStatic, CmdReadActualSoftwareVersion.Cmd);
+            _currentVentilationMode                    = new ParameterData("parameterDescriptionVentilationMode", "", UpdateRateFast, CmdReadActualVentilationMode.Cmd);
             // Both fan speeds use the same unit and the shortest interval, so inlet and exhaust
             // readings refresh at the same rate.
-            _currentInletFanSpeed                      = new ParameterData("parameterDescriptionActualInletfanSpeed", UnitRPM, 0x0002, CmdReadActualInletFanRPMSpeed.Cmd);
-            _currentExhaustFanSpeed                    = new ParameterData("parameterDescriptionActualExhaustfanSpeed", UnitRPM, 0x0002, CmdReadActualExhaustFanRPMSpeed.Cmd);
-            _currentDipswitchValue                     = new ParameterData("parameterDescriptionDipswitchValue", "", 0x000A, CmdReadActualDipSwitchValue.Cmd);
-            _currentFlowSwitchPosition                 = new ParameterData("parameterDescriptionSwitchPosition", "", 0x0002, CmdReadActual4PosSwitchPosition.Cmd);
+            _currentInletFanSpeed                      = new ParameterData("parameterDescriptionActualInletfanSpeed", UnitRPM, UpdateRateFast, CmdReadActualInletFanRPMSpeed.Cmd);
+            _currentExhaustFanSpeed                    = new ParameterData("parameterDescriptionActualExhaustfanSpeed", UnitRPM, UpdateRateFast, CmdReadActualExhaustFanRPMSpeed.Cmd);
+            _currentDipswitchValue                     = new ParameterData("parameterDescriptionDipswitchValue", "", UpdateRateSlow, CmdReadActualDipSwitchValue.Cmd);
+            _currentFlowSwitchPosition                 = new ParameterData("parameterDescriptionSwitchPosition", "", UpdateRateFast, CmdReadActual4PosSwitchPosition.Cmd);
             // Temperatures refresh at 5, slower than the flows and fan speeds at 2.
-            _currentInsideTemperature                  = new ParameterData("parameterDescriptionInsideTemperature", UnitDegreesCelsius, 0x0005, CmdReadActualInsideTemperature.Cmd);
-            _currentOutsideTemperature                 = new ParameterData("parameterDescriptionOutsideTemperature", UnitDegreesCelsius, 0x0005, CmdReadActualOutsideTemperature.Cmd);
+            _currentInsideTemperature                  = new ParameterData("parameterDescriptionInsideTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualInsideTemperature.Cmd);
+            _currentOutsideTemperature                 = new ParameterData("parameterDescriptionOutsideTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualOutsideTemperature.Cmd);
             // Flow setpoints refresh at 10, while the matching measured flows two lines below
             // refresh at 2. Setting and actual value for each direction share UnitM3PH.
-            _currentSettingInletFlow                   = new ParameterData("parameterDescriptionInletFlowSetting", UnitM3PH, 0x000A, CmdReadActualInletFlowSetpoint.Cmd);
-            _currentSettingExhaustFlow                 = new ParameterData("parameterDescriptionExhaustFlowSetting", UnitM3PH, 0x000A, CmdReadActualExhaustFlowSetpoint.Cmd);
-            _currentInletFlow                          = new ParameterData("parameterDescriptionActualInletFlow", UnitM3PH, 0x0002, CmdReadActualInletFlowCurrent.Cmd);
-            _currentExhaustFlow                        = new ParameterData("parameterDescriptionActualExhaustFlow", UnitM3PH, 0x0002, CmdReadActualExhaustFlowCurrent.Cmd);
-            _currentBypassSenseLevel                   = new ParameterData("parameterDescriptionBypassSenseLevel", UnitM3PH, 0x0002, CmdReadActualBypassSenseLevel.Cmd);
-            _currentBypassStatus                       = new ParameterData("parameterDescriptionBypassStatus", UnitM3PH, 0x0002, CmdReadActualBypassStatus.Cmd);
-            _currentPreheaterStatus                    = new ParameterData("parameterDescriptionPreheaterStatus", "", 0x0002, CmdReadActualPreheaterStatus.Cmd);
+            _currentSettingInletFlow                   = new ParameterData("parameterDescriptionInletFlowSetting", UnitM3PH, UpdateRateSlow, CmdReadActualInletFlowSetpoint.Cmd);
+            _currentSettingExhaustFlow                 = new ParameterData("parameterDescriptionExhaustFlowSetting", UnitM3PH, UpdateRateSlow, CmdReadActualExhaustFlowSetpoint.Cmd);
+            _currentInletFlow                          = new ParameterData("parameterDescriptionActualInletFlow", UnitM3PH, UpdateRateFast, CmdReadActualInletFlowCurrent.Cmd);
+            _currentExhaustFlow                        = new ParameterData("parameterDescriptionActualExhaustFlow", UnitM3PH, UpdateRateFast, CmdReadActualExhaustFlowCurrent.Cmd);
+            _currentBypassSenseLevel                   = new ParameterData("parameterDescriptionBypassSenseLevel", UnitM3PH, UpdateRateFast, CmdReadActualBypassSenseLevel.Cmd);
+            _currentBypassStatus                       = new ParameterData("parameterDescriptionBypassStatus", UnitM3PH, UpdateRateFast, CmdReadActualBypassStatus.Cmd);
+            _currentPreheaterStatus                    = new ParameterData("parameterDescriptionPreheaterStatus", "", UpdateRateFast, CmdReadActualPreheaterStatus.Cmd);
             // Percent is written as a literal "%" here and for the heater, humidity and
             // frost-reduction values, not through a named unit like UnitRPM.
-            _currentPreheaterPower                     = new ParameterData("parameterDescriptionPreheaterPower", "%", 0x0002, CmdReadActualPreheaterPower.Cmd);
-            _currentFanControlType                     = new ParameterData("parameterDescriptionFanControlType", "", 0x0002, CmdReadActualFanControlType.Cmd);
-            _currentInletFanStatus                     = new ParameterData("parameterDescriptionInletFanStatus", "", 0x0002, CmdReadActualInletFanStatus.Cmd);
-            _currentExhaustFanStatus                   = new ParameterData("parameterDescriptionExhaustFanStatus", "", 0x0002, CmdReadActualExhaustFanStatus.Cmd);
-            _currentInletPressure                      = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, 0x0002, CmdReadActualInletPressure.Cmd);
-            _currentExhaustPressure                    = new ParameterData("parameterDescriptionActualExhaustPressure", UnitPascal, 0x0002, CmdReadActualExhaustPressure.Cmd);
+            _currentPreheaterPower                     = new ParameterData("parameterDescriptionPreheaterPower", "%", UpdateRateFast, CmdReadActualPreheaterPower.Cmd);
+            _currentFanControlType                     = new ParameterData("parameterDescriptionFanControlType", "", UpdateRateFast, CmdReadActualFanControlType.Cmd);
+            _currentInletFanStatus                     = new ParameterData("parameterDescriptionInletFanStatus", "", UpdateRateFast, CmdReadActualInletFanStatus.Cmd);
+            _currentExhaustFanStatus                   = new ParameterData("parameterDescriptionExhaustFanStatus", "", UpdateRateFast, CmdReadActualExhaustFanStatus.Cmd);
+            _currentInletPressure                      = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, UpdateRateFast, CmdReadActualInletPressure.Cmd);
+            _currentExhaustPressure                    = new ParameterData("parameterDescriptionActualExhaustPressure", UnitPascal, UpdateRateFast, CmdReadActualExhaustPressure.Cmd);
             // Frost and eBus power status refresh at 5, between the fast flow readings and the
             // slow counters.
-            _currentFrostStatus                        = new ParameterData("parameterDescriptionFrostStatus", "", 0x0005, CmdReadActualFrostStatus.Cmd);
-            _currenteBusPowerStatus                    = new ParameterData("parameterDescriptioneBusPowerStatus", "", 0x0005, CmdReadActualEBusPowerStatus.Cmd);
-            _currentFilterStatus                       = new ParameterData("parameterDescriptionFilterNotification", "", 0x000A, CmdReadActualFilterStatus.Cmd);
-            _currentUIFButtonsStatus                   = new ParameterData("parameterDescriptionUIFButtonsStatus", "", 0x000A, CmdReadActualUIFButtons.Cmd);
-            _currentExtTemperature                     = new ParameterData("parameterDescriptionOptionTemperature", UnitDegreesCelsius, 0x0005, CmdReadActualExtensionNTC1Temperature.Cmd);
-            _currentExtContact1Position                = new ParameterData("parameterDescriptionContact1Position", "", 0x0002, CmdReadActualExtensionContact1.Cmd);
-            _currentExtContact2Position                = new ParameterData("parameterDescriptionContact2Position", "", 0x0002, CmdReadActualExtensionContact2.Cmd);
-            _currentExtHeaterStatus                    = new ParameterData("parameterDescriptionExternalHeaterStatus", "", 0x0002, CmdReadActualExternalHeater1Status.Cmd);
-            _currentExtHeaterPower                     = new ParameterData("parameterDescriptionExternalHeaterPower", "%", 0x0002, CmdReadActualExternalHeater1Power.Cmd);
-            _currentEWTStatus                          = new ParameterData("parameterDescriptionEWTStatus", "", 0x0005, CmdReadActualEWTFunctionStatus.Cmd);
-            _currentRelativeHumidity                   = new ParameterData("parameterDescriptionRelativeHumidity", "%", 0x0005, CmdReadActualRHSensorValue.Cmd);
-            _currentHumidityBoostState                 = new ParameterData("parameterDescriptionHumidityBoostState", "", 0x000A, CmdReadActualHumidityControlStatus.Cmd);
+            _currentFrostStatus                        = new ParameterData("parameterDescriptionFrostStatus", "", UpdateRateMedium, CmdReadActualFrostStatus.Cmd);
+            _currenteBusPowerStatus                    = new ParameterData("parameterDescriptioneBusPowerStatus", "", UpdateRateMedium, CmdReadActualEBusPowerStatus.Cmd);
+            _currentFilterStatus                       = new ParameterData("parameterDescriptionFilterNotification", "", UpdateRateSlow, CmdReadActualFilterStatus.Cmd);
+            _currentUIFButtonsStatus                   = new ParameterData("parameterDescriptionUIFButtonsStatus", "", UpdateRateSlow, CmdReadActualUIFButtons.Cmd);
+            _currentExtTemperature                     = new ParameterData("parameterDescriptionOptionTemperature", UnitDegreesCelsius, UpdateRateMedium, CmdReadActualExtensionNTC1Temperature.Cmd);
+            _currentExtContact1Position                = new ParameterData("parameterDescriptionContact1Position", "", UpdateRateFast, CmdReadActualExtensionContact1.Cmd);
+            _currentExtContact2Position                = new ParameterData("parameterDescriptionContact2Position", "", UpdateRateFast, CmdReadActualExtensionContact2.Cmd);
+            _currentExtHeaterStatus                    = new ParameterData("parameterDescriptionExternalHeaterStatus", "", UpdateRateFast, CmdReadActualExternalHeater1Status.Cmd);
+            _currentExtHeaterPower                     = new ParameterData("parameterDescriptionExternalHeaterPower", "%", UpdateRateFast, CmdReadActualExternalHeater1Power.Cmd);
+            _currentEWTStatus                          = new ParameterData("parameterDescriptionEWTStatus", "", UpdateRateMedium, CmdReadActualEWTFunctionStatus.Cmd);
+            _currentRelativeHumidity                   = new ParameterData("parameterDescriptionRelativeHumidity", "%", UpdateRateMedium, CmdReadActualRHSensorValue.Cmd);
+            _currentHumidityBoostState                 = new ParameterData("parameterDescriptionHumidityBoostState", "", UpdateRateSlow, CmdReadActualHumidityControlStatus.Cmd);
             // Only these two readings pass a fifth argument, false; all the others call
             // ParameterData with four arguments.
-            _currentInletFanPWMValue                   = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, 0x0002, CmdReadActualInletFanPWMValue.Cmd, false);
-            _currentExhaustFanPWMValue                 = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, 0x0002, CmdReadActualExhaustFanPWMValue.Cmd, false);
-            _currentWTWActiveFunction                  = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, 0x0005, CmdReadActualWTWActiveFunction.Cmd);
+            _currentInletFanPWMValue                   = new ParameterData("parameterDescriptionInletFanPWMSetpoint", UnitPWM, UpdateRateFast, CmdReadActualInletFanPWMValue.Cmd, false);
+            _currentExhaustFanPWMValue                 = new ParameterData("parameterDescriptionExhaustFanPWMSetpoint", UnitPWM, UpdateRateFast, CmdReadActualExhaustFanPWMValue.Cmd, false);
+            _currentWTWActiveFunction                  = new ParameterData("parameterDescriptionWTWActiveFunction", UnitPascal, UpdateRateMedium, CmdReadActualWTWActiveFunction.Cmd);
             // Each of the four CO2 sensors gets a status reading and a value reading. Sensor 1's
             // status refreshes at 10, while sensors 2 to 4 use 5 for both readings.
-            _currentCO2Sensor1Status                   = new ParameterData("parameterDescriptionCO2Sensor1Status", "", 0x000A, CmdReadActualExternalCO2Sensor1Status.Cmd);
-            _currentCO2Sensor1Value                    = new ParameterData("parameterDescriptionCO2Sensor1Value", UnitPPM, 0x0005, CmdReadActualExternalCO2Sensor1Value.Cmd);
-            _currentCO2Sensor2Status                   = new ParameterData("parameterDescriptionCO2Sensor2Status", "", 0x0005, CmdReadActualExternalCO2Sensor2Status.Cmd);
-            _currentCO2Sensor2Value                    = new ParameterData("parameterDescriptionCO2Sensor2Value", UnitPPM, 0x0005, CmdReadActualExternalCO2Sensor2Value.Cmd);
-            _currentCO2Sensor3Status                   = new ParameterData("parameterDescriptionCO2Sensor3Status", "", 0x0005, CmdReadActualExternalCO2Sensor3Status.Cmd);
-            _currentCO2Sensor3Value                    = new ParameterData("parameterDescriptionCO2Sensor3Value", UnitPPM, 0x0005, CmdReadActualExternalCO2Sensor3Value.Cmd);
-            _currentCO2Sensor4Status                   = new ParameterData("parameterDescriptionCO2Sensor4Status", "", 0x0005, CmdReadActualExternalCO2Sensor4Status.Cmd);
-            _currentCO2Sensor4Value                    = new ParameterData("parameterDescriptionCO2Sensor4Value", UnitPPM, 0x0005, CmdReadActualExternalCO2Sensor4Value.Cmd);
-            _currentLocalUIFSwitchPosition             = new ParameterData("parameterDescriptionLocalUIFSwitchPosition", "", 0x0002, CmdReadActualLocalUIFSwitchPosition.Cmd);
+            _currentCO2Sensor1Status                   = new ParameterData("parameterDescriptionCO2Sensor1Status", "", UpdateRateSlow, CmdReadActualExternalCO2Sensor1Status.Cmd);
+            _currentCO2Sensor1Value                    = new ParameterData("parameterDescriptionCO2Sensor1Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor1Value.Cmd);
+            _currentCO2Sensor2Status                   = new ParameterData("parameterDescriptionCO2Sensor2Status", "", UpdateRateMedium, CmdReadActualExternalCO2Sensor2Status.Cmd);
+            _currentCO2Sensor2Value                    = new ParameterData("parameterDescriptionCO2Sensor2Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor2Value.Cmd);
+            _currentCO2Sensor3Status                   = new ParameterData("parameterDescriptionCO2Sensor3Status", "", UpdateRateMedium, CmdReadActualExternalCO2Sensor3Status.Cmd);
+            _currentCO2Sensor3Value                    = new ParameterData("parameterDescriptionCO2Sensor3Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor3Value.Cmd);
+            _currentCO2Sensor4Status                   = new ParameterData("parameterDescriptionCO2Sensor4Status", "", UpdateRateMedium, CmdReadActualExternalCO2Sensor4Status.Cmd);
+            _currentCO2Sensor4Value                    = new ParameterData("parameterDescriptionCO2Sensor4Value", UnitPPM, UpdateRateMedium, CmdReadActualExternalCO2Sensor4Value.Cmd);
+            _currentLocalUIFSwitchPosition             = new ParameterData("parameterDescriptionLocalUIFSwitchPosition", "", UpdateRateFast, CmdReadActualLocalUIFSwitchPosition.Cmd);
             // Filter usage and total flow counters refresh at 10 and carry no unit text, so the
             // label key alone must say what is measured.
-            _currentFiltersUsedInDays                  = new ParameterData("parameterDescriptionFiltersUsedInDays", "", 0x000A, CmdReadActualFiltersUsedInDays.Cmd);
-            _currentFiltersUsedIn1000M3                = new ParameterData("parameterDescriptionFiltersUsedIn1000M3", "", 0x000A, CmdReadActualFiltersUsedIn1000M3.Cmd);
-            _currentTotalFlowIn1000M3                  = new ParameterData("parameterDescriptionTotalFlowIn1000M3", "", 0x000A, CmdReadActualTotalFlowIn1000M3.Cmd);
-            _currentFanFrostReduction                  = new ParameterData("parameterDescriptionFanFrostReduction", "%", 0x0002, CmdReadActualFanReductionByFrost.Cmd);
-            // 0x0A is the same value as 0x000A, so the device type refreshes at 10 like the other
-            // identity values.
-            _currentDeviceType                         = new ParameterData("parameterDescriptionDeviceType", "", 0x0A, CmdReadActualDeviceType.Cmd);
+            _currentFiltersUsedInDays                  = new ParameterData("parameterDescriptionFiltersUsedInDays", "", UpdateRateSlow, CmdReadActualFiltersUsedInDays.Cmd);
+            _currentFiltersUsedIn1000M3                = new ParameterData("parameterDescriptionFiltersUsedIn1000M3", "", UpdateRateSlow, CmdReadActualFiltersUsedIn1000M3.Cmd);
+            _currentTotalFlowIn1000M3                  = new ParameterData("parameterDescriptionTotalFlowIn1000M3", "", UpdateRateSlow, CmdReadActualTotalFlowIn1000M3.Cmd);
+            _currentFanFrostReduction                  = new ParameterData("parameterDescriptionFanFrostReduction", "%", UpdateRateFast, CmdReadActualFanReductionByFrost.Cmd);
+            // The device type refreshes at 10 like the other identity values.
+            _currentDeviceType                         = new ParameterData("parameterDescriptionDeviceType", "", UpdateRateSlow, CmdReadActualDeviceType.Cmd);
 
-            _currentBypassStepPosition = new ParameterData("parameterDescriptionBypassStepPosition", "", 0x0002, CmdReadActualBypassStepPosition.Cmd);
+            _currentBypassStepPosition = new ParameterData("parameterDescriptionBypassStepPosition", "", UpdateRateFast, CmdReadActualBypassStepPosition.Cmd);
             // Inlet and exhaust fan sensors share label keys, so the two temperature readings, and
             // likewise the two humidity readings, differ only by their field and read command.
-            _currentInletFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, 0x0002, CmdReadActualInletFanTemperature.Cmd);
-            _currentInletFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", 0x0002, CmdReadActualInletFanRHumidity.Cmd);
-            _currentExhaustFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, 0x0002, CmdReadActualExhaustFanTemperature.Cmd);
-            _currentExhaustFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", 0x0002, CmdReadActualExhaustFanRHumidity.Cmd);
-            _currentSignalOutput = new ParameterData("parameterDescriptionSignalOutput", "", 0x0002, CmdReadActualSignalOutput.Cmd);
-            _currentExtRelayOutput_01 = new ParameterData("parameterDescriptionRelayOutput01", "", 0x0002, CmdReadActualExtensionRelayOut1.Cmd);
-            _currentExtRelayOutput_02 = new ParameterData("parameterDescriptionRelayOutput02", "", 0x0002, CmdReadActualExtensionRelayOut2.Cmd);
+            _currentInletFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, UpdateRateFast, CmdReadActualInletFanTemperature.Cmd);
+            _currentInletFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", UpdateRateFast, CmdReadActualInletFanRHumidity.Cmd);
+            _currentExhaustFanSensorTemperature = new ParameterData("parameterDescriptionTemperature", UnitDegreesCelsius, UpdateRateFast, CmdReadActualExhaustFanTemperature.Cmd);
+            _currentExhaustFanSensorHumidity = new ParameterData("parameterDescriptionHumidity", "%", UpdateRateFast, CmdReadActualExhaustFanRHumidity.Cmd);
+            _currentSignalOutput = new ParameterData("parameterDescriptionSignalOutput", "", UpdateRateFast, CmdReadActualSignalOutput.Cmd);
+            _currentExtRelayOutput_01 = new ParameterData("parameterDescriptionRelayOutput01", "", UpdateRateFast, CmdReadActualExtensionRelayOut1.Cmd);
+            _currentExtRelayOutput_02 = new ParameterData("parameterDescriptionRelayOutput02", "", UpdateRateFast, CmdReadActualExtensionRelayOut2.Cmd);
             // The extension's two analogue inputs and two analogue outputs all carry "V" and
             // refresh at 2.
-            _currentExtAnaloqueInput_01 = new ParameterData("parameterDescriptionAnaloqueInput01", "V", 0x0002, CmdReadActualExtensionAnaInput1.Cmd);
-            _currentExtAnaloqueInput_02 = new ParameterData("parameterDescriptionAnaloqueInput02", "V", 0x0002, CmdReadActualExtensionAnaInput2.Cmd);
-            _currentExtAnaloqueOutput_01 = new ParameterData("parameterDescriptionAnaloqueOutput01", "V", 0x0002, CmdReadActualExtensionAnaOutput1.Cmd);
-            _currentExtAnaloqueOutput_02 = new ParameterData("parameterDescriptionAnaloqueOutput02", "V", 0x0002, CmdReadActualExtensionAnaOutput2.Cmd);
-            _currentEBusAddressing = new ParameterData("parameterDescriptionEBusAddressing", "V", 0x0002, CmdReadActualEBusAddressing.Cmd);
-            _currentSerialNumber = new ParameterData("parameterDescriptionSerialNumber", "V", 0x0002, CmdReadActualSerialNumber.Cmd);
+            _currentExtAnaloqueInput_01 = new ParameterData("parameterDescriptionAnaloqueInput01", "V", UpdateRateFast, CmdReadActualExtensionAnaInput1.Cmd);
+            _currentExtAnaloqueInput_02 = new ParameterData("parameterDescriptionAnaloqueInput02", "V", UpdateRateFast, CmdReadActualExtensionAnaInput2.Cmd);
+            _currentExtAnaloqueOutput_01 = new ParameterData("parameterDescriptionAnaloqueOutput01", "V", UpdateRateFast, CmdReadActualExtensionAnaOutput1.Cmd);
+            _currentExtAnaloqueOutput_02 = new ParameterData("parameterDescriptionAnaloqueOutput02", "V", UpdateRateFast, CmdReadActualExtensionAnaOutput2.Cmd);
+            _currentEBusAddressing = new ParameterData("parameterDescriptionEBusAddressing", "V", UpdateRateFast, CmdReadActualEBusAddressing.Cmd);
+            _currentSerialNumber = new ParameterData("parameterDescriptionSerialNumber", "V", UpdateRateFast, CmdReadActualSerialNumber.Cmd);
             // The sync error count refreshes at 5, slower than the 2 used for addressing but
             // faster than the 10 used for device ID and operating time.
-            _currentEBusSyncGenErrorCount = new ParameterData("parameterDescriptionEBusSyncGenErrors", "", 0x0005, CmdReadActualEBusSyncGenErrors.Cmd);
-            _currentDeviceID = new ParameterData("parameterDescriptionDeviceID", "", 0x000A, CmdReadActualDeviceID.Cmd);
-            _currentOperatingTime = new ParameterData("parameterDescriptionOperatingTime", "", 0x000A, CmdReadActualTotalOperatingHours.Cmd);
+            _currentEBusSyncGenErrorCount = new ParameterData("parameterDescriptionEBusSyncGenErrors", "", UpdateRateMedium, CmdReadActualEBusSyncGenErrors.Cmd);
+            _currentDeviceID = new ParameterData("parameterDescriptionDeviceID", "", UpdateRateSlow, CmdReadActualDeviceID.Cmd);
+            _currentOperatingTime = new ParameterData("parameterDescriptionOperatingTime", "", UpdateRateSlow, CmdReadActualTotalOperatingHours.Cmd);
 
             // Base, UIF and extension module versions reuse the same software and hardware label
             // keys. Which module a reading belongs to is set only by the field it lands in and its
             // command.
-            _currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 0x000A, CmdReadActualSoftwareVersionBase.Cmd);
-            _currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", "", 0x000A, CmdReadActualHardwareVersionBase.Cmd);
-            _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 0x000A, CmdReadActualSoftwareVersionUIF.Cmd);
-            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", 0x000A, CmdReadActualHardwareVersionUIF.Cmd);
+            _currentSoftwareVersionBaseModule = new ParameterData("parameterDescriptionSoftwareVersion", "", UpdateRateSlow, CmdReadActualSoftwareVersionBase.Cmd);
+            _currentHardwareVersionBaseModule = new ParameterData("parameterDescriptionHardwareVersion", "", UpdateRateSlow, CmdReadActualHardwareVersionBase.Cmd);
+            _currentSoftwareVersionUIFModule = new ParameterData("parameterDescriptionSoftwareVersion", "", UpdateRateSlow, CmdReadActualSoftwareVersionUIF.Cmd);
+            _currentHardwareVersionUIFModule = new ParameterData("parameterDescriptionHardwareVersion", "", UpdateRateSlow, CmdReadActualHardwareVersionUIF.Cmd);
             // Language and image table versions are UIF-only readings with no base or extension
             // counterpart, and they refresh at 10 like the other version values.
-            _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", "", 0x000A, CmdReadActualVersionLanguageTable.Cmd);
-            _currentImageVersionUIFModule = new ParameterData("parameterDescriptionImageVersion", "", 0x000A, CmdReadActualVersionImageTable.Cmd);
-            _currentSoftwareVersionExtensionModule = new ParameterData("parameterDescriptionSoftwareVersion", "", 0x000A, CmdReadActualSoftwareVersionExtension.Cmd);
-            _currentHardwareVersionExtensionModule = new ParameterData("parameterDescriptionHardwareVersion", "", 0x000A, CmdReadActualHardwareVersionExtension.Cmd);
-            _currentVirtualDipswitch = new ParameterData("parameterDescriptionVirtualDipswitch", "", 0x000A, CmdReadParameterDeviceType.Cmd);
+            _currentLanguageVersionUIFModule = new ParameterData("parameterDescriptionLanguageVersion", "", UpdateRateSlow, CmdReadActualVersionLanguageTable.Cmd);
+            _currentImageVersionUIFModule = new ParameterData("parameterDescriptionImageVersion", "", UpdateRateSlow, CmdReadActualVersionImageTable.Cmd);
+            _currentSoftwareVersionExtensionModule = new ParameterData("parameterDescriptionSoftwareVersion", "", UpdateRateSlow, CmdReadActualSoftwareVersionExtension.Cmd);
+            _currentHardwareVersionExtensionModule = new ParameterData("parameterDescriptionHardwareVersion", "", UpdateRateSlow, CmdReadActualHardwareVersionExtension.Cmd);
+            _currentVirtualDipswitch = new ParameterData("parameterDescriptionVirtualDipswitch", "", UpdateRateSlow, CmdReadParameterDeviceType.Cmd);
         }
     }
 }
