@@ -2,7 +2,7 @@
  * Builds one shared catalogue of monitored readings for a ventilation unit and hands it out
  * through Instance. The private constructor calls InitParameterData, which creates one
  * ParameterData object per reading and stores it in a backing field. Each field is exposed through
- * a property with a plain getter and setter. The rows draw their unit strings and one polling rate
+ * a property with a plain getter and setter. The rows draw their unit strings and polling rates
  * from the constants declared at the top. Callers must go through Instance, and a setter that
  * replaces a reading changes it for every later caller in the process.
  */
@@ -29,9 +29,8 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300W300
         // Update Rates
         public const ushort UpdateRateStatic = 60;   // Static - Once every 60 seconds
         /// <summary>
-        /// The rows in InitParameterData pass the literals 2, 5 and 10 rather than these names.
-        /// Only the software version row uses a named rate (UpdateRateStatic), so editing
-        /// UpdateRateFast, UpdateRateMedium or UpdateRateSlow changes none of the rows.
+        /// The rows in InitParameterData pass these names as their polling rate, so editing one
+        /// changes every row that uses it. No row uses UpdateRateVeryFast.
         /// </summary>
         public const ushort UpdateRateSlow = 10;     // Slow - Once every 10 seconds
         public const ushort UpdateRateMedium = 5;    // Medium - Once every 5 seconds
@@ -87,65 +86,65 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300W300
         private void InitParameterData()
         {
             // Initialize all parameters with their descriptions, units, update rates, and PCUIDs
-            _currentFanMode = new ParameterData("parameterDescriptionFanMode", UnitEmpty, 2, "40220101");
+            _currentFanMode = new ParameterData("parameterDescriptionFanMode", UnitEmpty, UpdateRateFast, "40220101");
             // The two flow setpoints poll at 10, while the measured flows and fan speeds below
             // poll at 2. Going by the seconds in the rate constants' comments, over one minute a
             // setpoint is read about 6 times and an actual flow about 30 times.
-            _currentSettingInletFlow = new ParameterData("parameterDescriptionInletFlowSetting", UnitM3PH, 10, "40220109");
-            _currentSettingExhaustFlow = new ParameterData("parameterDescriptionExhaustFlowSetting", UnitM3PH, 10, "4022010A");
-            _currentInletFlow = new ParameterData("parameterDescriptionActualInletFlow", UnitM3PH, 2, "4022010B");
-            _currentExhaustFlow = new ParameterData("parameterDescriptionActualExhaustFlow", UnitM3PH, 2, "4022010C");
-            _currentInletFanSpeed = new ParameterData("parameterDescriptionActualInletfanSpeed", UnitRPM, 2, "40220102");
-            _currentExhaustFanSpeed = new ParameterData("parameterDescriptionActualExhaustfanSpeed", UnitRPM, 2, "40220103");
+            _currentSettingInletFlow = new ParameterData("parameterDescriptionInletFlowSetting", UnitM3PH, UpdateRateSlow, "40220109");
+            _currentSettingExhaustFlow = new ParameterData("parameterDescriptionExhaustFlowSetting", UnitM3PH, UpdateRateSlow, "4022010A");
+            _currentInletFlow = new ParameterData("parameterDescriptionActualInletFlow", UnitM3PH, UpdateRateFast, "4022010B");
+            _currentExhaustFlow = new ParameterData("parameterDescriptionActualExhaustFlow", UnitM3PH, UpdateRateFast, "4022010C");
+            _currentInletFanSpeed = new ParameterData("parameterDescriptionActualInletfanSpeed", UnitRPM, UpdateRateFast, "40220102");
+            _currentExhaustFanSpeed = new ParameterData("parameterDescriptionActualExhaustfanSpeed", UnitRPM, UpdateRateFast, "40220103");
             // The Perilex, switch and contact position rows are unitless and share the fast
-            // literal rate of 2. The dipswitch row that follows uses 10.
-            _currentPerilexPosition = new ParameterData("parameterDescriptionPerilexPosition", UnitEmpty, 2, "40220105");
-            _currentSwitchPosition = new ParameterData("parameterDescriptionSwitchPosition", UnitEmpty, 2, "40220106");
-            _currentContact1Position = new ParameterData("parameterDescriptionContact1Position", UnitEmpty, 2, "4022011B");
-            _currentContact2Position = new ParameterData("parameterDescriptionContact2Position", UnitEmpty, 2, "4022011C");
-            _currentDipswitchValue = new ParameterData("parameterDescriptionDipswitchValue", UnitEmpty, 10, "40220104");
-            // This is the only row that passes a named rate: UpdateRateStatic, which is 60. That
+            // rate of 2. The dipswitch row that follows uses 10.
+            _currentPerilexPosition = new ParameterData("parameterDescriptionPerilexPosition", UnitEmpty, UpdateRateFast, "40220105");
+            _currentSwitchPosition = new ParameterData("parameterDescriptionSwitchPosition", UnitEmpty, UpdateRateFast, "40220106");
+            _currentContact1Position = new ParameterData("parameterDescriptionContact1Position", UnitEmpty, UpdateRateFast, "4022011B");
+            _currentContact2Position = new ParameterData("parameterDescriptionContact2Position", UnitEmpty, UpdateRateFast, "4022011C");
+            _currentDipswitchValue = new ParameterData("parameterDescriptionDipswitchValue", UnitEmpty, UpdateRateSlow, "40220104");
+            // This row passes UpdateRateStatic, which is 60. That
             // gives about one read per minute, against about 30 for a row at 2.
             _currentSoftwareVersion = new ParameterData("parameterDescriptionSoftwareVersion", UnitEmpty, UpdateRateStatic, "40220100");
             // The bypass, preheater and postheater rows poll at 2. The heater power rows are the
             // only ones here that use UnitPercentage apart from relative humidity.
-            _currentBypassStatus = new ParameterData("parameterDescriptionBypassStatus", UnitEmpty, 2, "4022010E");
-            _currentBypassCurrent = new ParameterData("parameterDescriptionBypassCurrent", UnitEmpty, 2, "4022010D");
-            _currentPreheaterStatus = new ParameterData("parameterDescriptionPreheaterStatus", UnitEmpty, 2, "4022010F");
-            _currentPreheaterPower = new ParameterData("parameterDescriptionPreheaterPower", UnitPercentage, 2, "40220110");
-            _currentPostheaterStatus = new ParameterData("parameterDescriptionPostheaterStatus", UnitEmpty, 2, "4022011D");
-            _currentPostheaterPower = new ParameterData("parameterDescriptionPostheaterPower", UnitPercentage, 2, "4022011E");
+            _currentBypassStatus = new ParameterData("parameterDescriptionBypassStatus", UnitEmpty, UpdateRateFast, "4022010E");
+            _currentBypassCurrent = new ParameterData("parameterDescriptionBypassCurrent", UnitEmpty, UpdateRateFast, "4022010D");
+            _currentPreheaterStatus = new ParameterData("parameterDescriptionPreheaterStatus", UnitEmpty, UpdateRateFast, "4022010F");
+            _currentPreheaterPower = new ParameterData("parameterDescriptionPreheaterPower", UnitPercentage, UpdateRateFast, "40220110");
+            _currentPostheaterStatus = new ParameterData("parameterDescriptionPostheaterStatus", UnitEmpty, UpdateRateFast, "4022011D");
+            _currentPostheaterPower = new ParameterData("parameterDescriptionPostheaterPower", UnitPercentage, UpdateRateFast, "4022011E");
             // EWT and frost status poll at 5, the same as the temperature, humidity and CO2 rows.
             // That sits between the fan and heater rows at 2 and the setting and filter rows at
             // 10.
-            _currentEWTStatus = new ParameterData("parameterDescriptionEWTStatus", UnitEmpty, 5, "4022011F");
-            _currentFrostStatus = new ParameterData("parameterDescriptionFrostStatus", UnitEmpty, 5, "40220116");
-            _currentFanStatus = new ParameterData("parameterDescriptionFanStatus", UnitEmpty, 2, "40220111");
+            _currentEWTStatus = new ParameterData("parameterDescriptionEWTStatus", UnitEmpty, UpdateRateMedium, "4022011F");
+            _currentFrostStatus = new ParameterData("parameterDescriptionFrostStatus", UnitEmpty, UpdateRateMedium, "40220116");
+            _currentFanStatus = new ParameterData("parameterDescriptionFanStatus", UnitEmpty, UpdateRateFast, "40220111");
             // All three temperatures share UnitDegreesCelsius and rate 5. A new temperature row
             // should use the same unit constant so its text matches the others.
-            _currentInsideTemperature = new ParameterData("parameterDescriptionInsideTemperature", UnitDegreesCelsius, 5, "40220107");
-            _currentOutsideTemperature = new ParameterData("parameterDescriptionOutsideTemperature", UnitDegreesCelsius, 5, "40220108");
-            _currentOptionTemperature = new ParameterData("parameterDescriptionOptionTemperature", UnitDegreesCelsius, 5, "4022011A");
+            _currentInsideTemperature = new ParameterData("parameterDescriptionInsideTemperature", UnitDegreesCelsius, UpdateRateMedium, "40220107");
+            _currentOutsideTemperature = new ParameterData("parameterDescriptionOutsideTemperature", UnitDegreesCelsius, UpdateRateMedium, "40220108");
+            _currentOptionTemperature = new ParameterData("parameterDescriptionOptionTemperature", UnitDegreesCelsius, UpdateRateMedium, "4022011A");
             // The filter notification polls at 10, as do the flow settings, the dipswitch value
             // and the humidity boost state.
-            _currentFilterStatus = new ParameterData("parameterDescriptionFilterNotification", UnitEmpty, 10, "40220118");
-            _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity", UnitPercentage, 5, "40220120");
-            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitEmpty, 10, "40220121");
-            _currentPressureInlet = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, 2, "40220114");
-            _currentPressureExhaust = new ParameterData("parameterDescriptionActualExhaustPressure", UnitPascal, 2, "40220115");
+            _currentFilterStatus = new ParameterData("parameterDescriptionFilterNotification", UnitEmpty, UpdateRateSlow, "40220118");
+            _currentRelativeHumidity = new ParameterData("parameterDescriptionRelativeHumidity", UnitPercentage, UpdateRateMedium, "40220120");
+            _currentHumidityBoostState = new ParameterData("parameterDescriptionHumidityBoostState", UnitEmpty, UpdateRateSlow, "40220121");
+            _currentPressureInlet = new ParameterData("parameterDescriptionActualInletPressure", UnitPascal, UpdateRateFast, "40220114");
+            _currentPressureExhaust = new ParameterData("parameterDescriptionActualExhaustPressure", UnitPascal, UpdateRateFast, "40220115");
             // No two rows here share an identifier string. A new row should be checked against the
             // full list before it is added.
-            _currentEBusSyncGenErrorCount = new ParameterData("parameterDescriptionEBusSyncGenErrors", UnitEmpty, 5, "40220164");
+            _currentEBusSyncGenErrorCount = new ParameterData("parameterDescriptionEBusSyncGenErrors", UnitEmpty, UpdateRateMedium, "40220164");
             // CO2 sensors 1 to 4 are each a status row and a value row, all at rate 5. The value
             // rows use UnitPPM and the status rows UnitEmpty.
-            _currentCO2Sensor1Status = new ParameterData("parameterDescriptionCO2Sensor1Status", UnitEmpty, 5, "40220128");
-            _currentCO2Sensor1Value = new ParameterData("parameterDescriptionCO2Sensor1Value", UnitPPM, 5, "40220129");
-            _currentCO2Sensor2Status = new ParameterData("parameterDescriptionCO2Sensor2Status", UnitEmpty, 5, "4022012A");
-            _currentCO2Sensor2Value = new ParameterData("parameterDescriptionCO2Sensor2Value", UnitPPM, 5, "4022012B");
-            _currentCO2Sensor3Status = new ParameterData("parameterDescriptionCO2Sensor3Status", UnitEmpty, 5, "4022012C");
-            _currentCO2Sensor3Value = new ParameterData("parameterDescriptionCO2Sensor3Value", UnitPPM, 5, "4022012D");
-            _currentCO2Sensor4Status = new ParameterData("parameterDescriptionCO2Sensor4Status", UnitEmpty, 5, "4022012E");
-            _currentCO2Sensor4Value = new ParameterData("parameterDescriptionCO2Sensor4Value", UnitPPM, 5, "4022012F");
+            _currentCO2Sensor1Status = new ParameterData("parameterDescriptionCO2Sensor1Status", UnitEmpty, UpdateRateMedium, "40220128");
+            _currentCO2Sensor1Value = new ParameterData("parameterDescriptionCO2Sensor1Value", UnitPPM, UpdateRateMedium, "40220129");
+            _currentCO2Sensor2Status = new ParameterData("parameterDescriptionCO2Sensor2Status", UnitEmpty, UpdateRateMedium, "4022012A");
+            _currentCO2Sensor2Value = new ParameterData("parameterDescriptionCO2Sensor2Value", UnitPPM, UpdateRateMedium, "4022012B");
+            _currentCO2Sensor3Status = new ParameterData("parameterDescriptionCO2Sensor3Status", UnitEmpty, UpdateRateMedium, "4022012C");
+            _currentCO2Sensor3Value = new ParameterData("parameterDescriptionCO2Sensor3Value", UnitPPM, UpdateRateMedium, "4022012D");
+            _currentCO2Sensor4Status = new ParameterData("parameterDescriptionCO2Sensor4Status", UnitEmpty, UpdateRateMedium, "4022012E");
+            _currentCO2Sensor4Value = new ParameterData("parameterDescriptionCO2Sensor4Value", UnitPPM, UpdateRateMedium, "4022012F");
         }
 
         /// <summary>
