@@ -79,61 +79,61 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300W300
             }
             Description = DefaultDescription;
             // Read / Write parameters
-            WTWParameterDefinition parameterDefinition = new WTWParameterDefinition((byte)33, P33_FLOW_MODE_0, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+            WTWParameterDefinition parameterDefinition = new WTWParameterDefinition(33, P33_FLOW_MODE_0, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(50, 0, 50, 50, 50);
             }
             Parameters.Add(parameterDefinition);
-            parameterDefinition = new WTWParameterDefinition((byte)1, P01_FLOW_MODE_1, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+            parameterDefinition = new WTWParameterDefinition(1, P01_FLOW_MODE_1, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(100, 50, 300, 5, 100);
             }
             Parameters.Add(parameterDefinition);
-            parameterDefinition = new WTWParameterDefinition((byte)2, P02_FLOW_MODE_2, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+            parameterDefinition = new WTWParameterDefinition(2, P02_FLOW_MODE_2, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(150, 50, 300, 5, 150);
             }
             Parameters.Add(parameterDefinition);
-            parameterDefinition = new WTWParameterDefinition((byte)3, P03_FLOW_MODE_3, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+            parameterDefinition = new WTWParameterDefinition(3, P03_FLOW_MODE_3, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(225, 50, 300, 5, 225);
             }
             Parameters.Add(parameterDefinition);
-            parameterDefinition = new WTWParameterDefinition((byte)4, P04_BYPASS_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            parameterDefinition = new WTWParameterDefinition(4, P04_BYPASS_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(220, 150, 350, 5, 220);
             }
             Parameters.Add(parameterDefinition);
-            parameterDefinition = new WTWParameterDefinition((byte)48, P48_BYPASS_TEMP_HYST, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+            parameterDefinition = new WTWParameterDefinition(48, P48_BYPASS_TEMP_HYST, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(20, 0, 50, 5, 20);
             }
             Parameters.Add(parameterDefinition);
-            parameterDefinition = new WTWParameterDefinition((byte)27, P27_BYPASS_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(27, P27_BYPASS_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, 0, 2, 1, 0);
             }
             Parameters.Add(parameterDefinition);
-            parameterDefinition = new WTWParameterDefinition((byte)7, P07_CV_WTW, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(7, P07_CV_WTW, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
             }
             Parameters.Add(parameterDefinition);
-            parameterDefinition = new WTWParameterDefinition((byte)8, P08_UNBALANCE_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(8, P08_UNBALANCE_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(1, 0, 1, 1, 1);
             }
             Parameters.Add(parameterDefinition);
-            parameterDefinition = new WTWParameterDefinition((byte)9, P09_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
+            parameterDefinition = new WTWParameterDefinition(9, P09_UNBALANCE_FLOW, false, WTWParameterDefinition.UnitType.M3PerHour, 1.0, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, -100, 100, 1, 0);
@@ -142,31 +142,31 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300W300
 
             if (argExtension != ExtensionType.Basic)    // Only for Plus applications
             {
-                parameterDefinition = new WTWParameterDefinition((byte)10, P10_EXTRA_HEATER_TYPE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(10, P10_EXTRA_HEATER_TYPE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(0, 0, 2, 1, 0);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)11, P11_POSTHEATER_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+                parameterDefinition = new WTWParameterDefinition(11, P11_POSTHEATER_TEMP, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(210, 150, 300, 5, 210);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)12, P12_INPUT1_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(12, P12_INPUT1_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(0, 0, 4, 1, 0);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)13, P13_INPUT1_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                parameterDefinition = new WTWParameterDefinition(13, P13_INPUT1_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(0, 0, 100, 5, 0);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)14, P14_INPUT1_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                parameterDefinition = new WTWParameterDefinition(14, P14_INPUT1_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(100, 0, 100, 5, 100);
@@ -178,86 +178,86 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300W300
                     parameterDefinition.SetApplianceData(0, 0, 4, 1, 0);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)16, P16_CN1_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(16, P16_CN1_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(5, 0, 7, 1, 5);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)17, P17_CN1_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(17, P17_CN1_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(5, 0, 7, 1, 5);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)18, P18_INPUT2_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(18, P18_INPUT2_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(1, 0, 4, 1, 1);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)19, P19_INPUT2_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                parameterDefinition = new WTWParameterDefinition(19, P19_INPUT2_VMIN, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(0, 0, 100, 5, 0);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)20, P20_INPUT2_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
+                parameterDefinition = new WTWParameterDefinition(20, P20_INPUT2_VMAX, false, WTWParameterDefinition.UnitType.Voltage, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(100, 0, 100, 5, 100);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)21, P21_CN2_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(21, P21_CN2_COUPLING, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(0, 0, 4, 1, 0);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)22, P22_CN2_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(22, P22_CN2_INLET, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(5, 0, 7, 1, 5);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)23, P23_CN2_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(23, P23_CN2_EXHAUST, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(5, 0, 7, 1, 5);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)24, P24_EWT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(24, P24_EWT_MODE, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)25, P25_EWT_TEMP_MIN, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+                parameterDefinition = new WTWParameterDefinition(25, P25_EWT_TEMP_MIN, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(50, 0, 100, 5, 50);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)26, P26_EWT_TEMP_MAX, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
+                parameterDefinition = new WTWParameterDefinition(26, P26_EWT_TEMP_MAX, false, WTWParameterDefinition.UnitType.DegrCelcius, 0.1, true);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(250, 150, 400, 5, 250);
                 }
                 Parameters.Add(parameterDefinition);
             }
-            parameterDefinition = new WTWParameterDefinition((byte)50, P50_RHTSENSOR_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(50, P50_RHTSENSOR_PRESENT, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
             }
             Parameters.Add(parameterDefinition);
-            parameterDefinition = new WTWParameterDefinition((byte)51, P51_RHTSENSOR_SENSITIVITY, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, true);
+            parameterDefinition = new WTWParameterDefinition(51, P51_RHTSENSOR_SENSITIVITY, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, true);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(0, -2, 2, 1, 0);
             }
             Parameters.Add(parameterDefinition);
-            parameterDefinition = new WTWParameterDefinition((byte)29, P29_BACKLIGHT_LEVEL, false, WTWParameterDefinition.UnitType.Percentage, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(29, P29_BACKLIGHT_LEVEL, false, WTWParameterDefinition.UnitType.Percentage, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(10, 0, 100, 5, 10);
@@ -266,55 +266,55 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300W300
 
             if (argExtension != ExtensionType.Basic)    // Only for Plus applications
             {
-                parameterDefinition = new WTWParameterDefinition((byte)52, P52_CO2_SENSOR_1_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(52, P52_CO2_SENSOR_1_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(400, 400, 2000, 25, 400);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)53, P53_CO2_SENSOR_1_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(53, P53_CO2_SENSOR_1_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(1200, 400, 2000, 25, 1200);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)54, P54_CO2_SENSOR_2_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(54, P54_CO2_SENSOR_2_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(400, 400, 2000, 25, 400);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)55, P55_CO2_SENSOR_2_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(55, P55_CO2_SENSOR_2_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(1200, 400, 2000, 25, 1200);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)56, P56_CO2_SENSOR_3_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(56, P56_CO2_SENSOR_3_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(400, 400, 2000, 25, 400);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)57, P57_CO2_SENSOR_3_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(57, P57_CO2_SENSOR_3_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(1200, 400, 2000, 25, 1200);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)58, P58_CO2_SENSOR_4_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(58, P58_CO2_SENSOR_4_LOWER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(400, 400, 2000, 25, 400);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)59, P59_CO2_SENSOR_4_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(59, P59_CO2_SENSOR_4_UPPER_LIMIT, false, WTWParameterDefinition.UnitType.PPM, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(1200, 400, 2000, 25, 1200);
                 }
                 Parameters.Add(parameterDefinition);
-                parameterDefinition = new WTWParameterDefinition((byte)60, P60_CO2_SENSORS_ACTIVATED, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+                parameterDefinition = new WTWParameterDefinition(60, P60_CO2_SENSORS_ACTIVATED, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
                 if (argFactoryDefaults)
                 {
                     parameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
@@ -323,13 +323,13 @@ namespace VelraLia.DalveTro.Model.Devices.Mivolia300W300
             }
 
             // Read only parameters
-            parameterDefinition = new WTWParameterDefinition((byte)63, P63_FLOW_CORRECTION, false, WTWParameterDefinition.UnitType.Percentage, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(63, P63_FLOW_CORRECTION, false, WTWParameterDefinition.UnitType.Percentage, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(100, 90, 110, 1, 100);
             }
             Parameters.Add(parameterDefinition);
-            parameterDefinition = new WTWParameterDefinition((byte)64, P64_SWITCH_DEFAULT_POSITION, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            parameterDefinition = new WTWParameterDefinition(64, P64_SWITCH_DEFAULT_POSITION, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults)
             {
                 parameterDefinition.SetApplianceData(1, 0, 1, 1, 1);
