@@ -5,7 +5,7 @@ using System.Windows.Controls;
 namespace VelraLia.DalveTro.View.Devices.Elan4
 {
     /// <summary>
-    /// Interaction logic for ElanDiagnosticsView.xaml
+    /// Interaction logic for Elan4DiagnosticsView_01.xaml
     /// </summary>
     public partial class Elan4DiagnosticsView_01 : UserControl
     {

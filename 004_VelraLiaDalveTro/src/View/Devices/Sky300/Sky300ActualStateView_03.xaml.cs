@@ -8,7 +8,7 @@ using System.Windows.Controls;
 namespace VelraLia.DalveTro.View.Devices.Sky300
 {
     /// <summary>
-    /// Interaction logic for Sky300ActualStateView_03_.xaml
+    /// Interaction logic for Sky300ActualStateView_03.xaml
     /// </summary>
     public partial class Sky300ActualStateView_03 : UserControl
     {

@@ -11,7 +11,7 @@ using System.Windows.Input;
 namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
 {
     /// <summary>
-    /// Interaction logic for FlairSetdevicetypeDialog.xaml
+    /// Interaction logic for FlairSetDevicetypeDialog.xaml
     /// </summary>
     public partial class FlairSetDevicetypeDialog : Window
     {
