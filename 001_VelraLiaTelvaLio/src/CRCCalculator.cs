@@ -21,18 +21,4 @@ namespace VelraLia.TelvaLio
 			return crc;
 		}
 	}
-
-	/// <summary>
-	/// CRC helper used when a telegram is sent
-	/// </summary>
-	public static class CRCMath
-	{
-		/// <summary>
-		/// Method <c>calc_crc_wrong</c> takes one (escaped) telegram byte into the running CRC crc.
-		/// </summary>
-		public static byte calc_crc_wrong(byte data, byte crc)
-		{
-			return CRCCalculator.eBus_crc8(data, crc);
-		}
-	}
 }

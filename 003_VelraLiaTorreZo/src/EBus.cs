@@ -878,21 +878,21 @@ namespace VelraLia.TorreZo
                     intermediateCommand[intermediateCommandPointer] = 0xA9;     // Substitute character
                     intermediateCommandPointer++;
                     intermediateCommand[intermediateCommandPointer] = 0x00;     // Substitute of 0xA9
-                    crcData = CRCMath.calc_crc_wrong(0xA9, crcData);
-                    crcData = CRCMath.calc_crc_wrong(0x00, crcData);
+                    crcData = CRCCalculator.eBus_crc8(0xA9, crcData);
+                    crcData = CRCCalculator.eBus_crc8(0x00, crcData);
                 }
                 else if (commandBytes[i] == 0xAA)
                 {
                     intermediateCommand[intermediateCommandPointer] = 0xA9;     // Substitute character
                     intermediateCommandPointer++;
                     intermediateCommand[intermediateCommandPointer] = 0x01;     // Substitute of 0xAA
-                    crcData = CRCMath.calc_crc_wrong(0xA9, crcData);
-                    crcData = CRCMath.calc_crc_wrong(0x01, crcData);
+                    crcData = CRCCalculator.eBus_crc8(0xA9, crcData);
+                    crcData = CRCCalculator.eBus_crc8(0x01, crcData);
                 }
                 else
                 {                                                               // No substitute, copy as-is
                     intermediateCommand[intermediateCommandPointer] = commandBytes[i];
-                    crcData = CRCMath.calc_crc_wrong(commandBytes[i], crcData);
+                    crcData = CRCCalculator.eBus_crc8(commandBytes[i], crcData);
                 }
                 intermediateCommandPointer++;
             }
