@@ -278,7 +278,7 @@ namespace VelraLia.Tests
         public void RawLogGetsTheBusMessages()
         {
             string path = TempFile(".raw");
-            DataFileType rawLog = ServToolModel.Instance.ActualDataLogFile;
+            DataFileType rawLog = ServToolModel.Instance.RawLogFile;
             PlayIdentifyingAppliance();
             try
             {

@@ -387,17 +387,17 @@ namespace VelraLia.DalveTro.Model
 
         #endregion
 
-        #region DataLogFile
+        #region RawLogFile
         /// <summary>
         /// Starts as a new DataFileType rather than null, so readers can use it before any file is
         /// assigned; assigning a new one raises no event.
         /// </summary>
-        private DataFileType _actualDataLogFile = new DataFileType();
+        private DataFileType _rawLogFile = new DataFileType();
 
-        public DataFileType ActualDataLogFile
+        public DataFileType RawLogFile
         {
-            get { return _actualDataLogFile; }
-            set { _actualDataLogFile = value; }
+            get { return _rawLogFile; }
+            set { _rawLogFile = value; }
         }
 
         /// <summary>

@@ -259,9 +259,9 @@ namespace VelraLia.DalveTro.ViewModel
             {
                 logger.CloseLogFile();
             }
-            if (_modelServTool.ActualDataLogFile.IsFileOpen)
+            if (_modelServTool.RawLogFile.IsFileOpen)
             {
-                _modelServTool.ActualDataLogFile.Close();
+                _modelServTool.RawLogFile.Close();
             }
             if (_modelServTool.ToolingMode == ServToolModel.ToolingModeType.Online)
             {
@@ -317,7 +317,7 @@ namespace VelraLia.DalveTro.ViewModel
         /// </summary>
         public void ToggleRawLogOnly(bool argRawLogOnly)
         {
-            _modelServTool.ActualDataLogFile.RawLogOnly = argRawLogOnly;
+            _modelServTool.RawLogFile.RawLogOnly = argRawLogOnly;
         }
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace VelraLia.DalveTro.ViewModel
         /// </summary>
         public void CreateRawLogFile()
         {
-            _modelServTool.ActualDataLogFile.Create();
+            _modelServTool.RawLogFile.Create();
         }
 
         /// <summary>
@@ -333,7 +333,7 @@ namespace VelraLia.DalveTro.ViewModel
         /// </summary>
         public void CloseRawLogFile()
         {
-            _modelServTool.ActualDataLogFile.Close();
+            _modelServTool.RawLogFile.Close();
         }
 
         /// <summary>
