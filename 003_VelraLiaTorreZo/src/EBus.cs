@@ -256,7 +256,7 @@ namespace VelraLia.TorreZo
             // Check if EBus going offline
             if ((returnType == EBusHeartBeatType.NoSignal) && _EBusOnline)
             {
-                EBus.CreateEBusGoingOnlineEvent(false);
+                EBus.CreateEBusToggleOnlineEvent(false);
                 _EBusOnline = false;
             }
             else
@@ -266,7 +266,7 @@ namespace VelraLia.TorreZo
                 {
                     if (!_EBusOnline)
                     {
-                        EBus.CreateEBusGoingOnlineEvent(true);
+                        EBus.CreateEBusToggleOnlineEvent(true);
                         _EBusOnline = true;
                     }
                 }
@@ -303,7 +303,7 @@ namespace VelraLia.TorreZo
         /// </summary>
         public static event HandleEBusToggleOnline EBusToggleOnlineEvent;
 
-        private static void CreateEBusGoingOnlineEvent(bool argEBusOnline)
+        private static void CreateEBusToggleOnlineEvent(bool argEBusOnline)
         {
             EBusToggleOnlineEventArgs args = new EBusToggleOnlineEventArgs(argEBusOnline);
 
