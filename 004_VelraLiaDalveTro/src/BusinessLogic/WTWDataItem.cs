@@ -464,14 +464,14 @@ namespace VelraLia.DalveTro.BusinessLogic
         /// <param name="argHandler"></param>
         public bool RegisterForLog(HandleLogItemUpdated argHandler)
         {
-            bool RLOG = false;
+            bool isFirstHandler = false;
             if (this.LogItemUpdatedEvent == null)
             {
-               RLOG = true;
+               isFirstHandler = true;
             }
             this.LogItemUpdatedEvent += argHandler;
             
-            return RLOG;
+            return isFirstHandler;
         }
 
         /// <summary>
@@ -480,14 +480,14 @@ namespace VelraLia.DalveTro.BusinessLogic
         /// <param name="argHandler"></param>
         public bool UnRegisterForLog(HandleLogItemUpdated argHandler)
         {
-            bool UnRLOG = false;
+            bool noHandlerLeft = false;
             this.LogItemUpdatedEvent -= argHandler;
 
             if (this.LogItemUpdatedEvent == null)
             {
-                UnRLOG = true;
+                noHandlerLeft = true;
             }
-            return UnRLOG;
+            return noHandlerLeft;
         }
 
         /// <summary>
@@ -496,14 +496,14 @@ namespace VelraLia.DalveTro.BusinessLogic
         /// <param name="argHandler"></param>
         public bool RegisterForRequestResponse(HandleRequestItemResponse argHandler)
         {
-            bool RLOG = false;
+            bool isFirstHandler = false;
             if (this.RequestItemResponseEvent == null)
             {
-                RLOG = true;
+                isFirstHandler = true;
             }
             this.RequestItemResponseEvent += argHandler;
 
-            return RLOG;
+            return isFirstHandler;
         }
 
         /// <summary>
@@ -512,27 +512,27 @@ namespace VelraLia.DalveTro.BusinessLogic
         /// <param name="argHandler"></param>
         public bool UnRegisterForRequestResponse(HandleRequestItemResponse argHandler)
         {
-            bool UnRLOG = false;
+            bool noHandlerLeft = false;
             this.RequestItemResponseEvent -= argHandler;
 
             if (this.RequestItemResponseEvent == null)
             {
-                UnRLOG = true;
+                noHandlerLeft = true;
             }
-            return UnRLOG;
+            return noHandlerLeft;
         }
 
         public bool EventHandlerRegistered()      
         {
-            bool EHR = false;
+            bool registered = false;
             if(this.LogItemUpdatedEvent != null || this.RequestItemResponseEvent != null)
             {
-                EHR = true;
+                registered = true;
             }
 
 
 
-            return EHR;
+            return registered;
         }
 
         /// <summary>
