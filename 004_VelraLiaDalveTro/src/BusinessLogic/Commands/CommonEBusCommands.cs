@@ -14,8 +14,8 @@ namespace VelraLia.DalveTro.BusinessLogic.Commands
         public static CommandEBus CmdWriteParameterEBusIdentGroup = new CommandEBus("408003D0FFFF", 2, 4);
         public static CommandEBus CmdReadParameterEBusIdentSlave = new CommandEBus("405001D1", 0, 12);
         public static CommandEBus CmdWriteParameterEBusIdentSlave = new CommandEBus("408003D1FFFF", 2, 4);
-        public static CommandEBus CmdReadParameterHearthBeatTimeout = new CommandEBus("405001D2", 0, 12);
-        public static CommandEBus CmdWriteParameterHearthBeatTimeout = new CommandEBus("408003D2FFFF", 2, 4);
+        public static CommandEBus CmdReadParameterHeartBeatTimeout = new CommandEBus("405001D2", 0, 12);
+        public static CommandEBus CmdWriteParameterHeartBeatTimeout = new CommandEBus("408003D2FFFF", 2, 4);
         public static CommandEBus CmdCommandRequestErrorList = new CommandEBus("409001FF", 1, 20);
         public static CommandEBus CmdCommandResetErrorList = new CommandEBus("409103FFFFFF", 3, 5);
         public static CommandEBus CmdCommandFactoryReset = new CommandEBus("40FF0C466163746F72795265736574", 0, 3);

@@ -59,7 +59,7 @@ namespace VelraLia.DalveTro.Model.Devices.DecentralAir70
         private const string P0x3D_FLOW_TUNING                   = "parameterSetDescriptionFlowTuning";
         private const string P0x3F_FLOW_CORRECTION               = "parameterSetDescriptionFlowCorrection";
         private const string P0xD0_EBUS_GROUP_NUMBER             = "parameterSetDescriptionEBusGroupNumber";
-        private const string P0xD2_HEARTHBEAT_TIMEOUT            = "parameterSetDescriptionHeartBeatTimeout";
+        private const string P0xD2_HEARTBEAT_TIMEOUT             = "parameterSetDescriptionHeartBeatTimeout";
 
         /// <summary>
         /// Constructor

@@ -35,7 +35,7 @@ namespace VelraLia.DalveTro.Model.Devices.Elan10
 
         private const string P0xD0_EBUS_GROUP_NUMBER = "parameterSetDescriptionEBusGroupNumber";
         private const string P0xD3_BACKLIGHT_LEVEL = "parameterSetDescriptionBacklightLevel";
-        private const string P0xD2_HEARTHBEAT_TIMEOUT = "parameterSetDescriptionHeartBeatTimeout";
+        private const string P0xD2_HEARTBEAT_TIMEOUT = "parameterSetDescriptionHeartBeatTimeout";
         #endregion
 
         public Elan10ParameterSet_01(ExtensionType argExtension, bool argFactoryDefaults)
@@ -188,7 +188,7 @@ namespace VelraLia.DalveTro.Model.Devices.Elan10
             }
             Parameters.Add(WTWParameterDefinition);
 
-            WTWParameterDefinition = new WTWParameterDefinition(0xD2, P0xD2_HEARTHBEAT_TIMEOUT,
+            WTWParameterDefinition = new WTWParameterDefinition(0xD2, P0xD2_HEARTBEAT_TIMEOUT,
                 false,
                 WTWParameterDefinition.UnitType.Minutes, 1, false);
             if (argFactoryDefaults)

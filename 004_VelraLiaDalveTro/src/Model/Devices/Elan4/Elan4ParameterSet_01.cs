@@ -53,7 +53,7 @@ namespace VelraLia.DalveTro.Model.Devices.Elan4
         private const string P0x70_MASTER_WTW_EBUS_GROUP = @"parameterSetDescriptionMasterWTWeBusGroup";
         private const string P0x3C_CO2_SENSORS_ACTIVATED = @"parameterSetDescriptionCO2SensorsActivated";
         private const string P0xD3_BACKLIGHT_LEVEL = @"parameterSetDescriptionBacklightLevel";
-        private const string P0xD2_HEARTHBEAT_TIMEOUT = @"parameterSetDescriptionHeartBeatTimeout";
+        private const string P0xD2_HEARTBEAT_TIMEOUT = @"parameterSetDescriptionHeartBeatTimeout";
 
         public Elan4ParameterSet_01(ExtensionType argExtension, bool argFactoryDefaults)
         {
@@ -417,7 +417,7 @@ namespace VelraLia.DalveTro.Model.Devices.Elan4
             Parameters.Add(aIntUnit211);
 
             WTWParameterDefinition aIntUnit210 = new WTWParameterDefinition(210,
-                                    P0xD2_HEARTHBEAT_TIMEOUT,
+                                    P0xD2_HEARTBEAT_TIMEOUT,
                                     false,
                                     WTWParameterDefinition.UnitType.Minutes,
                                     1.0,

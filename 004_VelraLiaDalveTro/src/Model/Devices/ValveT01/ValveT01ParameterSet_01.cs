@@ -22,7 +22,7 @@ namespace VelraLia.DalveTro.Model.Devices.ValveT01
 
         private const string P0xD0_EBUS_GROUP_NUMBER = "parameterSetDescriptionEBusGroupNumber";
         private const string P0xD1_EBUS_SLAVE_NUMBER = "parameterSetDescriptionEBusSlaveNumber";
-        private const string P0xD2_HEARTHBEAT_TIMEOUT = "parameterSetDescriptionHeartBeatTimeout";
+        private const string P0xD2_HEARTBEAT_TIMEOUT = "parameterSetDescriptionHeartBeatTimeout";
         private const string P0x80_POSITION_ZONE_01 = "parameterSetDescriptionPositionZone01";
         private const string P0x81_POSITION_ZONE_02 = "parameterSetDescriptionPositionZone02";
         private const string P0x82_POSITION_ERROR = "parameterSetDescriptionSafePosition";
@@ -88,7 +88,7 @@ namespace VelraLia.DalveTro.Model.Devices.ValveT01
             Parameters.Add(parameterP0xD1);
 
             //address $D2
-            WTWParameterDefinition parameterP0xD2 = new WTWParameterDefinition(0xD2, P0xD2_HEARTHBEAT_TIMEOUT, false,
+            WTWParameterDefinition parameterP0xD2 = new WTWParameterDefinition(0xD2, P0xD2_HEARTBEAT_TIMEOUT, false,
                 WTWParameterDefinition.UnitType.Minutes, 1);
             if (argFactoryDefaults == true)
             {
