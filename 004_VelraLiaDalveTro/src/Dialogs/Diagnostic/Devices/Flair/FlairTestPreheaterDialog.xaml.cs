@@ -110,7 +110,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
             _wtwDataItemMng.RegisterItemForRequest(WTWDataItem.DataItemType.FlairTestFan, new WTWDataItem.HandleRequestItemResponse(HandleFlairTestFanResponse));
             _wtwDataItemMng.RegisterItemForRequest(WTWDataItem.DataItemType.FlairTestPreHeater, new WTWDataItem.HandleRequestItemResponse(HandleFlairTestPreHeaterResponse));
             _wtwDataItemMng.RegisterItemForRequest(WTWDataItem.DataItemType.ReadActualFlairTemperatureOutside, new WTWDataItem.HandleRequestItemResponse(HandleTestCommandTempVBResponse));
-            _wtwDataItemMng.RegisterItemForRequest(WTWDataItem.DataItemType.ReadActualExhaustFanTemperature, new WTWDataItem.HandleRequestItemResponse(HandleActualxhaustFanTemperatureResponse));
+            _wtwDataItemMng.RegisterItemForRequest(WTWDataItem.DataItemType.ReadActualExhaustFanTemperature, new WTWDataItem.HandleRequestItemResponse(HandleActualExhaustFanTemperatureResponse));
             _repeatBtnTestTimer.Start();
             _updateTestTimer.Start();
         }
@@ -124,7 +124,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
             _wtwDataItemMng.UnRegisterItemForRequest(WTWDataItem.DataItemType.FlairTestFan, new WTWDataItem.HandleRequestItemResponse(HandleFlairTestFanResponse));
             _wtwDataItemMng.UnRegisterItemForRequest(WTWDataItem.DataItemType.FlairTestPreHeater, new WTWDataItem.HandleRequestItemResponse(HandleFlairTestPreHeaterResponse));
             _wtwDataItemMng.UnRegisterItemForRequest(WTWDataItem.DataItemType.ReadActualFlairTemperatureOutside, new WTWDataItem.HandleRequestItemResponse(HandleTestCommandTempVBResponse));
-            _wtwDataItemMng.UnRegisterItemForRequest(WTWDataItem.DataItemType.ReadActualExhaustFanTemperature, new WTWDataItem.HandleRequestItemResponse(HandleActualxhaustFanTemperatureResponse));
+            _wtwDataItemMng.UnRegisterItemForRequest(WTWDataItem.DataItemType.ReadActualExhaustFanTemperature, new WTWDataItem.HandleRequestItemResponse(HandleActualExhaustFanTemperatureResponse));
         }
 
         private void _repeatBtnTestTimer_Tick(object sender, EventArgs e)
@@ -301,7 +301,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
             txtbTempRefValue.Text = string.Format("{0,4:0.0}", tempValue) + " °C";
         }
 
-        private void HandleActualxhaustFanTemperatureResponse(Object sender,
+        private void HandleActualExhaustFanTemperatureResponse(Object sender,
                                              WTWDataItem.RequestItemResponseEventArgs e)
         {
             short tempValue = 0;
