@@ -18,7 +18,7 @@ using static VelraLia.DalveTro.Common.ApplianceCommon;
 namespace VelraLia.Tests
 {
     /// <summary>
-    /// Live values of the Actual state tab (J12): the view models poll their entries through
+    /// Live values of the Actual state tab: the view models poll their entries through
     /// WTWDataItemManager, EBus and the adapter stand-in, which plays the appliance.
     /// </summary>
     [Collection("Bus")]

@@ -14,7 +14,7 @@ using Xunit;
 namespace VelraLia.Tests
 {
     /// <summary>
-    /// J16: the diagnostics information of a diagnostics view, read when the view is loaded and on Refresh, from the
+    /// The diagnostics information of a diagnostics view, read when the view is loaded and on Refresh, from the
     /// appliance's answer through WTWDataItemManager, EBus and the adapter stand-in into the view model's boxes.
     /// </summary>
     [Collection("Bus")]

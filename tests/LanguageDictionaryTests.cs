@@ -10,7 +10,7 @@ using Xunit;
 namespace VelraLia.Tests
 {
     /// <summary>
-    /// J7 and every screen: each window merges the dictionary that InterfaceLanguage.SelectLanguageDictionary
+    /// Every screen: each window merges the dictionary that InterfaceLanguage.SelectLanguageDictionary
     /// points at and looks its texts up by key. The dictionaries are read as XML (no WPF); the keys are found
     /// by scanning the source the way the code turns a key into a lookup, so keys added later are checked too.
     /// </summary>

@@ -17,7 +17,7 @@ namespace VelraLia.Tests
 {
     /// <summary>
     /// The online view models of the main window over EBus and the adapter stand-in, which plays the appliance:
-    /// the appliance scan of the online view (J2) and the online parameters tab (J13).
+    /// the appliance scan of the online view and the online parameters tab.
     /// </summary>
     [Collection("Bus")]
     public class OnlineOperationTests : IDisposable

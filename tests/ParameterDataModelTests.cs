@@ -10,7 +10,7 @@ namespace VelraLia.Tests
     public class ParameterDataModelTests
     {
         /// <summary>
-        /// Live values (J12): each entry of an appliance's data model is polled by its own read
+        /// Live values: each entry of an appliance's data model is polled by its own read
         /// command, so two entries of one model that read the same command show the same value.
         /// </summary>
         [Fact]
