@@ -83,6 +83,10 @@ namespace VelraLia.DalveTro.BusinessLogic
                 set { _active = value; }
             }
 
+            /// <summary>
+            /// Set by RegisterLogItems from Active when a file is created; tick rows and
+            /// UnregisterLogItems read it until the file is closed.
+            /// </summary>
             public bool Registered
             {
                 get { return _registered; }

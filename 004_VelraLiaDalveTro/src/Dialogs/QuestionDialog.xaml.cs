@@ -24,10 +24,8 @@ namespace VelraLia.DalveTro.Dialogs
 			// Try to find the translation for the strings that are given
 			try
 			{
-				object title = this.TryFindResource(argTitle);
-				DialogTitle = title != null ? title.ToString() : argTitle;
-				object question = this.TryFindResource(argQuestion);
-				Question = question != null ? question.ToString() : argQuestion;
+				DialogTitle = (this.TryFindResource(argTitle) ?? argTitle).ToString();
+				Question = (this.TryFindResource(argQuestion) ?? argQuestion).ToString();
 			}
 			catch (System.Windows.ResourceReferenceKeyNotFoundException) // If translation could not be found
 			{

@@ -144,8 +144,7 @@ namespace VelraLia.DalveTro.Dialogs.Diagnostic.Devices.Flair
             }
             catch (ResourceReferenceKeyNotFoundException)
             {
-                if (this.TryFindResource(argTitle) == null)
-                    this.Title = argTitle;
+                this.Title = (this.TryFindResource(argTitle) ?? argTitle).ToString();
                 this.txtbDescription.Text = argDescription;
             }
             catch (Exception exp)
