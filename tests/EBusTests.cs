@@ -5,6 +5,7 @@ using FTD2XX_NET;
 using VelraLia.TelvaLio;
 using VelraLia.TorreZo;
 using VelraLia.TorreZo.Common;
+using VelraLia.TorreZo.MessageModel;
 using Xunit;
 
 namespace VelraLia.Tests
@@ -102,6 +103,50 @@ namespace VelraLia.Tests
 
             Assert.Equal(7, e.EBusResponseToken);
             Assert.Null(e.EBusResponseString);
+        }
+
+        /// <summary>
+        /// A dialog as read from the bus after a SYN: the master part (escaped) and its CRC, then the ACK, and for a
+        /// master-slave dialog the slave part (escaped), its CRC and the master's ACK.
+        /// </summary>
+        private static byte[] Dialog(byte[] argMasterPart, byte[] argSlavePart)
+        {
+            byte[] dialog = WithCrc(argMasterPart).Concat(new byte[] { 0x00 }).ToArray();
+            return (argSlavePart == null) ? dialog : dialog.Concat(WithCrc(argSlavePart)).Concat(new byte[] { 0x00 }).ToArray();
+        }
+
+        private static byte[] WithCrc(byte[] argEscaped)
+        {
+            byte crc = 0;
+            foreach (byte b in argEscaped)
+            {
+                crc = CRCCalculator.eBus_crc8(b, crc);
+            }
+            return argEscaped.Concat(new[] { crc }).ToArray();
+        }
+
+        /// <summary>
+        /// Feeds argDialog to the (internal) dialog compiler and returns the result of its last byte.
+        /// </summary>
+        private static MessageCompiler.CompileResultType CompileDialog(byte[] argDialog)
+        {
+            MessageCompiler compiler = (MessageCompiler)Activator.CreateInstance(typeof(MessageCompiler).Assembly.GetType("VelraLia.TorreZo.MessageModel.DialogCompiler"));
+            MessageCompiler.CompileResultType result = MessageCompiler.CompileResultType.UnknowError;
+            compiler.Restart();
+            foreach (byte b in argDialog)
+            {
+                result = compiler.CompileByte(b);
+            }
+            return result;
+        }
+
+        [Fact]
+        public void DialogCompilerCompletesAcknowledgedDialogs()
+        {
+            // master-slave: identification request to slave 08, answered with two data bytes
+            Assert.Equal(MessageCompiler.CompileResultType.MsgComplete, CompileDialog(Dialog(new byte[] { 0x00, 0x08, 0x07, 0x04, 0x00 }, new byte[] { 0x02, 0x11, 0x22 })));
+            // master-master: to master 10, acknowledged by it
+            Assert.Equal(MessageCompiler.CompileResultType.MsgComplete, CompileDialog(Dialog(new byte[] { 0x00, 0x10, 0xB5, 0x09, 0x01, 0x05 }, null)));
         }
     }
 }

@@ -334,7 +334,7 @@ namespace VelraLia.TorreZo.MessageModel
                             case CompileStepType.WaitForSlaveAck:
                                 _dataBuffer[_dataBufferIndex] = argByte;
                                 ++_dataBufferIndex;
-                                if (argByte != EBUS_SYNC_CHAR)
+                                if (argByte != EBUS_ACK_CHAR)
                                 {
                                     _compileStep = CompileStepType.MessageCorruptFlushData;
                                     result = CompileResultType.WrongByte;
@@ -411,7 +411,7 @@ namespace VelraLia.TorreZo.MessageModel
                             case CompileStepType.WaitForMasterAck:
                                 _dataBuffer[_dataBufferIndex] = argByte;
                                 ++_dataBufferIndex;
-                                if (argByte != EBUS_SYNC_CHAR)
+                                if (argByte != EBUS_ACK_CHAR)
                                 {
                                     _compileStep = CompileStepType.MessageCorruptFlushData;
                                     result = CompileResultType.WrongByte;

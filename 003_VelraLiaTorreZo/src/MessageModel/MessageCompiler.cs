@@ -153,6 +153,7 @@ namespace VelraLia.TorreZo.MessageModel
         #region Constans for all states
         protected const byte EBUS_BROADCAST_ADDRESS = 0xFE;
         protected const byte EBUS_SYNC_CHAR = 0xAA;
+        protected const byte EBUS_ACK_CHAR = 0x00;
         protected const byte EBUS_SUBST_START = 0xA9;
         protected const byte EBUS_SUBST_END_00 = 0x00;
         protected const byte EBUS_SUBST_END_01 = 0x01;
