@@ -147,6 +147,8 @@ namespace VelraLia.Tests
             Assert.Equal(MessageCompiler.CompileResultType.MsgComplete, CompileDialog(Dialog(new byte[] { 0x00, 0x08, 0x07, 0x04, 0x00 }, new byte[] { 0x02, 0x11, 0x22 })));
             // master-master: to master 10, acknowledged by it
             Assert.Equal(MessageCompiler.CompileResultType.MsgComplete, CompileDialog(Dialog(new byte[] { 0x00, 0x10, 0xB5, 0x09, 0x01, 0x05 }, null)));
+            // master-slave whose answer holds 0xA9, sent as A9 00 and taken into the CRC as such
+            Assert.Equal(MessageCompiler.CompileResultType.MsgComplete, CompileDialog(Dialog(new byte[] { 0x00, 0x08, 0x07, 0x04, 0x00 }, new byte[] { 0x03, 0x10, 0xA9, 0x00, 0x20 })));
         }
     }
 }

@@ -286,7 +286,7 @@ namespace VelraLia.TorreZo.MessageModel
                                 _masterDataBuffer[_masterDataBufferIndex] = argByte;
                                 _masterDataBufferIndex++;
 
-                                _masterCRC = VelraLia.TelvaLio.CRCCalculator.eBus_crc8(argByte, _masterCRC);
+                                _masterCRC = CrcOfEscapedByte(argByte, _masterCRC);
                                 _dataCount--;
                                 if (_dataCount == 0)
                                 {
@@ -381,7 +381,7 @@ namespace VelraLia.TorreZo.MessageModel
                                 _slaveDataBuffer[_slaveDataBufferIndex] = argByte;
                                 _slaveDataBufferIndex++;
 
-                                _slaveCRC = VelraLia.TelvaLio.CRCCalculator.eBus_crc8(argByte, _slaveCRC);
+                                _slaveCRC = CrcOfEscapedByte(argByte, _slaveCRC);
                                 _dataCount--;
                                 if (_dataCount == 0)
                                 {
@@ -441,5 +441,18 @@ namespace VelraLia.TorreZo.MessageModel
 
             return result;
         }// end compile
+
+        /// <summary>
+        /// CRC of a data byte as it went over the bus: 0xA9 and 0xAA were sent as A9 00 and A9 01
+        /// </summary>
+        private byte CrcOfEscapedByte(byte argByte, byte argCrc)
+        {
+            if (argByte == EBUS_SUBST_REPLACE_00 || argByte == EBUS_SUBST_REPLACE_01)
+            {
+                argCrc = VelraLia.TelvaLio.CRCCalculator.eBus_crc8(EBUS_SUBST_START, argCrc);
+                argByte = (argByte == EBUS_SUBST_REPLACE_00) ? EBUS_SUBST_END_00 : EBUS_SUBST_END_01;
+            }
+            return VelraLia.TelvaLio.CRCCalculator.eBus_crc8(argByte, argCrc);
+        }
     }
 }
