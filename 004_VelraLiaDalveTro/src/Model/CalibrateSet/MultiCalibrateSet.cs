@@ -351,8 +351,8 @@ namespace VelraLia.DalveTro.Model.CalibrateSet
 
         /// <summary>
         /// Uses the open file when one exists and otherwise creates a new file.
-        /// UpdateParametersInFile reports its own failures by dialog and returns nothing, so the
-        /// in-place branch returns true and clears the dirty bit.
+        /// UpdateParametersInFile reports its own failures by dialog; the in-place branch returns
+        /// true and clears the dirty bit only when the file was written.
         /// </summary>
         public bool Save()
         {
@@ -362,11 +362,13 @@ namespace VelraLia.DalveTro.Model.CalibrateSet
                 {
                     if (IsFileCreated)
                     {
-                        UpdateParametersInFile();
-                        // Goes through SetSaveNeeded so the info event fires only if the set was
-                        // actually dirty.
-                        SetSaveNeeded = false;
-                        _return = true;
+                        if (UpdateParametersInFile())
+                        {
+                            // Goes through SetSaveNeeded so the info event fires only if the set was
+                            // actually dirty.
+                            SetSaveNeeded = false;
+                            _return = true;
+                        }
                     }
                     else
                     {
@@ -588,10 +590,12 @@ namespace VelraLia.DalveTro.Model.CalibrateSet
         /// <summary>
         /// Refreshes the existing file object from the header and re-serializes the whole object,
         /// but only when _calibrateSetFile.Save() returns true. Errors are reported by dialog and
-        /// not returned.
+        /// the result is false.
         /// </summary>
-        private void UpdateParametersInFile()
+        private bool UpdateParametersInFile()
         {
+            bool _return = false;
+
             if (_calibrateSetFile != null)
             {
                 UpdateDataToParameterSetFile(_calibrateSetFile);
@@ -601,6 +605,7 @@ namespace VelraLia.DalveTro.Model.CalibrateSet
                     XmlSerializer _xs = new XmlSerializer(typeof(MultiCalibrateSetFile));
                     _xs.Serialize(_calibrateSetFile.DataFile, _calibrateSetFile);
                     _calibrateSetFile.DataFile.Flush();
+                    _return = true;
                 }
                 else
                 {
@@ -611,6 +616,8 @@ namespace VelraLia.DalveTro.Model.CalibrateSet
             {
                 FENRATRADialog.ShowError("ErrorDialogTitleParameterSet", "ErrorDialogMessageParameterSetNoOpenFileFound");
             }
+
+            return _return;
         }
 
         /// <summary>
