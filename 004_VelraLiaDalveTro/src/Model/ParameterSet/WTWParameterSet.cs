@@ -474,13 +474,15 @@ namespace VelraLia.DalveTro.Model.ParameterSet
                 // new file is created, which also makes the set file-bound.
                 if (this.IsFileCreated)
                 {
-                    // UpdateParametersInFile returns nothing and reports problems through its own
-                    // dialogs, so this branch always clears the flag and returns true.
-                    this.UpdateParametersInFile();
-                    // Going through SetSaveNeeded raises ParameterSetInfoChangedEvent only if the
-                    // set was dirty before this call.
-                    this.SetSaveNeeded = false;
-                    retVal = true;
+                    // UpdateParametersInFile reports problems through its own dialogs; only when
+                    // the file was written does this branch clear the flag and return true.
+                    if (this.UpdateParametersInFile())
+                    {
+                        // Going through SetSaveNeeded raises ParameterSetInfoChangedEvent only if the
+                        // set was dirty before this call.
+                        this.SetSaveNeeded = false;
+                        retVal = true;
+                    }
                 }
                 else
                 {
@@ -1360,8 +1362,11 @@ namespace VelraLia.DalveTro.Model.ParameterSet
         /// <summary>
         /// Updates the set of parameters.
         /// </summary>
-        private void UpdateParametersInFile()
+        /// <returns>True when the file was written.</returns>
+        private bool UpdateParametersInFile()
         {
+            bool retVal = false;
+
             // A null file object means no file was read or written, or the last read failed; the
             // user then gets a dialog and nothing is written.
             if (null != this._parameterSetFile)
@@ -1379,6 +1384,7 @@ namespace VelraLia.DalveTro.Model.ParameterSet
                     // updated but nothing reaches the stream.
                     reader.Serialize(this._parameterSetFile.DataFile, this._parameterSetFile);
                     this._parameterSetFile.DataFile.Flush();
+                    retVal = true;
                 }
                 else
                 {
@@ -1391,6 +1397,8 @@ namespace VelraLia.DalveTro.Model.ParameterSet
                 // info to user
                 FENRATRADialog.ShowError("ErrorDialogTitleParameterSet", "ErrorDialogMessageParameterSetNoOpenFileFound");
             }
+
+            return retVal;
         }
 
         /// <summary>
