@@ -179,6 +179,10 @@ namespace VelraLia.DalveTro.Model.Devices.DecentralAir70
             definition = new WTWParameterDefinition(0xD0, P0xD0_EBUS_GROUP_NUMBER, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
             if (argFactoryDefaults) definition.SetApplianceData(8, 1, 8, 1, 8);
             Parameters.Add(definition);
+
+            definition = new WTWParameterDefinition(0xD2, P0xD2_HEARTBEAT_TIMEOUT, false, WTWParameterDefinition.UnitType.Minutes, 1.0, false);
+            if (argFactoryDefaults) definition.SetApplianceData(15, 0, 60, 1, 15);
+            Parameters.Add(definition);
         }
     }
 }
