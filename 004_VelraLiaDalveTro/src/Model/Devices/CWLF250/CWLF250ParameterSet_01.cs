@@ -8,9 +8,9 @@ namespace VelraLia.DalveTro.Model.Devices.CWLF250
   {
     #region Public constants
 
-    public const int PARAMETER_COUNT_BASIC = 26;
+    public const int PARAMETER_COUNT_BASIC = 13;
 
-    public const int PARAMETER_COUNT_PLUS = 46;
+    public const int PARAMETER_COUNT_PLUS = 39;
 
     public const byte CONTROLLER_CODE = 0x2D;
 
