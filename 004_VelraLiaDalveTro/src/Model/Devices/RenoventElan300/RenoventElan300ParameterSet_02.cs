@@ -7,7 +7,7 @@ using ApplianceCommon = VelraLia.DalveTro.Common.ApplianceCommon;
 
 namespace VelraLia.DalveTro.Model.Devices.RenoventElan300 {
     public class RenoventElan300ParameterSet_02 : WTWParameterFileHeader {
-        public const int PARAMETER_COUNT_BASIC = 14;
+        public const int PARAMETER_COUNT_BASIC = 15;
         public const int PARAMETER_COUNT_PLUS = 41;
 
         public const byte CONTROLLER_CODE = 0x18;
@@ -398,14 +398,14 @@ namespace VelraLia.DalveTro.Model.Devices.RenoventElan300 {
                     parameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
                 }
                 Parameters.Add(parameterDefinition);
-
-
-                parameterDefinition = new WTWParameterDefinition(63, P63_FLOW_CORRECTION,false, WTWParameterDefinition.UnitType.Percentage, 1, false);
-                if(argFactoryDefaults) {
-                    parameterDefinition.SetApplianceData(100, 90, 110, 1, 100);
-                }
-                Parameters.Add(parameterDefinition);
             }
+
+
+            parameterDefinition = new WTWParameterDefinition(63, P63_FLOW_CORRECTION,false, WTWParameterDefinition.UnitType.Percentage, 1, false);
+            if(argFactoryDefaults) {
+                parameterDefinition.SetApplianceData(100, 90, 110, 1, 100);
+            }
+            Parameters.Add(parameterDefinition);
         }
     }
 }

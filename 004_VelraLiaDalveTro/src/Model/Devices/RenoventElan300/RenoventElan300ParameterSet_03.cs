@@ -6,7 +6,7 @@ namespace VelraLia.DalveTro.Model.Devices.RenoventElan300
     {
     public class RenoventElan300ParameterSet_03 : WTWParameterFileHeader
         {
-        public const int PARAMETER_COUNT_BASIC = 14;
+        public const int PARAMETER_COUNT_BASIC = 16;
         public const int PARAMETER_COUNT_PLUS = 42;
 
         public const byte CONTROLLER_CODE = 24;
@@ -364,21 +364,21 @@ namespace VelraLia.DalveTro.Model.Devices.RenoventElan300
                     parameterDefinition.SetApplianceData(0, 0, 1, 1, 0);
                     }
                 Parameters.Add(parameterDefinition);
-
-                parameterDefinition = new WTWParameterDefinition(63, P63_FLOW_CORRECTION, false, WTWParameterDefinition.UnitType.Percentage, 1.0, false);
-                if (argFactoryDefaults)
-                    {
-                    parameterDefinition.SetApplianceData(100, 90, 110, 1, 100);
-                    }
-                Parameters.Add(parameterDefinition);
-
-                parameterDefinition = new WTWParameterDefinition(64, P64_SWITCH_DEFAULT_POSITION, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
-                if (argFactoryDefaults)
-                    {
-                    parameterDefinition.SetApplianceData(1, 0, 1, 1, 1);
-                    }
-                Parameters.Add(parameterDefinition);
                 }
+
+            parameterDefinition = new WTWParameterDefinition(63, P63_FLOW_CORRECTION, false, WTWParameterDefinition.UnitType.Percentage, 1.0, false);
+            if (argFactoryDefaults)
+                {
+                parameterDefinition.SetApplianceData(100, 90, 110, 1, 100);
+                }
+            Parameters.Add(parameterDefinition);
+
+            parameterDefinition = new WTWParameterDefinition(64, P64_SWITCH_DEFAULT_POSITION, false, WTWParameterDefinition.UnitType.NoUnit, 1.0, false);
+            if (argFactoryDefaults)
+                {
+                parameterDefinition.SetApplianceData(1, 0, 1, 1, 1);
+                }
+            Parameters.Add(parameterDefinition);
 
             }
         }       // RenoventElan300ParameterSet_03
