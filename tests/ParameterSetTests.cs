@@ -5,6 +5,9 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Xml.Serialization;
+using VelraLia.DalveTro.Model.Devices.CWLF250;
+using VelraLia.DalveTro.Model.Devices.DecentralAir70;
+using VelraLia.DalveTro.Model.Devices.RenoventElan300;
 using VelraLia.DalveTro.Model.FileTemplates;
 using VelraLia.DalveTro.Model.ParameterSet;
 using Xunit;
@@ -60,6 +63,56 @@ namespace VelraLia.Tests
         {
             return argParameters.Select(p => string.Join(",", p.Index, p.RawActualValue, p.RawMinValue, p.RawMaxValue, p.RawStepSize, p.RawFactoryValue)).ToList();
         }
+
+        #region Parameters a set declares are in its list
+
+        /// <summary>
+        /// Parameters ▸ New for the decentral unit: the heartbeat timeout (0xD2) is in the set at its
+        /// factory value, so it is saved and written to the appliance with the other parameters.
+        /// </summary>
+        [Theory]
+        [InlineData(ExtensionType.Basic)]
+        [InlineData(ExtensionType.Plus)]
+        public void NewDecentralSetHoldsTheHeartBeatTimeout(ExtensionType argExtension)
+        {
+            WTWParameterSet set = WTWParameterSet.Instance;
+            try
+            {
+                set.Close(false);
+                Assert.True(set.CreateNew(new ApplianceFullType(ApplianceType.DecentralAir70, ControllerGroupType.Ventilation, argExtension, "", 10101u), true));
+                Assert.Equal((short)15, set.Parameters.Single(p => p.Index == 0xD2).RawFactoryValue);
+            }
+            finally
+            {
+                set.Close(false);
+            }
+        }
+
+        /// <summary>
+        /// The basic Renovent sets hold the flow correction (63) and, from 10608, the switch default
+        /// position (64), as their plus sets and the sets of the next versions do.
+        /// </summary>
+        [Fact]
+        public void BasicRenoventSetsHoldFlowCorrectionAndSwitchPosition()
+        {
+            Assert.Contains((byte)63, new RenoventElan300ParameterSet_02(ExtensionType.Basic, true).Parameters.Select(p => p.Index));
+            Assert.Equal(new byte[] { 63, 64 }, new RenoventElan300ParameterSet_03(ExtensionType.Basic, true).Parameters.Select(p => p.Index).Where(i => i == 63 || i == 64));
+        }
+
+        /// <summary>
+        /// The header of a set counts the parameters of its list, basic and plus.
+        /// </summary>
+        [Theory]
+        [InlineData(ExtensionType.Basic)]
+        [InlineData(ExtensionType.Plus)]
+        public void HeaderCountsTheParametersOfTheList(ExtensionType argExtension)
+        {
+            WTWParameterFileHeader[] headers = { new CWLF250ParameterSet_01(argExtension, true), new DecentralAir70ParameterSet_01(argExtension, true),
+                new RenoventElan300ParameterSet_02(argExtension, true), new RenoventElan300ParameterSet_03(argExtension, true) };
+            Assert.Empty(headers.Where(h => h.ParameterCount != h.Parameters.Count).Select(h => h.GetType().Name));
+        }
+
+        #endregion
 
         /// <summary>
         /// A new set survives save and open with every value: CWLF250 (its controller code), Excellent180
