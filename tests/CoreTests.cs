@@ -309,8 +309,8 @@ namespace VelraLia.Tests
             string path = TempFile(".csv");
             WTWDataItemLogger logger = null;
             ManualResetEvent polled = new ManualResetEvent(false);
-            WTWDataItem.HandleLogItemUpdated update = (s, e) => polled.Set();
-            // The appliance answers the fan mode read with 2
+            WTWDataItem.HandleLogItemUpdated update = (s, e) => { if (e.ItemResponseData != null) polled.Set(); };
+            // The appliance answers the fan mode read with 2; a read that gets no answer reaches the handlers as null
             FTDI.SlaveAnswer = telegram => (telegram[1] == SLAVE && telegram.Skip(2).Take(4).SequenceEqual(new byte[] { 0x40, 0x22, 0x01, 0x01 })) ? Answer(new byte[] { 0x00, 0x02 }) : null;
             _bus.RunOnDispatcher(() =>
             {
